@@ -1,0 +1,1272 @@
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Tests two iterators for inequality by their first 32-bit word, the position pointer, so two
+    /// iterators at the same place compare equal.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool wue(std.crw* _Left, std.crw* _Right)
+    {
+        return *(int*)_Left != *(int*)_Right;
+    }
+
+    internal static unsafe void wuf(std.cme* _It, std.crw* _UIt)
+    {
+        *(int*)_It = *(int*)_UIt;
+    }
+
+    internal static unsafe void* wug(ow_linked_asset** _It)
+    {
+        return _It;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool wui(std.jp* self, std.xz* _Bound, ATL.ol* _Keyval)
+    {
+        // A node whose byte at offset 13 is nonzero fails at once, so the walk stops there.
+        // Otherwise the node counts only when the key text and the node's text at offset 16
+        // compare unequal. Note that VarBstrCmp returns VARCMP_LT as 0, so a nonzero result means
+        // equal or greater.
+        return *((sbyte*)_Bound + 13) == 0
+               && VarBstrCmp((char*)*(int*)_Keyval, (char*)*(int*)((byte*)_Bound + 16), 1024u, 0u) != 0;
+    }
+
+    internal static unsafe std.ahj* wuj(std.ahj* self, std.xz** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe std.akd* wuk(std.akd* self, ATL.ol* value)
+    {
+        *(int*)self = (int)value;
+        return self;
+    }
+
+    internal static unsafe std.ahj* wum(std.ahj* self, std.xz** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool wuo(std.qi* self, std.aii* _Bound, short* _Keyval)
+    {
+        // A node counts only when its byte at offset 13 is zero and the key is not less than the
+        // short stored at offset 14. Equal keys therefore count as well.
+        return *((sbyte*)_Bound + 13) == 0 && !(*_Keyval < *(short*)((byte*)_Bound + 14));
+    }
+
+    internal static unsafe std.crz* wup(std.crz* self, std.aij** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe std.crz* wur(std.crz* self, std.aij** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static std.ays wus(std.ays _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe VisualElementReferenceData_t* wuu(VisualElementReferenceData_t* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe invalidReferences* wuw(invalidReferences* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void* wuy(LockedReferenceData* _It)
+    {
+        return _It;
+    }
+
+    /// <summary>
+    /// Stores the new pointer in the slot and returns the old one. The caller then owns the old
+    /// pointer and must release it.
+    /// </summary>
+    internal static unsafe std.yi* wuz(std.yi** _Val, std.yi** _New_val)
+    {
+        var result = *_Val;
+        *_Val = *_New_val;
+        return result;
+    }
+
+    /// <summary>
+    /// Frees a 24-byte node without destroying its contents first. Any resources held inside the
+    /// node must already be released.
+    /// </summary>
+    internal static unsafe void wva(std.abf* _Al, std.yi* _Ptr)
+    {
+        void* p = (void*)_Ptr;
+        const uint _Size = 24;
+        delete(p, _Size);
+    }
+
+    internal static unsafe void wvb(std.abf* _Al, std.yi* _Ptr)
+    {
+        void* p = (void*)_Ptr;
+        const uint _Size = unchecked((uint)(24));
+        delete(p, _Size);
+    }
+
+    internal static unsafe std.cpt* wvc(std.cpt* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void* wvd(LevelHandle* _It)
+    {
+        return _It;
+    }
+
+    internal static unsafe std.cdm* wve(std.cdm* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.cqc* wvf(std.cqc* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.cph** wvg(std.cph** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void* wvh(std.cph** _It)
+    {
+        return _It;
+    }
+
+    internal static unsafe std.cph** wvi(std.cph** _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// The payload at offset 8 must be torn down before the 76-byte block is freed. Reversing the
+    /// order would read freed memory.
+    /// </summary>
+    internal static unsafe void wvj(std.cqv* _Al, std.cph* _Ptr)
+    {
+        uqa((OwnedVisualElementData*)((byte*)_Ptr + 8));
+        void* p = (void*)_Ptr;
+        const uint _Size = unchecked((uint)(76));
+        delete(p, _Size);
+    }
+
+    internal static unsafe void wvk(std.cph** _Obj)
+    {
+    }
+
+    internal static unsafe void* wvl(ow_choice_group_asset** _It)
+    {
+        return _It;
+    }
+
+    internal static unsafe void* wvm(ow_linkable_asset** _It)
+    {
+        return _It;
+    }
+
+    internal static unsafe void* wvn(ow_setting_asset** _It)
+    {
+        return _It;
+    }
+
+    internal static unsafe void wvo(std.cqn** _Obj, std.cqn** source)
+    {
+        *_Obj = *source;
+    }
+
+    /// <summary>
+    /// Destroys the element in place only. The allocator argument is not used and the storage is
+    /// not freed here.
+    /// </summary>
+    internal static unsafe void wvq(std.cpy* allocator, std.cmz* _Ptr)
+    {
+        wxp(_Ptr, 0u);
+    }
+
+    internal static unsafe void wvr(std.cpd** _Obj, std.cpd** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wvs(std.cpf** _Obj, std.cpf** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wvt(std.xr** _Obj, std.xr** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wvu(std.xt** _Obj, std.xt** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wvv(std.xv** _Obj, std.xv** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wvw(std.yi** _Obj, std.yi** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wvx(std.adh** _Obj, std.adh** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wvy(std.ade** _Obj, std.ade** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe std.aij* wvz(std.aij** _Val, void** _New_val)
+    {
+        var result = *_Val;
+        *_Val = (std.aij*)*_New_val;
+        return result;
+    }
+
+    internal static unsafe void wwa(std.cph** _Obj, std.cph** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static unsafe void wwb(std.cqv* allocator, OwnedVisualElementData* _Ptr)
+    {
+        uqa(_Ptr);
+    }
+
+    /// <summary>
+    /// Converts an element count to a byte size at 64 bytes each. The limit is 67108863 because
+    /// 67108863 * 64 = 4294967232, and one more element would overflow 32 bits. Any count above the
+    /// limit goes to iql instead.
+    /// </summary>
+    internal static uint wwh(uint _Count)
+    {
+        if (_Count > unchecked((uint)(67108863)))
+        {
+            iql();
+        }
+
+        return (uint)(_Count * 64);
+    }
+
+    internal static unsafe LevelHandle* wwj(LevelHandle** _It)
+    {
+        // Dereferences the iterator. The offset 0 / 4 is zero, so this reads the first slot.
+        return *(_It + 0 / 4);
+    }
+
+    internal static unsafe std.cnc* wwl(std.cnc** _It)
+    {
+        return *(_It + 0 / 4);
+    }
+
+    internal static unsafe std.cpx* wwm(std.cpx* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.cnc* wwn(std.cnc** _Val, void** _New_val)
+    {
+        var result = *_Val;
+        *_Val = (std.cnc*)*_New_val;
+        return result;
+    }
+
+    /// <summary>
+    /// Takes the three pointers as first, last and end, in that order, at offsets 0, 4 and 8. The
+    /// allocator argument is not stored.
+    /// </summary>
+    internal static unsafe std.cqr* wwo(std.cqr* self, std._One_then_variadic_args_t tag,
+        std.cpx* _Val1, std.cnc** _Val2, std.cnc** _Val3, std.cnc** _Val4)
+    {
+        *(int*)self = *(int*)_Val2;
+        *(int*)((byte*)self + 4) = *(int*)_Val3;
+        *(int*)((byte*)self + 8) = *(int*)_Val4;
+        return self;
+    }
+
+    internal static unsafe std.cmz* wwq(std.cmz** _It)
+    {
+        return *(_It + 0 / 4);
+    }
+
+    internal static unsafe std.cpe* wwr(std.cpe* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// The same size check as above for 52-byte elements. 82595524 * 52 = 4294967248, the largest
+    /// product below 2^32.
+    /// </summary>
+    internal static uint wws(uint _Count)
+    {
+        if (_Count > unchecked((uint)(82595524)))
+        {
+            iql();
+        }
+
+        return (uint)(_Count * 52);
+    }
+
+    internal static unsafe std.cpg* wwt(std.cpg* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Moves a two-word value and then zeroes the source words. This keeps two owners from
+    /// releasing the same value.
+    /// </summary>
+    internal static unsafe void wwu(std.cqd* self, std.cqd* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)_Right;
+        *ptr = *ptr2;
+        ptr[1] = ptr2[1];
+        *ptr2 = 0;
+        ptr2[1] = 0;
+    }
+
+    internal static unsafe void wwv(std.cqe* self, std.cqe* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)_Right;
+        *ptr = *ptr2;
+        ptr[1] = ptr2[1];
+        *ptr2 = 0;
+        ptr2[1] = 0;
+    }
+
+    internal static unsafe void www(std.cqf* self, std.cqf* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)_Right;
+        *ptr = *ptr2;
+        ptr[1] = ptr2[1];
+        *ptr2 = 0;
+        ptr2[1] = 0;
+    }
+
+    internal static unsafe void wwx(std.cqg* self, std.cqg* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)_Right;
+        *ptr = *ptr2;
+        ptr[1] = ptr2[1];
+        *ptr2 = 0;
+        ptr2[1] = 0;
+    }
+
+    internal static unsafe void wwy(std.cqh* self, std.cqh* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)_Right;
+        *ptr = *ptr2;
+        ptr[1] = ptr2[1];
+        *ptr2 = 0;
+        ptr2[1] = 0;
+    }
+
+    internal static unsafe ow_choice_group_asset** wwz(ow_choice_group_asset** _First,
+        ow_choice_group_asset** _Last, ow_choice_group_asset** _Dest, std.cqw* _Al)
+    {
+        // Bytes between the bounds are copied with memmove, so the source and destination ranges
+        // may overlap. The result points just past the last copied slot. For example, 3 pointers
+        // give num 12, and the result is _Dest + 12.
+        var num = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)num));
+        return (ow_choice_group_asset**)((byte*)_Dest + (num >> 2) * 4);
+    }
+
+    internal static unsafe ow_choice_group_asset** wxa(ow_choice_group_asset*** _It)
+    {
+        return *_It;
+    }
+
+    internal static unsafe ow_linkable_asset** wxb(ow_linkable_asset** _First,
+        ow_linkable_asset** _Last, ow_linkable_asset** _Dest, std.cqx* _Al)
+    {
+        var num = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)num));
+        return (ow_linkable_asset**)((byte*)_Dest + (num >> 2) * 4);
+    }
+
+    internal static unsafe ow_linkable_asset** wxc(ow_linkable_asset*** _It)
+    {
+        return *_It;
+    }
+
+    internal static unsafe ow_linked_asset** wxd(ow_linked_asset** _First,
+        ow_linked_asset** _Last, ow_linked_asset** _Dest, std.cql* _Al)
+    {
+        var num = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)num));
+        return (ow_linked_asset**)((byte*)_Dest + (num >> 2) * 4);
+    }
+
+    internal static unsafe ow_linked_asset** wxe(ow_linked_asset*** _It)
+    {
+        return *_It;
+    }
+
+    internal static unsafe ow_setting_asset** wxf(ow_setting_asset** _First,
+        ow_setting_asset** _Last, ow_setting_asset** _Dest, std.cqz* _Al)
+    {
+        var num = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)num));
+        return (ow_setting_asset**)((byte*)_Dest + (num >> 2) * 4);
+    }
+
+    internal static unsafe ow_setting_asset** wxg(ow_setting_asset*** _It)
+    {
+        return *_It;
+    }
+
+    internal static unsafe std.aaw* wxh(std.aaw* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe LockedReferenceData* wxj(LockedReferenceData** _It)
+    {
+        return *(_It + 0 / 4);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool wxl(std.acd* _Lhs, std.acd* _Rhs)
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Swaps the two stored pointers. Neither record is touched.
+    /// </summary>
+    internal static unsafe void wxm(wizard_record** _Left, wizard_record** _Right)
+    {
+        wizard_record* unmanaged = *(_Left + 0 / 4);
+        *(_Left + 0 / 4) = *(_Right + 0 / 4);
+        *(_Right + 0 / 4) = unmanaged;
+    }
+
+    internal static unsafe void wxn(std._Ref_count_base** _Left, std._Ref_count_base** _Right)
+    {
+        std._Ref_count_base* unmanaged = *(_Left + 0 / 4);
+        *(_Left + 0 / 4) = *(_Right + 0 / 4);
+        *(_Right + 0 / 4) = unmanaged;
+    }
+
+    /// <summary>
+    /// Always runs the teardown. The 68-byte block is freed only when bit 0 of flags is set, and
+    /// the pointer is returned either way. Callers must not use the pointer after freeing.
+    /// </summary>
+    internal static unsafe void* wxq(OwnedVisualElementData* self, uint flags)
+    {
+        uqa(self);
+        if ((flags & 1) != 0U)
+        {
+            void* p = (void*)self;
+            const uint _Size = unchecked((uint)(68));
+            delete(p, _Size);
+        }
+
+        return self;
+    }
+
+    /// <summary>
+    /// Commits the guard by moving its start up to the current end. After this, cleanup of the
+    /// guard destroys nothing and the constructed range stays alive.
+    /// </summary>
+    internal static unsafe LockedReferenceData* wxr(std.ctn* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (LockedReferenceData*)result;
+    }
+
+    /// <summary>
+    /// Destroys each 12-byte entry from the start up to the current end, for entries built before a
+    /// failure. An empty range does nothing.
+    /// </summary>
+    internal static unsafe void wxs(std.ctn* self)
+    {
+        var ptr = (LockedReferenceData*)*(int*)((byte*)self + 4);
+        var ptr2 = (LockedReferenceData*)*(int*)self;
+        if (ptr2 != ptr)
+        {
+            do
+            {
+                jnv(ptr2);
+                ptr2 = (LockedReferenceData*)((byte*)ptr2 + 12);
+            } while (ptr2 != ptr);
+        }
+    }
+
+    /// <summary>
+    /// A new guard starts with an empty range at _Dest and also keeps the allocator at offset 8.
+    /// </summary>
+    internal static unsafe std.ctn* wxt(std.ctn* self, LockedReferenceData* _Dest, std.adi* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe ow_setting_asset** wxu(std.cto* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (ow_setting_asset**)result;
+    }
+
+    internal static unsafe void wxv(std.cto* self)
+    {
+    }
+
+    internal static unsafe std.cto* wxw(std.cto* self, ow_setting_asset** _Dest, std.cqz* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe ow_linked_asset** wxx(std.ctp* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (ow_linked_asset**)result;
+    }
+
+    internal static unsafe void wxy(std.ctp* self)
+    {
+    }
+
+    internal static unsafe std.ctp* wxz(std.ctp* self, ow_linked_asset** _Dest, std.cql* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe ow_linkable_asset** wya(std.ctq* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (ow_linkable_asset**)result;
+    }
+
+    internal static unsafe void wyb(std.ctq* self)
+    {
+    }
+
+    internal static unsafe std.ctq* wyc(std.ctq* self, ow_linkable_asset** _Dest, std.cqx* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe ow_choice_group_asset** wyd(std.ctr* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (ow_choice_group_asset**)result;
+    }
+
+    internal static unsafe void wye(std.ctr* self)
+    {
+    }
+
+    internal static unsafe std.ctr* wyf(std.ctr* self, ow_choice_group_asset** _Dest, std.cqw* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe std.cmz* wyg(std.cts* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (std.cmz*)result;
+    }
+
+    /// <summary>
+    /// The same cleanup as above for 36-byte entries. Each entry is destroyed with wxp and flag 0,
+    /// so its storage is not freed here.
+    /// </summary>
+    internal static unsafe void wyh(std.cts* self)
+    {
+        var ptr = (std.cmz*)*(int*)((byte*)self + 4);
+        var ptr2 = (std.cmz*)*(int*)self;
+        if (ptr2 != ptr)
+        {
+            do
+            {
+                wxp(ptr2, 0u);
+                ptr2 = (std.cmz*)((byte*)ptr2 + 36);
+            } while (ptr2 != ptr);
+        }
+    }
+
+    internal static unsafe std.cts* wyi(std.cts* self, std.cmz* _Dest, std.cpy* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe std.cnc* wyj(std.ctt* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (std.cnc*)result;
+    }
+
+    internal static unsafe std.ctt* wyl(std.ctt* self, std.cnc* _Dest, std.cpx* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    internal static unsafe LevelHandle* wym(std.ctu* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)self = result;
+        return (LevelHandle*)result;
+    }
+
+    internal static unsafe void wyn(std.ctu* self)
+    {
+    }
+
+    internal static unsafe std.ctu* wyo(std.ctu* self, LevelHandle* _Dest, std.cqq* _Al_)
+    {
+        *(int*)self = (int)_Dest;
+        *(int*)((byte*)self + 4) = (int)_Dest;
+        *(int*)((byte*)self + 8) = (int)_Al_;
+        return self;
+    }
+
+    /// <summary>
+    /// Releases ownership by returning the pointer and clearing it, so that the guard's later
+    /// cleanup frees nothing.
+    /// </summary>
+    internal static unsafe std.cqn* wyq(std.ctw* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)((byte*)self + 4) = 0;
+        return (std.cqn*)result;
+    }
+
+    internal static unsafe std.cnk* wyr(std.cnk* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void wys(std.cty* self)
+    {
+        xav((std.ctz*)self);
+    }
+
+    internal static unsafe std.aii* wyt(std.ctz* self)
+    {
+        var result = *(int*)((byte*)self + 4);
+        *(int*)((byte*)self + 4) = 0;
+        return (std.aii*)result;
+    }
+
+    internal static unsafe short* wyu(short* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Clears the slot first, so the slot holds null if the allocation fails. It then allocates a
+    /// single node through the stored allocator.
+    /// </summary>
+    internal static unsafe void wyv(std.ctf* self)
+    {
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 4) = (int)nqw((std.adg*)*(int*)self, 1u);
+    }
+
+    internal static unsafe std.ctf* wyw(std.ctf* self, std.adg* _Al_)
+    {
+        *(int*)self = (int)_Al_;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe void wyx(std.ctg* self)
+    {
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 4) = (int)nqs((std.adc*)*(int*)self, 1u);
+    }
+
+    internal static unsafe std.ctg* wyy(std.ctg* self, std.adc* _Al_)
+    {
+        *(int*)self = (int)_Al_;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe ow_linkable_asset*** wzb(std.crw* self)
+    {
+        return (ow_linkable_asset***)self;
+    }
+
+    internal static unsafe std.crw* wzc(std.crw* self, ow_linkable_asset** _Right)
+    {
+        *(int*)self = (int)_Right;
+        return self;
+    }
+
+    internal static unsafe ow_choice_group_asset*** wzd(std.crv* self)
+    {
+        return (ow_choice_group_asset***)self;
+    }
+
+    internal static unsafe std.crv* wze(std.crv* self, ow_choice_group_asset** _Right)
+    {
+        *(int*)self = (int)_Right;
+        return self;
+    }
+
+    internal static unsafe void wzf(std.cth* self)
+    {
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 4) = (int)vvx((std.cqv*)*(int*)self, 1u);
+    }
+
+    internal static unsafe std.cth* wzg(std.cth* self, std.cqv* _Al_)
+    {
+        *(int*)self = (int)_Al_;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe ow_linked_asset*** wzh(std.crf* self)
+    {
+        return (ow_linked_asset***)self;
+    }
+
+    internal static unsafe std.crf* wzi(std.crf* self, ow_linked_asset** _Right)
+    {
+        *(int*)self = (int)_Right;
+        return self;
+    }
+
+    internal static unsafe std.cpr* wzl(std.cpr* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe void wzm(std.cnm* self)
+    {
+        // Fails through sty when the count at offset 4 already equals the maximum size, 67108863,
+        // before an insert can push it past that.
+        if (67108863 == *(int*)((byte*)self + 4))
+        {
+            sty();
+        }
+    }
+
+    internal static unsafe std.cps* wzo(std.cps* self)
+    {
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool wzp(std.cly* self, LevelHandle* _Left, LevelHandle* _Right)
+    {
+        var num = *(int*)_Left;
+        var num2 = *(int*)_Right;
+        // Orders handles by the int at offset 0. Ties are broken by the value at offset 8,
+        // compared as unsigned. This keeps the order strict, as sorted containers need.
+        return num < num2
+               || (num == num2 && (uint)*(int*)((byte*)_Left + 8) < (uint)*(int*)((byte*)_Right + 8));
+    }
+
+    internal static unsafe std.crr* wiz(std.crr* self, std.cnc* _First, std.cnc* _Last, std.cnc* _End)
+    {
+        *(int*)self = (int)_First;
+        *(int*)((byte*)self + 4) = (int)_Last;
+        *(int*)((byte*)self + 8) = (int)_End;
+        return self;
+    }
+
+    internal static unsafe void wzq(std.coc* self, std.cmz* _It)
+    {
+        *(int*)self = (int)_It;
+    }
+
+    /// <summary>
+    /// Reads each field of the source and zeroes it before filling self. The source is left empty
+    /// and valid, and self takes over the buffer.
+    /// </summary>
+    internal static unsafe std.cod* vdo(std.cod* self, std.cod* _Right)
+    {
+        var end = *(int*)((byte*)_Right + 8);
+        *(int*)((byte*)_Right + 8) = 0;
+        var last = *(int*)((byte*)_Right + 4);
+        *(int*)((byte*)_Right + 4) = 0;
+        var first = *(int*)_Right;
+        *(int*)_Right = 0;
+        *(int*)self = first;
+        *(int*)((byte*)self + 4) = last;
+        *(int*)((byte*)self + 8) = end;
+        return self;
+    }
+
+    internal static unsafe std.cpe* wzr(std.cpe* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe std.cdm* wzs(std.coh* self)
+    {
+        return (std.cdm*)self;
+    }
+
+    internal static unsafe std.cqa* wzu(std.cqa* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.cpg* wzv(std.cpg* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool wzw(std.cqc* self, AAComBSTR* _Left, AAComBSTR* _Right)
+    {
+        // The text keys are equal only when VarBstrCmp returns VARCMP_EQ, which is 1. A zero
+        // result means less-than, so this test is true when _Left sorts before _Right.
+        return VarBstrCmp((char*)*(int*)_Left, (char*)*(int*)_Right, 1024u, 0u) == 0;
+    }
+
+    internal static unsafe std.cqc* wzx(std.cok* self)
+    {
+        return (std.cqc*)self;
+    }
+
+    internal static unsafe std.cqb* wzz(std.cqb* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void xaa(std.clc* self, ow_linkable_asset** _It)
+    {
+        *(int*)self = (int)_It;
+    }
+
+    internal static unsafe void xab(std.clg* self, ow_linked_asset** _It)
+    {
+        *(int*)self = (int)_It;
+    }
+
+    internal static unsafe void xac(std.cky* self, ow_setting_asset** _It)
+    {
+        *(int*)self = (int)_It;
+    }
+
+    internal static unsafe std.xs* xad(std.xs* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe std.aam* xae(std.aam* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.xu* xaf(std.xu* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe std.aap* xag(std.aap* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.xw* xah(std.xw* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe std.aar* xai(std.aar* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.aas* xaj(std.aas* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.aay* xal(std.qi* self)
+    {
+        return (std.aay*)self;
+    }
+
+    internal static unsafe void xam(std.qi* self)
+    {
+        // The limit for this tree is 268435455. An insert at that count is refused through sty.
+        if (268435455 == *(int*)((byte*)self + 4))
+        {
+            sty();
+        }
+    }
+
+    internal static unsafe short* xan(short* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.yj* xao(std.yj* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe std.abf* xaq(std.abf* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void xas(std.cuf* self)
+    {
+        xau((std.ctw*)self);
+    }
+
+    internal static unsafe void xat(std.cug* self)
+    {
+        xav((std.ctz*)self);
+    }
+
+    /// <summary>
+    /// Frees the 64-byte node only when one is held, so an empty holder frees nothing. The pointer
+    /// is not cleared afterwards.
+    /// </summary>
+    internal static unsafe void xau(std.ctw* self)
+    {
+        var num = (uint)(*(int*)((byte*)self + 4));
+        if (num != 0)
+        {
+            void* p = (void*)num;
+            const uint _Size = unchecked((uint)(64));
+            delete(p, _Size);
+        }
+    }
+
+    /// <summary>
+    /// The same as above for a 16-byte node.
+    /// </summary>
+    internal static unsafe void xav(std.ctz* self)
+    {
+        var num = (uint)(*(int*)((byte*)self + 4));
+        if (num != 0)
+        {
+            void* p = (void*)num;
+            const uint _Size = unchecked((uint)(16));
+            delete(p, _Size);
+        }
+    }
+
+    internal static unsafe void xaw(std.cso* self)
+    {
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 4) = (int)pfg((std.aba*)*(int*)self, 1u);
+    }
+
+    internal static unsafe std.cso* xax(std.cso* self, std.aba* _Al_)
+    {
+        *(int*)self = (int)_Al_;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe uint xba(std.cnm* self)
+    {
+        return 67108863;
+    }
+
+    internal static unsafe std.cdm* xbb(std.csd* self)
+    {
+        return (std.cdm*)self;
+    }
+
+    internal static unsafe std.cqc* xbc(std.cse* self)
+    {
+        return (std.cqc*)self;
+    }
+
+    internal static unsafe std.aay* xbd(std.ahz* self)
+    {
+        return (std.aay*)self;
+    }
+
+    internal static unsafe uint xbg(std.qi* self)
+    {
+        return 268435455;
+    }
+
+    internal static unsafe std.cps* yrf(std.cnm* self)
+    {
+        return (std.cps*)self;
+    }
+
+    internal static unsafe uint xbh(std.cps* allocator)
+    {
+        return 67108863;
+    }
+
+    internal static unsafe std.aax* ymd(std.qi* self)
+    {
+        return (std.aax*)self;
+    }
+
+    internal static unsafe uint xbj(std.aax* allocator)
+    {
+        return 268435455;
+    }
+
+    internal static unsafe std.cps* yro(std.cqp* self)
+    {
+        return (std.cps*)self;
+    }
+
+    internal static unsafe std.aax* yoz(std.ada* self)
+    {
+        return (std.aax*)self;
+    }
+
+    internal static unsafe void xbl(std.cla* self, std.crf* _It)
+    {
+        *(int*)self = *(int*)_It;
+    }
+
+    internal static unsafe void xbm(std.cmb* self, std.crv* _It)
+    {
+        *(int*)self = *(int*)_It;
+    }
+
+    internal static unsafe void xbn(std.cme* self, std.crw* _It)
+    {
+        *(int*)self = *(int*)_It;
+    }
+
+    /// <summary>
+    /// Takes both words of the source and zeroes them. Only self owns the pair afterwards.
+    /// </summary>
+    internal static unsafe void xbo(std.coq* self, std.cqh* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)self + 1;
+        int* ptr3 = (int*)_Right;
+        int* ptr4 = (int*)_Right + 1;
+        *ptr = *ptr3;
+        *ptr2 = *ptr4;
+        *ptr3 = 0;
+        *ptr4 = 0;
+    }
+
+    internal static unsafe void xbp(std.coq* self, std.cqg* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)self + 1;
+        int* ptr3 = (int*)_Right;
+        int* ptr4 = (int*)_Right + 1;
+        *ptr = *ptr3;
+        *ptr2 = *ptr4;
+        *ptr3 = 0;
+        *ptr4 = 0;
+    }
+
+    internal static unsafe void xbq(std.coq* self, std.cqf* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)self + 1;
+        int* ptr3 = (int*)_Right;
+        int* ptr4 = (int*)_Right + 1;
+        *ptr = *ptr3;
+        *ptr2 = *ptr4;
+        *ptr3 = 0;
+        *ptr4 = 0;
+    }
+
+    internal static unsafe void xbr(std.coq* self, std.cqe* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)self + 1;
+        int* ptr3 = (int*)_Right;
+        int* ptr4 = (int*)_Right + 1;
+        *ptr = *ptr3;
+        *ptr2 = *ptr4;
+        *ptr3 = 0;
+        *ptr4 = 0;
+    }
+
+    internal static unsafe void xbs(std.coq* self, std.cqd* _Right)
+    {
+        int* ptr = (int*)self;
+        int* ptr2 = (int*)self + 1;
+        int* ptr3 = (int*)_Right;
+        int* ptr4 = (int*)_Right + 1;
+        *ptr = *ptr3;
+        *ptr2 = *ptr4;
+        *ptr3 = 0;
+        *ptr4 = 0;
+    }
+
+    internal static unsafe std.fs* xbz(std.fs* _First, std.fs* _Last, std.fs* _Val, std.jq tag)
+    {
+        // A linear search over 24-byte elements. It returns _Last when pil finds no match, and
+        // also when the range is empty.
+        while (_First != _Last && !pil(_First, _Val))
+        {
+            _First = (std.fs*)((byte*)_First + 24);
+        }
+        return _First;
+    }
+
+    internal static unsafe std.fs** xca(std.fs** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ow_setting_asset*** xcb(ow_setting_asset*** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.crf* xcc(std.crf* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ow_linkable_asset*** xcd(ow_linkable_asset*** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ow_linked_asset*** xce(ow_linked_asset*** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.fs* xcf(std.fs* _First, std.fs* _Last, char** _Val, std.jq tag)
+    {
+        while (_First != _Last && !pil(_First, *_Val))
+        {
+            _First = (std.fs*)((byte*)_First + 24);
+        }
+        return _First;
+    }
+
+    internal static unsafe void xcg(wizard_choice_group_record* _Obj, wizard_data_buffer** buffer)
+    {
+        // Passes the buffer pointer itself, not the pointer to it. The caller keeps the slot.
+        uif(_Obj, *buffer);
+    }
+
+    internal static unsafe void xch(wizard_choice_record* _Obj, wizard_data_buffer** buffer)
+    {
+        uil(_Obj, *buffer);
+    }
+
+    internal static unsafe void xci(wizard_option_record* _Obj, wizard_data_buffer** buffer)
+    {
+        uis(_Obj, *buffer);
+    }
+
+    internal static unsafe void xcj(wizard_link_record* _Obj, wizard_data_buffer** buffer)
+    {
+        uiy(_Obj, *buffer);
+    }
+
+    internal static unsafe void xck(wizard_setting_record* _Obj, wizard_data_buffer** buffer)
+    {
+        uje(_Obj, *buffer);
+    }
+
+    internal static unsafe void xcl(char** _It, char** _UIt)
+    {
+        *_It = *_UIt;
+    }
+
+    internal static unsafe std.cmz** xcq(std.cmz** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.cti* xcv(std.cti* self, std.aii** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe std.cti* xcx(std.cti* self, std.aii** _Val1, bool* _Val2)
+    {
+        *(int*)self = *(int*)_Val1;
+        *((byte*)self + 4) = *(byte*)_Val2;
+        return self;
+    }
+
+    internal static unsafe std.cno* xcy(std.cno* _Arg)
+    {
+        return _Arg;
+    }
+}
