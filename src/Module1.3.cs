@@ -1,5 +1,7 @@
 using System.Runtime.InteropServices;
 
+namespace AlbeRo;
+
 internal partial class Module1
 {
     /// <summary>

@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 
+namespace AlbeRo;
+
 internal partial class Module1
 {
     /// <summary>
