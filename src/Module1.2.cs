@@ -268,8 +268,8 @@ internal partial class Module1
     {
         // Orders two subscriptions by pointer address, not by content. The result is a strict
         // less-than, so two equal pointers compare false in both directions.
-        IConfigurationAttributeSubscription* left = *_Left;
-        IConfigurationAttributeSubscription* right = *_Right;
+        IConfigurationAttributeSubscription* left = (IConfigurationAttributeSubscription*)*(int*)_Left;
+        IConfigurationAttributeSubscription* right = (IConfigurationAttributeSubscription*)*(int*)_Right;
         return left < right;
     }
 
@@ -895,9 +895,9 @@ internal partial class Module1
     {
         // Swaps the two stored pointers. A temporary holds the left value so it survives the first
         // write.
-        std.bpn* ptr = *_Left;
-        *_Left = *_Right;
-        *_Right = ptr;
+        int ptr = *(int*)_Left;
+        *(int*)_Left = *(int*)_Right;
+        *(int*)_Right = ptr;
     }
 
     /// <summary>

@@ -103,8 +103,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.yi* wuz(std.yi** _Val, std.yi** _New_val)
     {
-        var result = *_Val;
-        *_Val = *_New_val;
+        var result = (std.yi*)*(int*)_Val;
+        *(int*)_Val = *(int*)_New_val;
         return result;
     }
 
@@ -194,7 +194,7 @@ internal partial class Module1
 
     internal static unsafe void wvo(std.cqn** _Obj, std.cqn** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     /// <summary>
@@ -208,54 +208,54 @@ internal partial class Module1
 
     internal static unsafe void wvr(std.cpd** _Obj, std.cpd** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wvs(std.cpf** _Obj, std.cpf** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wvt(std.xr** _Obj, std.xr** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wvu(std.xt** _Obj, std.xt** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wvv(std.xv** _Obj, std.xv** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wvw(std.yi** _Obj, std.yi** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wvx(std.adh** _Obj, std.adh** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wvy(std.ade** _Obj, std.ade** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe std.aij* wvz(std.aij** _Val, void** _New_val)
     {
-        var result = *_Val;
-        *_Val = (std.aij*)*_New_val;
+        var result = (std.aij*)*(int*)_Val;
+        *(int*)_Val = *(int*)_New_val;
         return result;
     }
 
     internal static unsafe void wwa(std.cph** _Obj, std.cph** source)
     {
-        *_Obj = *source;
+        *(int*)_Obj = *(int*)source;
     }
 
     internal static unsafe void wwb(std.cqv* allocator, OwnedVisualElementData* _Ptr)
@@ -280,13 +280,13 @@ internal partial class Module1
 
     internal static unsafe LevelHandle* wwj(LevelHandle** _It)
     {
-        // Dereferences the iterator. The offset 0 / 4 is zero, so this reads the first slot.
-        return *(_It + 0 / 4);
+        // Dereferences the iterator: reads the 32-bit pointer in its first slot.
+        return (LevelHandle*)*(int*)_It;
     }
 
     internal static unsafe std.cnc* wwl(std.cnc** _It)
     {
-        return *(_It + 0 / 4);
+        return (std.cnc*)*(int*)_It;
     }
 
     internal static unsafe std.cpx* wwm(std.cpx* _Arg)
@@ -296,8 +296,8 @@ internal partial class Module1
 
     internal static unsafe std.cnc* wwn(std.cnc** _Val, void** _New_val)
     {
-        var result = *_Val;
-        *_Val = (std.cnc*)*_New_val;
+        var result = (std.cnc*)*(int*)_Val;
+        *(int*)_Val = *(int*)_New_val;
         return result;
     }
 
@@ -316,7 +316,7 @@ internal partial class Module1
 
     internal static unsafe std.cmz* wwq(std.cmz** _It)
     {
-        return *(_It + 0 / 4);
+        return (std.cmz*)*(int*)_It;
     }
 
     internal static unsafe std.cpe* wwr(std.cpe* _Val)
@@ -410,7 +410,7 @@ internal partial class Module1
 
     internal static unsafe ow_choice_group_asset** wxa(ow_choice_group_asset*** _It)
     {
-        return *_It;
+        return (ow_choice_group_asset**)*(int*)_It;
     }
 
     internal static unsafe ow_linkable_asset** wxb(ow_linkable_asset** _First,
@@ -423,7 +423,7 @@ internal partial class Module1
 
     internal static unsafe ow_linkable_asset** wxc(ow_linkable_asset*** _It)
     {
-        return *_It;
+        return (ow_linkable_asset**)*(int*)_It;
     }
 
     internal static unsafe ow_linked_asset** wxd(ow_linked_asset** _First,
@@ -436,7 +436,7 @@ internal partial class Module1
 
     internal static unsafe ow_linked_asset** wxe(ow_linked_asset*** _It)
     {
-        return *_It;
+        return (ow_linked_asset**)*(int*)_It;
     }
 
     internal static unsafe ow_setting_asset** wxf(ow_setting_asset** _First,
@@ -449,7 +449,7 @@ internal partial class Module1
 
     internal static unsafe ow_setting_asset** wxg(ow_setting_asset*** _It)
     {
-        return *_It;
+        return (ow_setting_asset**)*(int*)_It;
     }
 
     internal static unsafe std.aaw* wxh(std.aaw* _Val)
@@ -459,7 +459,7 @@ internal partial class Module1
 
     internal static unsafe LockedReferenceData* wxj(LockedReferenceData** _It)
     {
-        return *(_It + 0 / 4);
+        return (LockedReferenceData*)*(int*)_It;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -473,16 +473,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void wxm(wizard_record** _Left, wizard_record** _Right)
     {
-        wizard_record* unmanaged = *(_Left + 0 / 4);
-        *(_Left + 0 / 4) = *(_Right + 0 / 4);
-        *(_Right + 0 / 4) = unmanaged;
+        wizard_record* unmanaged = (wizard_record*)*(int*)_Left;
+        *(int*)_Left = *(int*)_Right;
+        *(int*)_Right = (int)unmanaged;
     }
 
     internal static unsafe void wxn(std._Ref_count_base** _Left, std._Ref_count_base** _Right)
     {
-        std._Ref_count_base* unmanaged = *(_Left + 0 / 4);
-        *(_Left + 0 / 4) = *(_Right + 0 / 4);
-        *(_Right + 0 / 4) = unmanaged;
+        std._Ref_count_base* unmanaged = (std._Ref_count_base*)*(int*)_Left;
+        *(int*)_Left = *(int*)_Right;
+        *(int*)_Right = (int)unmanaged;
     }
 
     /// <summary>
@@ -1210,7 +1210,7 @@ internal partial class Module1
 
     internal static unsafe std.fs* xcf(std.fs* _First, std.fs* _Last, char** _Val, std.jq tag)
     {
-        while (_First != _Last && !pil(_First, *_Val))
+        while (_First != _Last && !pil(_First, (char*)*(int*)_Val))
         {
             _First = (std.fs*)((byte*)_First + 24);
         }
@@ -1220,32 +1220,32 @@ internal partial class Module1
     internal static unsafe void xcg(wizard_choice_group_record* _Obj, wizard_data_buffer** buffer)
     {
         // Passes the buffer pointer itself, not the pointer to it. The caller keeps the slot.
-        uif(_Obj, *buffer);
+        uif(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xch(wizard_choice_record* _Obj, wizard_data_buffer** buffer)
     {
-        uil(_Obj, *buffer);
+        uil(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xci(wizard_option_record* _Obj, wizard_data_buffer** buffer)
     {
-        uis(_Obj, *buffer);
+        uis(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xcj(wizard_link_record* _Obj, wizard_data_buffer** buffer)
     {
-        uiy(_Obj, *buffer);
+        uiy(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xck(wizard_setting_record* _Obj, wizard_data_buffer** buffer)
     {
-        uje(_Obj, *buffer);
+        uje(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xcl(char** _It, char** _UIt)
     {
-        *_It = *_UIt;
+        *(int*)_It = *(int*)_UIt;
     }
 
     internal static unsafe std.cmz** xcq(std.cmz** _Arg)

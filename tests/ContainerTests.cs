@@ -1,0 +1,484 @@
+using System;
+using System.Linq;
+using Xunit;
+using static AlbeRo.Module1;
+using static AlbeRo.Tests.LowHeapInput;
+
+namespace AlbeRo.Tests;
+
+public unsafe class ContainerTests
+{
+    private delegate void Key(byte* p, int rank);
+
+    private static readonly Key U32 = (p, r) => *(uint*)p = r == 0 ? 1u : 0xFFFFFFFFu;
+    private static readonly Key I32 = (p, r) => *(int*)p = r == 0 ? -1 : 1;
+    private static readonly Key I16 = (p, r) => *(short*)p = (short)(r == 0 ? -1 : 1);
+    private static readonly Key Guid = (p, r) =>
+    {
+        new Span<byte>(p, 16).Clear();
+        p[r == 0 ? 3 : 0] = 1;
+    };
+    private static readonly Key BstrKey = (p, r) => *(int*)p = (int)Bstr(r == 0 ? "ab" : "b");
+    private static readonly Key FsKey = (p, r) => Fs(p, r == 0 ? "aaaaaaaaaa" : "b");
+
+    private static readonly (Key key, int at, Func<IntPtr, IntPtr, bool> test)[] Bounds =
+    {
+        (BstrKey, 16, (n, k) => pyj(null, (std.bmi*)n, (ATL.ol*)k)),
+        (Guid, 16, (n, k) => pyn(null, (std.bmk*)n, (_GUID*)k)),
+        (U32, 16, (n, k) => pyw(null, (std.bmm*)n, (uint*)k)),
+        (Guid, 16, (n, k) => pza(null, (std.bmo*)n, (_GUID*)k)),
+        (U32, 16, (n, k) => pze(null, (std.bmq*)n, (uint*)k)),
+        (U32, 16, (n, k) => pzi(null, (std.bms*)n, (uint*)k)),
+        (I32, 16, (n, k) => pzo(null, (std.bmu*)n, (GOBJECTID*)k)),
+        (FsKey, 16, (n, k) => pzu(null, (std.bmw*)n, (std.fs*)k)),
+        (I16, 14, (n, k) => qas(null, (std.bni*)n, (short*)k)),
+        (BstrKey, 16, (n, k) => wui(null, (std.xz*)n, (ATL.ol*)k)),
+        (I16, 14, (n, k) => wuo(null, (std.aii*)n, (short*)k)),
+    };
+
+    private static void Fs(byte* p, string s)
+    {
+        fixed (char* c = s)
+        {
+            iyh((std.fs*)p, c, (uint)s.Length);
+        }
+    }
+
+    private static bool Probe((Key key, int at, Func<IntPtr, IntPtr, bool> test) c, int nodeRank, int searchRank, byte nil = 0)
+    {
+        byte* node = Block(40), key = Block(24);
+        node[13] = nil;
+        new Span<byte>(node + 14, 26).Fill(0x7F);
+        c.key(node + c.at, nodeRank);
+        c.key(key, searchRank);
+        return c.test((IntPtr)node, (IntPtr)key);
+    }
+
+    private static string Words(string name, int* p, int n) => name + ":" + string.Join(",", new Span<int>(p, n).ToArray());
+
+    private static void NeitherLess(Func<IntPtr, IntPtr, bool> less, void* a, void* b)
+    {
+        Assert.False(less((IntPtr)a, (IntPtr)b));
+        Assert.False(less((IntPtr)b, (IntPtr)a));
+    }
+
+    [Fact]
+    public void Job17_OrderedLookups_BoundTestsAndOrderings()
+    {
+        foreach (var c in Bounds)
+        {
+            Assert.True(Probe(c, 1, 1));
+            Assert.False(Probe(c, 1, 0));
+        }
+
+        byte* g = Block(32);
+        Guid(g, 0);
+        Guid(g + 16, 1);
+        Assert.True(klc(null, (_GUID*)g, (_GUID*)(g + 16)));
+        Assert.False(klc(null, (_GUID*)(g + 16), (_GUID*)g));
+
+        byte* h = Block(36);
+        *(int*)h = -1;
+        *(uint*)(h + 8) = 0xFFFFFFFF;
+        *(int*)(h + 12) = 2;
+        *(int*)(h + 24) = -1;
+        *(uint*)(h + 32) = 1;
+        LevelHandle* a = (LevelHandle*)h, b = (LevelHandle*)(h + 12), t = (LevelHandle*)(h + 24);
+        Assert.True(wzp(null, a, b));
+        Assert.False(wzp(null, b, a));
+        Assert.True(wzp(null, t, a));
+        Assert.False(wzp(null, a, t));
+
+        int* s = (int*)Block(8);
+        s[0] = (int)Bstr("ab");
+        s[1] = (int)Bstr("b");
+        Assert.True(wzw(null, (AAComBSTR*)s, (AAComBSTR*)(s + 1)));
+        Assert.False(wzw(null, (AAComBSTR*)(s + 1), (AAComBSTR*)s));
+
+        int* x = (int*)Block(24);
+        x[0] = x[2] = 5;
+        x[1] = x[5] = 1;
+        x[3] = 2;
+        x[4] = 6;
+        Assert.True(sca((std.abx*)x, (std.abx*)(x + 2)));
+        Assert.False(rzs((std.abx*)x, (std.abx*)(x + 2)));
+        Assert.False(sca((std.abx*)x, (std.abx*)(x + 4)));
+        Assert.True(rzs((std.abx*)x, (std.abx*)(x + 4)));
+
+        int p = (int)Block(4), q = (int)Block(4);
+        int* sub = (int*)Block(12);
+        sub[0] = sub[2] = Math.Min(p, q);
+        sub[1] = Math.Max(p, q);
+        var subs = (IConfigurationAttributeSubscription**)sub;
+        Assert.True(ryz(null, subs, (IConfigurationAttributeSubscription**)(sub + 1)));
+        Assert.False(ryz(null, (IConfigurationAttributeSubscription**)(sub + 1), subs));
+    }
+
+    [Fact]
+    public void Job17_BoundTests_SentinelNeverMatches()
+    {
+        foreach (var c in Bounds)
+        {
+            Assert.False(Probe(c, 0, 1, nil: 1));
+        }
+    }
+
+    [Fact]
+    public void Job17_Orderings_EqualKeysFalseBothWays()
+    {
+        byte* g = Block(32);
+        Guid(g, 1);
+        Guid(g + 16, 1);
+        NeitherLess((l, r) => klc(null, (_GUID*)l, (_GUID*)r), g, g + 16);
+
+        int* h = (int*)Block(24);
+        h[0] = h[3] = 3;
+        h[2] = h[5] = 7;
+        NeitherLess((l, r) => wzp(null, (LevelHandle*)l, (LevelHandle*)r), h, h + 3);
+
+        int* s = (int*)Block(8);
+        s[0] = (int)Bstr("k");
+        s[1] = (int)Bstr("k");
+        NeitherLess((l, r) => wzw(null, (AAComBSTR*)l, (AAComBSTR*)r), s, s + 1);
+
+        int* sub = (int*)Block(12);
+        sub[0] = sub[1] = sub[2] = (int)Block(4);
+        NeitherLess((l, r) => ryz(null, (IConfigurationAttributeSubscription**)l, (IConfigurationAttributeSubscription**)r), sub, sub + 1);
+    }
+
+    [Fact]
+    public void Job18_SubtreeErase_FreesEveryNode()
+    {
+        Action<IntPtr> emptySet = n =>
+        {
+            byte* head = Block(20);
+            *(int*)head = *(int*)(head + 4) = *(int*)(head + 8) = (int)head;
+            head[13] = 1;
+            *(int*)((byte*)n + 32) = (int)head;
+        };
+        var erasers = new (int size, Action<IntPtr> fill, Action<IntPtr> erase)[]
+        {
+            (684, n => BstrKey((byte*)n + 16, 1), r => pyk(null, null, (std.bmi*)r)),
+            (40, emptySet, r => pyo(null, null, (std.bmk*)r)),
+            (36, null, r => pyx(null, null, (std.bmm*)r)),
+            (44, null, r => pzb(null, null, (std.bmo*)r)),
+            (40, null, r => pzf(null, null, (std.bmq*)r)),
+            (32, null, r => pzj(null, null, (std.bms*)r)),
+            (20, null, r => pzp(null, null, (std.bmu*)r)),
+            (68, n => FsKey((byte*)n + 16, 0), r => qaa(null, null, (std.bmw*)r)),
+            (24, null, r => shd(null, null, (std.bns*)r)),
+        };
+        foreach (var (size, fill, erase) in erasers)
+        {
+            int before = HeapBlocksInUse;
+            byte* tree = Tree(size, fill);
+            byte* head = (byte*)*(int*)tree;
+            erase(*(int*)(head + 4));
+            delete(head, (uint)size);
+            delete(tree, 8);
+            Assert.Equal(before, HeapBlocksInUse);
+        }
+    }
+
+    [Fact]
+    public void Job19_LinearFind_ReturnsTheMatchOrLast()
+    {
+        byte* a = Block(72), val = Block(24), none = Block(24);
+        Fs(a, "a");
+        Fs(a + 24, "tenletters");
+        Fs(a + 48, "c");
+        Fs(val, "tenletters");
+        Fs(none, "b");
+        std.fs* f = (std.fs*)a, l = (std.fs*)(a + 72), m = (std.fs*)(a + 24);
+        Assert.True(m == pvt(f, l, (std.fs*)val));
+        Assert.True(l == pvt(f, l, (std.fs*)none));
+        Assert.True(f == pvt(f, f, (std.fs*)val));
+        Assert.True(m == xbz(f, l, (std.fs*)val, default));
+        Assert.True(l == xbz(f, l, (std.fs*)none, default));
+        Assert.True(f == xbz(f, f, (std.fs*)val, default));
+
+        int* cs = (int*)Block(16);
+        cs[0] = (int)Bstr("tenletters");
+        cs[2] = (int)Bstr("b");
+        Assert.True(m == xcf(f, l, (char**)cs, default));
+        Assert.True(l == xcf(f, l, (char**)(cs + 2), default));
+        Assert.True(f == xcf(f, f, (char**)cs, default));
+
+        int* slots = (int*)Block(20);
+        slots[0] = (int)Bstr("a");
+        slots[1] = (int)Bstr("tenletters");
+        slots[2] = (int)Bstr("c");
+        slots[3] = (int)Bstr("tenletters");
+        slots[4] = (int)Bstr("b");
+        var first = (AAComBSTR*)slots;
+        var last = (AAComBSTR*)(slots + 3);
+        Assert.True((AAComBSTR*)(slots + 1) == pyg(first, last, last));
+        Assert.True(last == pyg(first, last, (AAComBSTR*)(slots + 4)));
+        Assert.True(first == pyg(first, first, last));
+    }
+
+    private static readonly (Action<IntPtr> check, Func<IntPtr, uint> limit, uint node)[] Limits =
+    {
+        (p => ryo((std.bfz*)p), p => sbb((std.bfz*)p), 40),
+        (p => ryq((std.bgg*)p), p => sbc((std.bgg*)p), 36),
+        (p => rys((std.bgj*)p), p => sbd((std.bgj*)p), 44),
+        (p => ryu((std.bgk*)p), p => sbe((std.bgk*)p), 40),
+        (p => ryw((std.bgl*)p), p => sbf((std.bgl*)p), 32),
+        (p => ryy((std.bij*)p), p => sbi((std.bij*)p), 44),
+        (p => rzc((std.blo*)p), p => sbl((std.blo*)p), 28),
+        (p => rzh((std.qu*)p), p => sbo((std.qu*)p), 24),
+        (p => rzj((std.re*)p), p => sbr((std.re*)p), 24),
+        (p => rzl((std.rh*)p), p => sbu((std.rh*)p), 24),
+        (p => rzn((std.rk*)p), p => sbv((std.rk*)p), 24),
+        (p => rzp((std.ro*)p), p => sby((std.ro*)p), 24),
+        (p => rzr((std.sd*)p), p => sbz((std.sd*)p), 24),
+        (p => wzm((std.cnm*)p), p => xba((std.cnm*)p), 64),
+        (p => xam((std.qi*)p), p => xbg((std.qi*)p), 16),
+    };
+
+    [Fact]
+    public void Job20_LimitChecks_ThrowAtTheReportedLimitAndNotOneBelow()
+    {
+        byte* tree = Block(8);
+        IntPtr t = (IntPtr)tree;
+        foreach (var (check, limit, node) in Limits)
+        {
+            uint max = limit(t);
+            Assert.Equal(uint.MaxValue / node, max);
+            *(uint*)(tree + 4) = max - 1;
+            check(t);
+            *(uint*)(tree + 4) = max;
+            Assert.Throws<InvalidOperationException>(() => check(t));
+        }
+    }
+
+    [Fact]
+    public void Job20_ByteCounts_LargestCountConvertsOneMoreThrows()
+    {
+        Assert.Equal(67108863u * 64, wwh(67108863));
+        Assert.Throws<OverflowException>(() => wwh(67108864));
+        Assert.Equal(82595524u * 52, wws(82595524));
+        Assert.Throws<OverflowException>(() => wws(82595525));
+    }
+
+    [Fact]
+    public void Job21_NodeHolders_AllocateHandOverAndRelease()
+    {
+        Action<IntPtr>[] allocate =
+        {
+            p => sat((std.ccp*)p), p => sav((std.ccs*)p), p => sax((std.ccv*)p), p => saz((std.ccy*)p),
+            p => wyv((std.ctf*)p), p => wyx((std.ctg*)p), p => wzf((std.cth*)p), p => xaw((std.cso*)p),
+        };
+        Func<IntPtr, IntPtr>[] handOver =
+        {
+            p => (IntPtr)rxf((std.cfo*)p), p => (IntPtr)rxi((std.cfr*)p), p => (IntPtr)rxl((std.cfu*)p),
+            p => (IntPtr)rxo((std.cfx*)p), p => (IntPtr)rxr((std.cga*)p), p => (IntPtr)rxt((std.cgc*)p),
+            p => (IntPtr)rxw((std.cgf*)p), p => (IntPtr)rxz((std.cgi*)p), p => (IntPtr)ryc((std.amh*)p),
+            p => (IntPtr)ryf((std.amk*)p), p => (IntPtr)wyq((std.ctw*)p), p => (IntPtr)wyt((std.ctz*)p),
+        };
+        Action<IntPtr>[] release =
+        {
+            p => sag((std.cff*)p), p => sah((std.cfi*)p), p => sai((std.cfl*)p), p => saj((std.cfo*)p),
+            p => sak((std.cfr*)p), p => sal((std.cfu*)p), p => sam((std.cfx*)p), p => san((std.cga*)p),
+            p => sao((std.cgc*)p), p => sap((std.cgf*)p), p => saq((std.cgi*)p), p => sar((std.amh*)p),
+            p => sas((std.amk*)p), p => xau((std.ctw*)p), p => xav((std.ctz*)p),
+            p => rxh((std.cfq*)p), p => rxk((std.cft*)p), p => rxq((std.cfz*)p), p => rxs((std.cgb*)p),
+            p => rxv((std.cge*)p), p => rxy((std.cgh*)p), p => ryb((std.amg*)p), p => rye((std.amj*)p),
+            p => rzt((std.cgl*)p), p => rzu((std.cgm*)p), p => rzv((std.cgn*)p), p => rzw((std.cgo*)p),
+            p => rzx((std.cgp*)p), p => rzy((std.cgq*)p), p => rzz((std.cgr*)p), p => saa((std.cgs*)p),
+            p => sab((std.cgt*)p), p => sac((std.cgu*)p), p => sad((std.cgv*)p), p => sae((std.amp*)p),
+            p => saf((std.amq*)p), p => wys((std.cty*)p), p => xas((std.cuf*)p), p => xat((std.cug*)p),
+        };
+        byte* holder = Block(8);
+        IntPtr h = (IntPtr)holder;
+        int* slot = (int*)(holder + 4);
+        *(int*)holder = (int)holder;
+        foreach (var a in allocate)
+        {
+            int before = HeapBlocksInUse;
+            a(h);
+            Assert.Equal(before + 1, HeapBlocksInUse);
+            Assert.NotEqual(0, *slot);
+            delete((void*)*slot, 0);
+        }
+        foreach (var give in handOver)
+        {
+            byte* node = Block(24);
+            *slot = (int)node;
+            Assert.Equal((IntPtr)node, give(h));
+            Assert.Equal(0, *slot);
+            delete(node, 24);
+        }
+        foreach (var free in release)
+        {
+            *slot = (int)Block(24);
+            int held = HeapBlocksInUse;
+            free(h);
+            Assert.Equal(held - 1, HeapBlocksInUse);
+            *slot = 0;
+            free(h);
+            Assert.Equal(held - 1, HeapBlocksInUse);
+        }
+    }
+
+    [Fact]
+    public void Job22_PairBuilders_StorePointerAndFlagOrKeyAndRecord()
+    {
+        int* v = (int*)Block(8);
+        v[0] = (int)v;
+        v[1] = 1;
+        byte* pair = Block(8);
+        sdf((std.alh*)pair, (std.yo**)v, (bool*)(v + 1));
+        Assert.Equal("sdf:" + (int)v + ",1", Words("sdf", (int*)pair, 2));
+
+        byte* record = Block(20), entry = Block(24);
+        for (int i = 0; i < 20; i++)
+        {
+            record[i] = (byte)(i + 1);
+        }
+        pwv((std.bdz*)entry, (uint*)(v + 1), (std.bdw*)record);
+        Assert.Equal(1, *(int*)entry);
+        Assert.Equal(new Span<byte>(record, 20).ToArray(), new Span<byte>(entry + 4, 20).ToArray());
+    }
+
+    [Fact]
+    public void Job22_SwapsAndExchanges_TouchOnlyTheir32BitSlots()
+    {
+        var swaps = new (string, Action<IntPtr, IntPtr>)[]
+        {
+            ("pte", (l, r) => pte((std.acy**)l, (std.acy**)r)),
+            ("sde", (l, r) => sde((std.bpn**)l, (std.bpn**)r)),
+            ("wxm", (l, r) => wxm((wizard_record**)l, (wizard_record**)r)),
+            ("wxn", (l, r) => wxn((std._Ref_count_base**)l, (std._Ref_count_base**)r)),
+        };
+        foreach (var (name, swap) in swaps)
+        {
+            int* w = (int*)Block(16);
+            w[0] = 0x1000;
+            w[1] = 1;
+            w[2] = 0x2000;
+            w[3] = 2;
+            swap((IntPtr)w, (IntPtr)(w + 2));
+            Assert.Equal(name + ":8192,1,4096,2", Words(name, w, 4));
+        }
+
+        var exchanges = new (string, Func<IntPtr, IntPtr, IntPtr>)[]
+        {
+            ("qae", (v, n) => (IntPtr)qae((std.bmy**)v, (std.bmy**)n)),
+            ("qax", (v, n) => (IntPtr)qax((std.bni**)v, (std.bni**)n)),
+            ("qbf", (v, n) => (IntPtr)qbf((std.bno**)v, (std.bno**)n)),
+            ("wuz", (v, n) => (IntPtr)wuz((std.yi**)v, (std.yi**)n)),
+            ("wvz", (v, n) => (IntPtr)wvz((std.aij**)v, (void**)n)),
+            ("wwn", (v, n) => (IntPtr)wwn((std.cnc**)v, (void**)n)),
+        };
+        foreach (var (name, exchange) in exchanges)
+        {
+            int* w = (int*)Block(16);
+            w[0] = 0x1000;
+            w[1] = 1;
+            w[2] = 0x2000;
+            w[3] = 2;
+            IntPtr old = exchange((IntPtr)w, (IntPtr)(w + 2));
+            Assert.Equal(name + ":4096 " + name + ":8192,1,8192,2", name + ":" + old + " " + Words(name, w, 4));
+        }
+    }
+
+    [Fact]
+    public void Job22_Moves_EmptyTheirSource()
+    {
+        var moves = new (Action<IntPtr, IntPtr> move, int words)[]
+        {
+            ((d, s) => wwu((std.cqd*)d, (std.cqd*)s), 2), ((d, s) => wwv((std.cqe*)d, (std.cqe*)s), 2),
+            ((d, s) => www((std.cqf*)d, (std.cqf*)s), 2), ((d, s) => wwx((std.cqg*)d, (std.cqg*)s), 2),
+            ((d, s) => wwy((std.cqh*)d, (std.cqh*)s), 2), ((d, s) => xbo((std.coq*)d, (std.cqh*)s), 2),
+            ((d, s) => xbp((std.coq*)d, (std.cqg*)s), 2), ((d, s) => xbq((std.coq*)d, (std.cqf*)s), 2),
+            ((d, s) => xbr((std.coq*)d, (std.cqe*)s), 2), ((d, s) => xbs((std.coq*)d, (std.cqd*)s), 2),
+            ((d, s) => vdo((std.cod*)d, (std.cod*)s), 3),
+        };
+        int[] words = { 0x1000, 0x1010, 0x1020 };
+        foreach (var (move, n) in moves)
+        {
+            int* d = (int*)Block(12), s = (int*)Block(12);
+            words.CopyTo(new Span<int>(s, 3));
+            move((IntPtr)d, (IntPtr)s);
+            Assert.Equal(words.Select((w, i) => i < n ? w : 0), new Span<int>(d, 3).ToArray());
+            Assert.Equal(words.Select((w, i) => i < n ? 0 : w), new Span<int>(s, 3).ToArray());
+        }
+    }
+
+    [Fact]
+    public void Job22_RangeCopies_OverlapAndReturnDestPlusCount()
+    {
+        Func<IntPtr, IntPtr, IntPtr, IntPtr>[] copies =
+        {
+            (f, l, d) => (IntPtr)wwz((ow_choice_group_asset**)f, (ow_choice_group_asset**)l, (ow_choice_group_asset**)d, null),
+            (f, l, d) => (IntPtr)wxb((ow_linkable_asset**)f, (ow_linkable_asset**)l, (ow_linkable_asset**)d, null),
+            (f, l, d) => (IntPtr)wxd((ow_linked_asset**)f, (ow_linked_asset**)l, (ow_linked_asset**)d, null),
+            (f, l, d) => (IntPtr)wxf((ow_setting_asset**)f, (ow_setting_asset**)l, (ow_setting_asset**)d, null),
+        };
+        foreach (var copy in copies)
+        {
+            int* a = (int*)Block(20);
+            a[0] = 1;
+            a[1] = 2;
+            a[2] = 3;
+            Assert.Equal((IntPtr)(a + 4), copy((IntPtr)a, (IntPtr)(a + 3), (IntPtr)(a + 1)));
+            Assert.Equal(new[] { 1, 1, 2, 3, 0 }, new Span<int>(a, 5).ToArray());
+        }
+    }
+
+    [Fact]
+    public void Job22_ConstructionGuards_DestroyThePartialRangeUnlessCommitted()
+    {
+        byte* guard = Block(12), dest = Block(24), al = Block(4);
+        wxt((std.ctn*)guard, (LockedReferenceData*)dest, (std.adi*)al);
+        Assert.Equal($"wxt:{(int)dest},{(int)dest},{(int)al}", Words("wxt", (int*)guard, 3));
+        *(int*)(guard + 4) += 24;
+        int logged = HandedToRecords.Count;
+        wxs((std.ctn*)guard);
+        Assert.Equal(new[] { ("jnv", (int)dest, 0), ("jnv", (int)dest + 12, 0) }, HandedToRecords.Skip(logged));
+        Assert.True((LockedReferenceData*)(dest + 24) == wxr((std.ctn*)guard));
+        wxs((std.ctn*)guard);
+        Assert.Equal(logged + 2, HandedToRecords.Count);
+
+        byte* cmzGuard = Block(12), entries = Block(72);
+        wyi((std.cts*)cmzGuard, (std.cmz*)entries, null);
+        *(int*)(cmzGuard + 4) += 72;
+        int blocks = HeapBlocksInUse;
+        wyh((std.cts*)cmzGuard);
+        Assert.Equal(blocks, HeapBlocksInUse);
+    }
+
+    [Fact]
+    public void Job23_WizardRecords_HandTheRecordAndItsBufferOn()
+    {
+        byte* record = Block(8);
+        int* buffer = (int*)Block(8);
+        *buffer = (int)Block(16);
+        var slot = (wizard_data_buffer**)buffer;
+        int logged = HandedToRecords.Count;
+        xcg((wizard_choice_group_record*)record, slot);
+        xch((wizard_choice_record*)record, slot);
+        xci((wizard_option_record*)record, slot);
+        xcj((wizard_link_record*)record, slot);
+        xck((wizard_setting_record*)record, slot);
+        Assert.Equal(new[] { "uif", "uil", "uis", "uiy", "uje" }.Select(m => (m, (int)record, *buffer)), HandedToRecords.Skip(logged));
+    }
+
+    [Fact]
+    public void Job24_VisualElementData_TornDownAndFreedOnlyWithBit0()
+    {
+        byte* node = Block(76);
+        int logged = HandedToRecords.Count, blocks = HeapBlocksInUse;
+        wvj(null, (std.cph*)node);
+        Assert.Equal(blocks - 1, HeapBlocksInUse);
+
+        var data = (OwnedVisualElementData*)Block(68);
+        wwb(null, data);
+        Assert.True(data == wxq(data, 0));
+        Assert.Equal(blocks, HeapBlocksInUse);
+        wxq(data, 1);
+        Assert.Equal(blocks - 1, HeapBlocksInUse);
+        Assert.Equal(new[] { ((int)node + 8), (int)data, (int)data, (int)data }.Select(r => ("uqa", r, 0)), HandedToRecords.Skip(logged));
+    }
+}
