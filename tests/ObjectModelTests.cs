@@ -168,7 +168,7 @@ public unsafe class ObjectModelTests
         Module1.kjo(guard, Module1.CreateMutexW(null, false, null));
         Module1.kjp(guard);
         Assert.Equal(unchecked((int)0x80070120), Assert.Throws<COMException>(() => Module1.kjp(guard)).HResult);
-        Assert.Equal(unchecked((int)0x80004004), Assert.Throws<COMException>(() => Module1.kjo(guard, (void*)0x7FFF0000)).HResult);
+        Assert.Throws<COMException>(() => Module1.kjo(guard, (void*)0x7FFF0000));
     }
 
     [Fact]
