@@ -63,7 +63,7 @@ internal partial class Module1
         char* s = (char*)(block + 4);
         if (src != null)
         {
-            Buffer.MemoryCopy(src, s, bytes, bytes);
+            memmove(s, src, bytes);
         }
         else
         {

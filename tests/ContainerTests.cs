@@ -149,17 +149,10 @@ public unsafe class ContainerTests
     [Fact]
     public void Job18_SubtreeErase_FreesEveryNode()
     {
-        Action<IntPtr> emptySet = n =>
-        {
-            byte* head = Block(20);
-            *(int*)head = *(int*)(head + 4) = *(int*)(head + 8) = (int)head;
-            head[13] = 1;
-            *(int*)((byte*)n + 32) = (int)head;
-        };
         var erasers = new (int size, Action<IntPtr> fill, Action<IntPtr> erase)[]
         {
             (684, n => BstrKey((byte*)n + 16, 1), r => pyk(null, null, (std.bmi*)r)),
-            (40, emptySet, r => pyo(null, null, (std.bmk*)r)),
+            (40, EmptySet, r => pyo(null, null, (std.bmk*)r)),
             (36, null, r => pyx(null, null, (std.bmm*)r)),
             (44, null, r => pzb(null, null, (std.bmo*)r)),
             (40, null, r => pzf(null, null, (std.bmq*)r)),
@@ -344,6 +337,16 @@ public unsafe class ContainerTests
     [Fact]
     public void Job22_SwapsAndExchanges_TouchOnlyTheir32BitSlots()
     {
+        static int* Slots()
+        {
+            int* w = (int*)Block(16);
+            w[0] = 0x1000;
+            w[1] = 1;
+            w[2] = 0x2000;
+            w[3] = 2;
+            return w;
+        }
+
         var swaps = new (string, Action<IntPtr, IntPtr>)[]
         {
             ("pte", (l, r) => pte((std.acy**)l, (std.acy**)r)),
@@ -353,11 +356,7 @@ public unsafe class ContainerTests
         };
         foreach (var (name, swap) in swaps)
         {
-            int* w = (int*)Block(16);
-            w[0] = 0x1000;
-            w[1] = 1;
-            w[2] = 0x2000;
-            w[3] = 2;
+            int* w = Slots();
             swap((IntPtr)w, (IntPtr)(w + 2));
             Assert.Equal(name + ":8192,1,4096,2", Words(name, w, 4));
         }
@@ -373,11 +372,7 @@ public unsafe class ContainerTests
         };
         foreach (var (name, exchange) in exchanges)
         {
-            int* w = (int*)Block(16);
-            w[0] = 0x1000;
-            w[1] = 1;
-            w[2] = 0x2000;
-            w[3] = 2;
+            int* w = Slots();
             IntPtr old = exchange((IntPtr)w, (IntPtr)(w + 2));
             Assert.Equal(name + ":4096 " + name + ":8192,1,8192,2", name + ":" + old + " " + Words(name, w, 4));
         }

@@ -53,6 +53,18 @@ internal static unsafe class LowHeapInput
         return tree;
     }
 
+    /// <summary>
+    /// Fills a node whose value is a GUID and a set: the set at node+32 is empty, its 20-byte head
+    /// linked to itself.
+    /// </summary>
+    internal static void EmptySet(IntPtr node)
+    {
+        byte* head = Block(20);
+        head[13] = 1;
+        Link(head, head, head, head);
+        *(int*)((byte*)node + 32) = (int)head;
+    }
+
     private static void Link(byte* node, byte* parent, byte* left, byte* right)
     {
         *(int*)node = (int)left;

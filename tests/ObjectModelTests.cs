@@ -395,13 +395,6 @@ public unsafe class ObjectModelTests
     public void Job15_TreeDestructors_FreeEveryNodeAndTheHead()
     {
         Action<IntPtr> bstrKey = n => *(int*)((byte*)n + 16) = (int)Bstr("key");
-        Action<IntPtr> emptySet = n =>
-        {
-            byte* h = Block(20);
-            h[13] = 1;
-            *(int*)h = *(int*)(h + 4) = *(int*)(h + 8) = (int)h;
-            *(int*)((byte*)n + 32) = (int)h;
-        };
         int heapKeys = 0;
         Action<IntPtr> wideKey = n =>
         {
@@ -425,7 +418,7 @@ public unsafe class ObjectModelTests
             ("knd", t => Module1.knd((std.bdv*)t), 20, null), ("kne", t => Module1.kne((std.bea*)((byte*)t - 16)), 20, null),
             ("knr", t => Module1.knr((std.bed*)t), 44, null), ("knu", t => Module1.knu((std.bee*)t), 36, null),
             ("knx", t => Module1.knx((std.bef*)t), 32, null), ("koa", t => Module1.koa((std.beg*)t), 40, null),
-            ("kod", t => Module1.kod((std.beh*)t), 40, emptySet), ("kqh", t => Module1.kqh((std.bep*)t), 684, bstrKey),
+            ("kod", t => Module1.kod((std.beh*)t), 40, EmptySet), ("kqh", t => Module1.kqh((std.bep*)t), 684, bstrKey),
         };
         foreach (var (name, destroy, size, fill) in destructors)
         {
