@@ -1,6 +1,7 @@
 // Stand-in for the C runtime string and memory functions (C locale) and for the OLE Automation
 // BSTR functions; BSTR blocks come from the low heap (LowHeap.cs).
 using System;
+using System.Globalization;
 
 namespace AlbeRo;
 
@@ -101,12 +102,13 @@ internal partial class Module1
         }
     }
 
-    /// <summary>Ordinal compare by the stored lengths; returns VARCMP_LT 0, VARCMP_EQ 1 or VARCMP_GT 2.</summary>
+    /// <summary>Linguistic, case-sensitive compare by the current culture over the stored lengths (a null
+    /// BSTR is empty); returns VARCMP_LT 0, VARCMP_EQ 1 or VARCMP_GT 2.</summary>
     internal static unsafe int VarBstrCmp(char* left, char* right, uint lcid, uint flags)
     {
         var l = new ReadOnlySpan<char>(left, (int)SysStringLen(left));
         var r = new ReadOnlySpan<char>(right, (int)SysStringLen(right));
-        int c = l.SequenceCompareTo(r);
+        int c = CultureInfo.CurrentCulture.CompareInfo.Compare(l, r, CompareOptions.None);
         return c < 0 ? 0 : c == 0 ? 1 : 2;
     }
 }

@@ -90,8 +90,8 @@ public unsafe class ContainerTests
         Assert.False(wzp(null, a, t));
 
         int* s = (int*)Block(8);
-        s[0] = (int)Bstr("ab");
-        s[1] = (int)Bstr("b");
+        s[0] = (int)Bstr("apple");
+        s[1] = (int)Bstr("Banana");
         Assert.True(wzw(null, (AAComBSTR*)s, (AAComBSTR*)(s + 1)));
         Assert.False(wzw(null, (AAComBSTR*)(s + 1), (AAComBSTR*)s));
 
