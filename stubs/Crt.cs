@@ -1,5 +1,6 @@
 // Stand-in for the C runtime string and memory functions (C locale) and for the OLE Automation
-// BSTR functions; BSTR blocks come from the low heap (LowHeap.cs).
+// BSTR functions (VarBstrCmp compares by the current culture); BSTR blocks come from the low heap
+// (LowHeap.cs).
 using System;
 using System.Globalization;
 
