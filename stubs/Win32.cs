@@ -10,7 +10,8 @@ namespace AlbeRo;
 
 internal partial class Module1
 {
-    /// <summary>Mutex handles are small numbers from 1 up, each naming a .NET Mutex.</summary>
+    /// <summary>Mutex handles are small numbers from 1 up, each naming a .NET Mutex; handles created
+    /// under one name share one mutex.</summary>
     private static readonly Dictionary<nint, Mutex> mutexHandles = new();
 
     [ThreadStatic]
@@ -31,7 +32,7 @@ internal partial class Module1
         lock (mutexHandles)
         {
             nint handle = mutexHandles.Count + 1;
-            mutexHandles.Add(handle, new Mutex(initialOwner));
+            mutexHandles.Add(handle, name == null ? new Mutex(initialOwner) : new Mutex(initialOwner, new string(name)));
             return (void*)handle;
         }
     }

@@ -140,7 +140,13 @@ public unsafe class ObjectModelTests
     [Fact]
     public void Job06_CaptureMutex_AcquiresAndReleases()
     {
-        void* handle = Module1.CreateMutexW(null, false, null);
+        // Two handles opened under one name, as two captures would open them.
+        void* handle, sameName;
+        fixed (char* n = "AlbeRo.Tests." + Guid.NewGuid())
+        {
+            handle = Module1.CreateMutexW(null, false, n);
+            sameName = Module1.CreateMutexW(null, false, n);
+        }
         var guard = (CCaptureMutex*)Block(4);
         Module1.kjo(guard, handle);
         Exception error = null;
@@ -149,7 +155,7 @@ public unsafe class ObjectModelTests
             try
             {
                 var g = (CCaptureMutex*)Block(4);
-                Module1.kjo(g, handle);
+                Module1.kjo(g, sameName);
                 Module1.kjp(g);
             }
             catch (Exception e) { error = e; }
@@ -168,7 +174,7 @@ public unsafe class ObjectModelTests
         Module1.kjo(guard, Module1.CreateMutexW(null, false, null));
         Module1.kjp(guard);
         Assert.Equal(unchecked((int)0x80070120), Assert.Throws<COMException>(() => Module1.kjp(guard)).HResult);
-        Assert.Throws<COMException>(() => Module1.kjo(guard, (void*)0x7FFF0000));
+        Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COMException>(() => Module1.kjo(guard, (void*)0x7FFF0000)).HResult);
     }
 
     [Fact]
@@ -195,7 +201,7 @@ public unsafe class ObjectModelTests
         byte* o = Block(5000);
         var obj = (CFsObject*)o;
         Assert.Equal(0, Module1.kjv(obj, Bstr("Pump"), 1));
-        Assert.Equal(("Pump", true), Module1.GObjects.SymbolAssociations[(int)(o + 244)]);
+        Assert.Equal(("Pump", true), Module1.GObjects.SymbolAssociations[(int)(o + 260)]);
         tagSAFEARRAY* overrides = null;
         Assert.Equal(0, Module1.kjw(obj, &overrides, Bstr("Local"), Bstr("Parent")));
         Assert.Equal(("Local", "Parent"), Module1.GObjects.OverriddenSymbols[(int)(o + 260)]);
@@ -209,9 +215,9 @@ public unsafe class ObjectModelTests
         byte* o = Block(5000);
         Assert.Equal(1, Module1.kjv((CFsObject*)o, null, 1));
         Assert.Equal(1, Module1.kjv((CFsObject*)o, Bstr(""), 1));
-        Assert.False(Module1.GObjects.SymbolAssociations.ContainsKey((int)(o + 244)));
+        Assert.False(Module1.GObjects.SymbolAssociations.ContainsKey((int)(o + 260)));
         Module1.kjv((CFsObject*)o, Bstr("Pump"), 2);
-        Assert.Equal(("Pump", false), Module1.GObjects.SymbolAssociations[(int)(o + 244)]);
+        Assert.Equal(("Pump", false), Module1.GObjects.SymbolAssociations[(int)(o + 260)]);
     }
 
     [Fact]

@@ -764,7 +764,7 @@ namespace AlbeRo
             *(uint*) self = (uint) mutex;
             if (uint.MaxValue == Module1.WaitWithMessageLoop(mutex, uint.MaxValue))
             {
-                Module1._com_issue_error(-2147467260);
+                Module1._com_issue_error(-2147467259);
             }
             return self;
         }
@@ -801,7 +801,7 @@ namespace AlbeRo
                 return 1;
             }
             byte typizedIsSymbolAssociatedWithObjctWizard = (byte) ((isSymbolAssociatedWithObjctWizard == 1) ? 1 : 0);
-            return Module1.vay((GObject*) ((byte*) self + 244), primitiveName, typizedIsSymbolAssociatedWithObjctWizard != 0);
+            return Module1.vay((GObject*) ((byte*) self + 260), primitiveName, typizedIsSymbolAssociatedWithObjctWizard != 0);
         }
         internal static unsafe int kjw(CFsObject* self, tagSAFEARRAY** pSymbolOverridesArray, char* localOverridenSymbols, char* parentOverridenSymbols)
         {
