@@ -138,17 +138,17 @@ internal partial class Module1
 
     /// <summary>
     /// Frees one node whose value is a GUID and a set: the set at offset 16 of the value is torn
-    /// down by kne first.
+    /// down by Destroy first.
     /// </summary>
     internal static unsafe void qos(std.bpk* _Al, std.bmk* _Ptr)
     {
-        kne((std.bea*)((byte*)_Ptr + 16));
+        Destroy((std.bea*)((byte*)_Ptr + 16));
         pyp(_Al, _Ptr);
     }
 
     internal static unsafe void qpf(std.bps* _Al, std.bmq* _Ptr)
     {
-        knc((std.bdz*)((byte*)_Ptr + 16));
+        Destroy((std.bdz*)((byte*)_Ptr + 16));
         pzg(_Al, _Ptr);
     }
 

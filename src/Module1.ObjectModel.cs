@@ -5,7 +5,7 @@ namespace AlbeRo
 {
     internal unsafe partial class Module1
     {
-        internal static unsafe uint jsn(CI_HASH* self, AAComBSTR* key)
+        internal static unsafe uint Hash(CI_HASH* self, AAComBSTR* key)
         {
             uint nStrLen;
             // FNV-1a style hash with the standard 32-bit offset basis; the loop multiplies by the
@@ -38,7 +38,7 @@ namespace AlbeRo
             return res;
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool jsn(CI_HASH* self, AAComBSTR* str1, AAComBSTR* str2)
+        internal static unsafe bool Less(CI_HASH* self, AAComBSTR* str1, AAComBSTR* str2)
         {
             char* s = (char*) (*(uint*) str2);
             return Module1._wcsicmp((char*) (*(uint*) str1), s) < 0;
@@ -47,7 +47,7 @@ namespace AlbeRo
         /// Fills a 6-byte key of three shorts in the order primitive, attribute, property; the
         /// layout order decides how keys compare, so it must not be reordered.
         /// </summary>
-        internal static unsafe prim_attr_key* jsp(prim_attr_key* self, short prim, short attrib, short prop)
+        internal static unsafe prim_attr_key* Construct(prim_attr_key* self, short prim, short attrib, short prop)
         {
             *(short*) self = prim;
             *(short*) ((byte*) self + 2) = attrib;
@@ -66,46 +66,46 @@ namespace AlbeRo
         /// Paired increment and decrement of a counter, used as enter and leave calls; each
         /// increment must have a matching decrement or the count drifts.
         /// </summary>
-        internal static unsafe void jsu(CFsObject.CPrimitiveShapeCol* self)
+        internal static unsafe void IncrementRefCount(CFsObject.CPrimitiveShapeCol* self)
         {
             *(int*) ((byte*) self + 12) += 1;
         }
-        internal static unsafe void jsv(CFsObject.CPrimitiveShapeCol* self)
+        internal static unsafe void DecrementRefCount(CFsObject.CPrimitiveShapeCol* self)
         {
             *(int*) ((byte*) self + 12) += -1;
         }
-        internal static unsafe void jtd(ATL.oy* self)
+        internal static unsafe void Destroy(ATL.oy* self)
         {
-            Module1.nau((std.pm*) ((byte*) self + 4));
+            Module1.Destroy((std.pm*) ((byte*) self + 4));
         }
         /// <summary>
         /// Scoped guard: the constructor sets the inhibit flag on the object's inner GObject and
         /// the matching release clears it. Both use the same offset, 268, so the pair must stay in
         /// step.
         /// </summary>
-        internal static unsafe InhibitSetAttributeFlag* jte(InhibitSetAttributeFlag* self, CFsObject* rFsObject)
+        internal static unsafe InhibitSetAttributeFlag* Construct(InhibitSetAttributeFlag* self, CFsObject* rFsObject)
         {
             *(uint*) self = (uint) rFsObject;
-            Module1.uzh((GObject*) ((byte*) rFsObject + 268), true);
+            Module1.SetInhibitSetAttribute((GObject*) ((byte*) rFsObject + 268), true);
             return self;
         }
-        internal static unsafe void jtf(InhibitSetAttributeFlag* self)
+        internal static unsafe void Destroy(InhibitSetAttributeFlag* self)
         {
             // Reads the stored object pointer back from the guard; the guard must not outlive the
             // object it was built on.
-            Module1.uzh((GObject*) (*(uint*) self + 268u), false);
+            Module1.SetInhibitSetAttribute((GObject*) (*(uint*) self + 268u), false);
         }
         /// <summary>
         /// Marks the object as being validated by setting the byte flag to 1. No clear is shown
         /// here, so the flag stays set unless other code resets it.
         /// </summary>
-        internal static unsafe ObjectBeingValidatedFlag* jtg(ObjectBeingValidatedFlag* self, CFsObject* fsObject)
+        internal static unsafe ObjectBeingValidatedFlag* Construct(ObjectBeingValidatedFlag* self, CFsObject* fsObject)
         {
             *(uint*) self = (uint) fsObject;
             *((sbyte*) fsObject + 4908) = 1;
             return self;
         }
-        internal static unsafe AllowPrimitivePackageWriteOnCheckedInPackageForEvent* jtk(AllowPrimitivePackageWriteOnCheckedInPackageForEvent* self, CFsObject* fsObject, PackageNotify @event)
+        internal static unsafe AllowPrimitivePackageWriteOnCheckedInPackageForEvent* Construct(AllowPrimitivePackageWriteOnCheckedInPackageForEvent* self, CFsObject* fsObject, PackageNotify @event)
         {
             *(uint*) self = (uint) fsObject;
             // A null object is stored but left untouched. The write permission is granted only for
@@ -130,72 +130,72 @@ namespace AlbeRo
         {
             Module1.teq(self);
         }
-        internal static unsafe ATL.ko* jts(ATL.ko* self)
+        internal static unsafe ATL.ko* Construct(ATL.ko* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe IPrimitivePackageSiteSupport* jtt(IPrimitivePackageSiteSupport* self)
+        internal static unsafe IPrimitivePackageSiteSupport* Construct(IPrimitivePackageSiteSupport* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSiteInternal* jtu(IPrimitivePackageSiteInternal* self)
+        internal static unsafe IPrimitivePackageSiteInternal* Construct(IPrimitivePackageSiteInternal* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSiteInternal2* jtv(IPrimitivePackageSiteInternal2* self)
+        internal static unsafe IPrimitivePackageSiteInternal2* Construct(IPrimitivePackageSiteInternal2* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSite7* jtw(IPrimitivePackageSite7* self)
+        internal static unsafe IPrimitivePackageSite7* Construct(IPrimitivePackageSite7* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSite6* jtx(IPrimitivePackageSite6* self)
+        internal static unsafe IPrimitivePackageSite6* Construct(IPrimitivePackageSite6* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSite5* jty(IPrimitivePackageSite5* self)
+        internal static unsafe IPrimitivePackageSite5* Construct(IPrimitivePackageSite5* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSite4* jtz(IPrimitivePackageSite4* self)
+        internal static unsafe IPrimitivePackageSite4* Construct(IPrimitivePackageSite4* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSite3* jua(IPrimitivePackageSite3* self)
+        internal static unsafe IPrimitivePackageSite3* Construct(IPrimitivePackageSite3* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSite2* jub(IPrimitivePackageSite2* self)
+        internal static unsafe IPrimitivePackageSite2* Construct(IPrimitivePackageSite2* self)
         {
             return self;
         }
-        internal static unsafe IPrimitivePackageSite* juc(IPrimitivePackageSite* self)
+        internal static unsafe IPrimitivePackageSite* Construct(IPrimitivePackageSite* self)
         {
             return self;
         }
-        internal static unsafe void jue(CFxSecurityAccess* self)
+        internal static unsafe void IncrementRefCount(CFxSecurityAccess* self)
         {
             *(int*) ((byte*) self + 8) += 1;
         }
-        internal static unsafe void juf(CFxSecurityAccess* self)
+        internal static unsafe void DecrementRefCount(CFxSecurityAccess* self)
         {
             *(int*) ((byte*) self + 8) += -1;
         }
-        internal static unsafe IFxSecurityAccess* jui(IFxSecurityAccess* self)
+        internal static unsafe IFxSecurityAccess* Construct(IFxSecurityAccess* self)
         {
             return self;
         }
-        internal static unsafe IFxSecurityAccessInternal* juj(IFxSecurityAccessInternal* self)
+        internal static unsafe IFxSecurityAccessInternal* Construct(IFxSecurityAccessInternal* self)
         {
             return self;
         }
-        internal static unsafe void jun(CPrimitiveShape* self)
+        internal static unsafe void IncrementRefCount(CPrimitiveShape* self)
         {
             *(int*) ((byte*) self + 4) += 1;
         }
-        internal static unsafe void juo(CPrimitiveShape* self)
+        internal static unsafe void DecrementRefCount(CPrimitiveShape* self)
         {
             *(int*) ((byte*) self + 4) += -1;
         }
@@ -253,16 +253,16 @@ namespace AlbeRo
         /// Always succeeds and copies the stored id; the caller must pass a valid output pointer,
         /// since it is not checked for null.
         /// </summary>
-        internal static unsafe int jvd(CPrimitiveShape* self, short* pId)
+        internal static unsafe int GetId(CPrimitiveShape* self, short* pId)
         {
             *pId = *(short*) ((byte*) self + 44);
             return 0;
         }
-        internal static unsafe void jve(CPrimitiveShape* self, short Id)
+        internal static unsafe void SetId(CPrimitiveShape* self, short Id)
         {
             *(short*) ((byte*) self + 44) = Id;
         }
-        internal static unsafe void jvf(CPrimitiveShape* self, char* bstr)
+        internal static unsafe void SetName(CPrimitiveShape* self, char* bstr)
         {
             Module1.itb((AAComBSTR*) ((byte*) self + 40), bstr);
         }
@@ -270,140 +270,140 @@ namespace AlbeRo
         {
             *(short*) ((byte*) self + 46) = Id;
         }
-        internal static unsafe IPrimitiveShape* jvi(IPrimitiveShape* self)
+        internal static unsafe IPrimitiveShape* Construct(IPrimitiveShape* self)
         {
             return self;
         }
-        internal static unsafe ISupportErrorInfo* jvo(ISupportErrorInfo* self)
+        internal static unsafe ISupportErrorInfo* Construct(ISupportErrorInfo* self)
         {
             return self;
         }
-        internal static unsafe IFsObject* jvp(IFsObject* self)
+        internal static unsafe IFsObject* Construct(IFsObject* self)
         {
             return self;
         }
-        internal static unsafe IFsObjectSupport* jvq(IFsObjectSupport* self)
+        internal static unsafe IFsObjectSupport* Construct(IFsObjectSupport* self)
         {
             return self;
         }
-        internal static unsafe IFsObjectIdentity3* jvr(IFsObjectIdentity3* self)
+        internal static unsafe IFsObjectIdentity3* Construct(IFsObjectIdentity3* self)
         {
             return self;
         }
-        internal static unsafe IFsObjectIdentity2* jvs(IFsObjectIdentity2* self)
+        internal static unsafe IFsObjectIdentity2* Construct(IFsObjectIdentity2* self)
         {
             return self;
         }
-        internal static unsafe IFsObjectIdentity1* jvt(IFsObjectIdentity1* self)
+        internal static unsafe IFsObjectIdentity1* Construct(IFsObjectIdentity1* self)
         {
             return self;
         }
-        internal static unsafe IFsObjectIdentity* jvu(IFsObjectIdentity* self)
+        internal static unsafe IFsObjectIdentity* Construct(IFsObjectIdentity* self)
         {
             return self;
         }
-        internal static unsafe IObjectManage* jvv(IObjectManage* self)
+        internal static unsafe IObjectManage* Construct(IObjectManage* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationClientSite* jvw(IConfigurationClientSite* self)
+        internal static unsafe IConfigurationClientSite* Construct(IConfigurationClientSite* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationEditorSite7* jvx(IConfigurationEditorSite7* self)
+        internal static unsafe IConfigurationEditorSite7* Construct(IConfigurationEditorSite7* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationEditorSite6* jvy(IConfigurationEditorSite6* self)
+        internal static unsafe IConfigurationEditorSite6* Construct(IConfigurationEditorSite6* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationEditorSite5* jvz(IConfigurationEditorSite5* self)
+        internal static unsafe IConfigurationEditorSite5* Construct(IConfigurationEditorSite5* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationEditorSite4* jwa(IConfigurationEditorSite4* self)
+        internal static unsafe IConfigurationEditorSite4* Construct(IConfigurationEditorSite4* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationEditorSite3* jwb(IConfigurationEditorSite3* self)
+        internal static unsafe IConfigurationEditorSite3* Construct(IConfigurationEditorSite3* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationEditorSite2* jwc(IConfigurationEditorSite2* self)
+        internal static unsafe IConfigurationEditorSite2* Construct(IConfigurationEditorSite2* self)
         {
             return self;
         }
-        internal static unsafe IConfigurationEditorSite* jwd(IConfigurationEditorSite* self)
+        internal static unsafe IConfigurationEditorSite* Construct(IConfigurationEditorSite* self)
         {
             return self;
         }
-        internal static unsafe IFailOverConfiguration* jwe(IFailOverConfiguration* self)
+        internal static unsafe IFailOverConfiguration* Construct(IFailOverConfiguration* self)
         {
             return self;
         }
-        internal static unsafe IFsObjectTest* jwf(IFsObjectTest* self)
+        internal static unsafe IFsObjectTest* Construct(IFsObjectTest* self)
         {
             return self;
         }
-        internal static unsafe IPersistStream* jwg(IPersistStream* self)
+        internal static unsafe IPersistStream* Construct(IPersistStream* self)
         {
             return self;
         }
-        internal static unsafe IPersist* jwh(IPersist* self)
+        internal static unsafe IPersist* Construct(IPersist* self)
         {
             return self;
         }
-        internal static unsafe IInternalFsObject* jwi(IInternalFsObject* self)
+        internal static unsafe IInternalFsObject* Construct(IInternalFsObject* self)
         {
             return self;
         }
-        internal static unsafe void jwj(std.ban* self)
+        internal static unsafe void Destroy(std.ban* self)
         {
             Module1.oht((std.boh*) self, (std.brn*) self);
         }
-        internal static unsafe void jwn(std.baq* self)
+        internal static unsafe void Destroy(std.baq* self)
         {
             Module1.ohf((std.bof*) self, (std.brk*) self);
         }
-        internal static unsafe void jwo(std.bar* self)
+        internal static unsafe void Destroy(std.bar* self)
         {
             Module1.ohb((std.bod*) self, (std.brj*) self);
         }
-        internal static unsafe void jwp(std.bas* self)
+        internal static unsafe void Destroy(std.bas* self)
         {
             Module1.ogy((std.bob*) self, (std.bri*) self);
         }
-        internal static unsafe void jwq(std.bat* self)
+        internal static unsafe void Destroy(std.bat* self)
         {
             Module1.ogv((std.bnz*) self, (std.brh*) self);
         }
-        internal static unsafe void jwr(std.bau* self)
+        internal static unsafe void Destroy(std.bau* self)
         {
             Module1.ogs((std.bnx*) self, (std.brg*) self);
         }
-        internal static unsafe void jws(std.bav* self)
+        internal static unsafe void Destroy(std.bav* self)
         {
             Module1.ogm((std.bnv*) self, (std.bre*) self);
         }
-        internal static unsafe void jwt(std.baw* self)
+        internal static unsafe void Destroy(std.baw* self)
         {
             Module1.ogj((std.bnt*) self, (std.brc*) self);
         }
-        internal static unsafe void jwv(std.bay* self)
+        internal static unsafe void Destroy(std.bay* self)
         {
             Module1.ofr((std.bnr*) self, (std.bqy*) self);
         }
-        internal static unsafe void jxg(std.bbc* self)
+        internal static unsafe void Destroy(std.bbc* self)
         {
             Module1.ofp((std.bnp*) self, (std.bqu*) self);
         }
-        internal static unsafe bbi* jxq(bbi* self)
+        internal static unsafe bbi* Construct(bbi* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe bbj* jxr(bbj* self)
+        internal static unsafe bbj* Construct(bbj* self)
         {
             *(uint*) self = 0u;
             return self;
@@ -416,48 +416,48 @@ namespace AlbeRo
         {
             return unchecked((int) 0x80004001);
         }
-        internal static unsafe ax.__l3.AttributeInfoExWithIds* jxy(ax.__l3.AttributeInfoExWithIds* self)
+        internal static unsafe ax.__l3.AttributeInfoExWithIds* Construct(ax.__l3.AttributeInfoExWithIds* self)
         {
             *(short*) ((byte*) self + 24) = 0;
             *(short*) ((byte*) self + 26) = 0;
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe void jxz(std.bbk* self)
+        internal static unsafe void Destroy(std.bbk* self)
         {
             Module1.off((std.bnj*) self, (std.bqs*) self);
         }
-        internal static unsafe std.bbl* jya(std.bbl* self)
+        internal static unsafe std.bbl* Construct(std.bbl* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bbm* jyb(std.bbm* self)
+        internal static unsafe std.bbm* Construct(std.bbm* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.rr* jyc(std.rr* self)
+        internal static unsafe std.rr* Construct(std.rr* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.ru* jyd(std.ru* self)
+        internal static unsafe std.ru* Construct(std.ru* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bbn* jye(std.bbn* self)
+        internal static unsafe std.bbn* Construct(std.bbn* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe AddPrimitiveInfo* jyr(AddPrimitiveInfo* self)
+        internal static unsafe AddPrimitiveInfo* Construct(AddPrimitiveInfo* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe void jys(AddPrimitiveInfo* self)
+        internal static unsafe void Destroy(AddPrimitiveInfo* self)
         {
             Module1.SysFreeString(*(uint*) self);
         }
@@ -465,7 +465,7 @@ namespace AlbeRo
         /// Frees the held string only when it is set, then zeroes the slot so a second call does
         /// nothing instead of freeing twice.
         /// </summary>
-        internal static unsafe void jzb(CFsObject.Exceptioninfo* self)
+        internal static unsafe void Destroy(CFsObject.Exceptioninfo* self)
         {
             _bstr_t* ptr = (_bstr_t*) ((byte*) self + 4);
             uint data = *(uint*) ptr;
@@ -475,21 +475,21 @@ namespace AlbeRo
                 *(uint*) ptr = 0u;
             }
         }
-        internal static unsafe std.bbq* jze(std.bbq* self)
+        internal static unsafe std.bbq* Construct(std.bbq* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bbr* jzf(std.bbr* self)
+        internal static unsafe std.bbr* Construct(std.bbr* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe int jzi(CFsObject* self, IStream** ppErrMsgs, IStream** ppWarnMsgs)
+        internal static unsafe int GetMessages(CFsObject* self, IStream** ppErrMsgs, IStream** ppWarnMsgs)
         {
             return unchecked((int) 0x80004001);
         }
-        internal static unsafe tc* jzq(tc* self)
+        internal static unsafe tc* Construct(tc* self)
         {
             *(uint*) self = 0u;
             return self;
@@ -499,7 +499,7 @@ namespace AlbeRo
         /// primitive 2 and attribute 5 give 0x00020005. A negative attribute id borrows from the
         /// high half, so negative values do not pack cleanly.
         /// </summary>
-        internal static unsafe uint kbt(CFsObject* self, short primitiveId, short attributeId)
+        internal static unsafe uint PackAttributeKey(CFsObject* self, short primitiveId, short attributeId)
         {
             return (uint) (primitiveId * 65536 + attributeId);
         }
@@ -508,23 +508,23 @@ namespace AlbeRo
         /// memory order, platform first; keep the offsets matched to their names, not to the
         /// parameter order.
         /// </summary>
-        internal static unsafe int kbz(CFsObject* self, short mx_object_id, short mx_engine_id, short mx_platform_id)
+        internal static unsafe int SetMxIds(CFsObject* self, short mx_object_id, short mx_engine_id, short mx_platform_id)
         {
             *(short*) ((byte*) self + 1206) = mx_platform_id;
             *(short*) ((byte*) self + 1208) = mx_engine_id;
             *(short*) ((byte*) self + 1210) = mx_object_id;
             return 0;
         }
-        internal static unsafe int kca(CFsObject* self)
+        internal static unsafe int ClearMxIds(CFsObject* self)
         {
-            Module1.uuu((GObject*) ((byte*) self + 260));
+            Module1.ClearMxIds((GObject*) ((byte*) self + 260));
             return 0;
         }
-        internal static unsafe int kcb(CFsObject* self, short* mxEngineId, short* mxPlatformId, short* mxObjectId)
+        internal static unsafe int GetMxIds(CFsObject* self, short* mxEngineId, short* mxPlatformId, short* mxObjectId)
         {
-            return Module1.uvi((GObject*) ((byte*) self + 260), mxEngineId, mxPlatformId, mxObjectId);
+            return Module1.GetMxIds((GObject*) ((byte*) self + 260), mxEngineId, mxPlatformId, mxObjectId);
         }
-        internal static unsafe std.bcg* kcn(std.bcg* self)
+        internal static unsafe std.bcg* Construct(std.bcg* self)
         {
             *(uint*) self = 0u;
             return self;
@@ -534,7 +534,7 @@ namespace AlbeRo
             *((sbyte*) self + 52) = 1;
             return 0;
         }
-        internal static unsafe int kdo(CFsObject* self, short* psParentPrimitiveId)
+        internal static unsafe int GetParentPrimitiveId(CFsObject* self, short* psParentPrimitiveId)
         {
             return unchecked((int) 0x80004001);
         }
@@ -542,9 +542,9 @@ namespace AlbeRo
         /// Returns 0 (S_OK) when a nonzero id comes back, or when the name exists with id 0. It
         /// returns 1 (S_FALSE) only when the name is not found and the id is 0.
         /// </summary>
-        internal static unsafe int keo(CFsObject* self, char* primitivename, short* primitiveid)
+        internal static unsafe int GetPrimitiveId(CFsObject* self, char* primitivename, short* primitiveid)
         {
-            bool exists = Module1.utc((GObject*) ((byte*) self + 260), primitivename, primitiveid);
+            bool exists = Module1.LookupPrimitiveId((GObject*) ((byte*) self + 260), primitivename, primitiveid);
             if (exists && *primitiveid == 0)
             {
                 return 0;
@@ -555,35 +555,35 @@ namespace AlbeRo
             }
             return 0;
         }
-        internal static unsafe int ket(CFsObject* self)
+        internal static unsafe int ClearPrimitiveMap(CFsObject* self)
         {
             Module1.lsn((std.azj*) ((byte*) self + 204));
             return 0;
         }
-        internal static unsafe std.bcn* kfe(std.bcn* self)
+        internal static unsafe std.bcn* Construct(std.bcn* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bco* kff(std.bco* self)
+        internal static unsafe std.bco* Construct(std.bco* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe void kfk(std.bcp* self)
+        internal static unsafe void Destroy(std.bcp* self)
         {
             Module1.ody((std.bmz*) self, (std.bqj*) self);
         }
-        internal static unsafe void kfo(std.bct* self)
+        internal static unsafe void Destroy(std.bct* self)
         {
             Module1.odk((std.bmx*) self, (std.bqg*) self);
         }
-        internal static unsafe std.bcy* kgk(std.bcy* self)
+        internal static unsafe std.bcy* Construct(std.bcy* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bcz* kgl(std.bcz* self)
+        internal static unsafe std.bcz* Construct(std.bcz* self)
         {
             *(uint*) self = 0u;
             return self;
@@ -593,7 +593,7 @@ namespace AlbeRo
         /// source pointer differs, so assigning a record to itself frees nothing. The last two
         /// fields, a byte and an int, are copied directly.
         /// </summary>
-        internal static unsafe UDAInfo* kgm(UDAInfo* self, UDAInfo* source)
+        internal static unsafe UDAInfo* Assign(UDAInfo* self, UDAInfo* source)
         {
             uint current = *(uint*) self;
             if ((int) current != *(int*) source)
@@ -637,7 +637,7 @@ namespace AlbeRo
         {
             return unchecked((int) 0x80004001);
         }
-        internal static unsafe int khf(CFsObject* self, int objectID, short* pIsValid)
+        internal static unsafe int IsObjectValid(CFsObject* self, int objectID, short* pIsValid)
         {
             return unchecked((int) 0x80004001);
         }
@@ -724,32 +724,32 @@ namespace AlbeRo
 
     internal unsafe partial class Module1
     {
-        internal static unsafe std.bdd* kim(std.bdd* self)
+        internal static unsafe std.bdd* Construct(std.bdd* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bde* kin(std.bde* self)
+        internal static unsafe std.bde* Construct(std.bde* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bdf* kio(std.bdf* self)
+        internal static unsafe std.bdf* Construct(std.bdf* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bdg* kiq(std.bdg* self)
+        internal static unsafe std.bdg* Construct(std.bdg* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bdj* kja(std.bdj* self)
+        internal static unsafe std.bdj* Construct(std.bdj* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe bdk* kjc(bdk* self)
+        internal static unsafe bdk* Construct(bdk* self)
         {
             *(uint*) self = 0u;
             return self;
@@ -759,7 +759,7 @@ namespace AlbeRo
         /// 0xFFFFFFFF is treated as failure and raised as E_FAIL, so construction either owns the
         /// mutex or throws.
         /// </summary>
-        internal static unsafe CCaptureMutex* kjo(CCaptureMutex* self, void* mutex)
+        internal static unsafe CCaptureMutex* Construct(CCaptureMutex* self, void* mutex)
         {
             *(uint*) self = (uint) mutex;
             if (uint.MaxValue == Module1.WaitWithMessageLoop(mutex, uint.MaxValue))
@@ -773,7 +773,7 @@ namespace AlbeRo
         /// usual way, (code &amp; 0xFFFF) | 0x80070000: error 288 becomes 0x80070120. Values
         /// already zero or negative are passed through as they are.
         /// </summary>
-        internal static unsafe void kjp(CCaptureMutex* self)
+        internal static unsafe void Destroy(CCaptureMutex* self)
         {
             if (Module1.ReleaseMutex((void*) (*(uint*) self)) == 0)
             {
@@ -794,26 +794,26 @@ namespace AlbeRo
         /// A null or empty name returns S_FALSE without calling the symbol handler. Any flag value
         /// other than exactly 1 counts as false.
         /// </summary>
-        internal static unsafe int kjv(CFsObject* self, char* primitiveName, int isSymbolAssociatedWithObjctWizard)
+        internal static unsafe int SetSymbolAssociatedWithObjectWizard(CFsObject* self, char* primitiveName, int isSymbolAssociatedWithObjctWizard)
         {
             if (primitiveName == null || Module1.SysStringLen(primitiveName) == 0u)
             {
                 return 1;
             }
             byte typizedIsSymbolAssociatedWithObjctWizard = (byte) ((isSymbolAssociatedWithObjctWizard == 1) ? 1 : 0);
-            return Module1.vay((GObject*) ((byte*) self + 260), primitiveName, typizedIsSymbolAssociatedWithObjctWizard != 0);
+            return Module1.SetSymbolAssociatedWithObjectWizard((GObject*) ((byte*) self + 260), primitiveName, typizedIsSymbolAssociatedWithObjctWizard != 0);
         }
-        internal static unsafe int kjw(CFsObject* self, tagSAFEARRAY** pSymbolOverridesArray, char* localOverridenSymbols, char* parentOverridenSymbols)
+        internal static unsafe int GetSymbolOverrides(CFsObject* self, tagSAFEARRAY** pSymbolOverridesArray, char* localOverridenSymbols, char* parentOverridenSymbols)
         {
-            return Module1.vaz((GObject*) ((byte*) self + 260), pSymbolOverridesArray, localOverridenSymbols, parentOverridenSymbols);
+            return Module1.GetSymbolOverrides((GObject*) ((byte*) self + 260), pSymbolOverridesArray, localOverridenSymbols, parentOverridenSymbols);
         }
-        internal static unsafe int kjx(CFsObject* self, char* aaplicableSymbolSettings)
+        internal static unsafe int SetApplicableSymbolSettings(CFsObject* self, char* aaplicableSymbolSettings)
         {
-            return Module1.vba((GObject*) ((byte*) self + 260), aaplicableSymbolSettings);
+            return Module1.SetApplicableSymbolSettings((GObject*) ((byte*) self + 260), aaplicableSymbolSettings);
         }
-        internal static unsafe void kka(bdq* self)
+        internal static unsafe void Destroy(bdq* self)
         {
-            Module1.jiu((CComVectorDataBase*) self);
+            Module1.Destroy((CComVectorDataBase*) self);
         }
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool DoesFolderExist(char* folderName)
@@ -832,14 +832,14 @@ namespace AlbeRo
             }
             return result;
         }
-        internal static unsafe void kkk(std.bds* self)
+        internal static unsafe void Destroy(std.bds* self)
         {
             Module1.ocw((std.bmv*) self, (std.bpx*) self);
         }
         /// <summary>
         /// Reports success without writing the size; callers get S_OK with pcbSize unchanged.
         /// </summary>
-        internal static unsafe int kks(CFsObject* self, _ULARGE_INTEGER* pcbSize)
+        internal static unsafe int GetSizeMax(CFsObject* self, _ULARGE_INTEGER* pcbSize)
         {
             return 0;
         }
@@ -852,7 +852,7 @@ namespace AlbeRo
         /// order.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool klc(GUIDCmp* self, _GUID* l, _GUID* r)
+        internal static unsafe bool Less(GUIDCmp* self, _GUID* l, _GUID* r)
         {
             bool result;
             if (Module1.memcmp((void*) l, (void*) r, 16u) < 0)
@@ -865,7 +865,7 @@ namespace AlbeRo
             }
             return result;
         }
-        internal static unsafe CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* kld(CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* self, uint* tid)
+        internal static unsafe CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* Construct(CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* self, uint* tid)
         {
             *(uint*) self = *tid;
             return self;
@@ -876,7 +876,7 @@ namespace AlbeRo
         /// with it off. For example, max 0 with exclusivity on gives max 5000, initial 1000 and
         /// increment 500.
         /// </summary>
-        internal static unsafe void klf(CPrimitivePackageWrapper.PackageClassIdMutexer.Constraint_t* self, [MarshalAs(UnmanagedType.U1)] bool exclusivity_enabled, int max_duration, int initial_duration, int punitive_increment)
+        internal static unsafe void SetDurations(CPrimitivePackageWrapper.PackageClassIdMutexer.Constraint_t* self, [MarshalAs(UnmanagedType.U1)] bool exclusivity_enabled, int max_duration, int initial_duration, int punitive_increment)
         {
             int maxDuration;
             if ((uint) (max_duration - 1000) <= 59000u)
@@ -913,7 +913,7 @@ namespace AlbeRo
             }
             *(int*) ((byte*) self + 16) = punitiveIncrement;
         }
-        internal static unsafe std.fs* kli(CPrimitivePackageWrapper.PackageClassIdMutexer.Feature_t* self, std.fs* ret)
+        internal static unsafe std.fs* GetName(CPrimitivePackageWrapper.PackageClassIdMutexer.Feature_t* self, std.fs* ret)
         {
             // The index selects one of the string pointers stored from offset 8, four bytes
             // apiece; it is not range-checked here.
@@ -922,54 +922,54 @@ namespace AlbeRo
             uint len = Module1.wcslen(src);
             return Module1.iyh(ret, src, len);
         }
-        internal static unsafe std.bdw* klz(std.bdw* self)
+        internal static unsafe std.bdw* Construct(std.bdw* self)
         {
-            Module1.kzc((std.bga*) self);
+            Module1.Construct((std.bga*) self);
             return self;
         }
-        internal static unsafe void kmy(std.bdx* self)
+        internal static unsafe void Destroy(std.bdx* self)
         {
             std.bdx* ptr = (std.bdx*) ((byte*) self + 96);
             Module1.lad(ptr);
-            Module1.ycx((std.vo*) ptr);
+            Module1.Destroy((std.vo*) ptr);
         }
-        internal static unsafe std.axy* kmz(std.axy* self)
+        internal static unsafe std.axy* Construct(std.axy* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.bdy* kna(std.bdy* self)
+        internal static unsafe std.bdy* Construct(std.bdy* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe void knb(std.bdw* self)
+        internal static unsafe void Destroy(std.bdw* self)
         {
-            Module1.kzb((std.bga*) self);
+            Module1.Destroy((std.bga*) self);
         }
-        internal static unsafe void knc(std.bdz* self)
+        internal static unsafe void Destroy(std.bdz* self)
         {
             std.bdw* ptr = (std.bdw*) ((byte*) self + 4);
-            Module1.kzb((std.bga*) ptr);
+            Module1.Destroy((std.bga*) ptr);
         }
-        internal static unsafe void knd(std.bdv* self)
+        internal static unsafe void Destroy(std.bdv* self)
         {
             Module1.och((std.bpo*) self, (std.bpp*) self);
         }
-        internal static unsafe void kne(std.bea* self)
+        internal static unsafe void Destroy(std.bea* self)
         {
             std.bdv* ptr = (std.bdv*) ((byte*) self + 16);
             Module1.och((std.bpo*) ptr, (std.bpp*) ptr);
         }
-        internal static unsafe IPrimitivePackage* knf(IPrimitivePackage* self)
+        internal static unsafe IPrimitivePackage* Construct(IPrimitivePackage* self)
         {
             return self;
         }
-        internal static unsafe IObjectEvent2* kng(IObjectEvent2* self)
+        internal static unsafe IObjectEvent2* Construct(IObjectEvent2* self)
         {
             return self;
         }
-        internal static unsafe IObjectEvent* knh(IObjectEvent* self)
+        internal static unsafe IObjectEvent* Construct(IObjectEvent* self)
         {
             return self;
         }
@@ -977,43 +977,43 @@ namespace AlbeRo
         /// Scalar deleting destructor: always destroys, but frees the 36-byte block only when bit 0
         /// of the flags is set.
         /// </summary>
-        internal static unsafe void* kni(CPrimitivePackageWrapper* self, uint flags)
+        internal static unsafe void* DeletingDestroy(CPrimitivePackageWrapper* self, uint flags)
         {
-            Module1.kmp(self);
+            Module1.Destroy(self);
             if ((flags & 1u) != 0u)
             {
                 Module1.delete((void*) self, 36u);
             }
             return (void*) self;
         }
-        internal static unsafe void knr(std.bed* self)
+        internal static unsafe void Destroy(std.bed* self)
         {
             Module1.ocl((std.bmp*) self, (std.bpr*) self);
         }
-        internal static unsafe void knu(std.bee* self)
+        internal static unsafe void Destroy(std.bee* self)
         {
             Module1.ocj((std.bmn*) self, (std.bpq*) self);
         }
-        internal static unsafe void knx(std.bef* self)
+        internal static unsafe void Destroy(std.bef* self)
         {
             Module1.ocp((std.bmt*) self, (std.bpt*) self);
         }
-        internal static unsafe void koa(std.beg* self)
+        internal static unsafe void Destroy(std.beg* self)
         {
             Module1.ocn((std.bmr*) self, (std.bps*) self);
         }
-        internal static unsafe void kod(std.beh* self)
+        internal static unsafe void Destroy(std.beh* self)
         {
             Module1.obz((std.bml*) self, (std.bpk*) self);
         }
-        internal static unsafe CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* koh(CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* self)
+        internal static unsafe CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* Construct(CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* self)
         {
-            Module1.lav((std.bgm*) ((byte*) self + 4));
+            Module1.Construct((std.bgm*) ((byte*) self + 4));
             return self;
         }
-        internal static unsafe void koi(CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* self)
+        internal static unsafe void Destroy(CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* self)
         {
-            Module1.lau((std.bgm*) ((byte*) self + 4));
+            Module1.Destroy((std.bgm*) ((byte*) self + 4));
         }
         /// <summary>
         /// Returns true for categories that store runtime-visible values; Derived and Parameter are
@@ -1129,23 +1129,23 @@ namespace AlbeRo
 
     internal unsafe partial class Module1
     {
-        internal static unsafe void koz(std.bem* self)
+        internal static unsafe void Destroy(std.bem* self)
         {
             Module1.SysFreeString(*(uint*) self);
         }
-        internal static unsafe std.ben* kpd(std.ben* self)
+        internal static unsafe std.ben* Construct(std.ben* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe std.beo* kpe(std.beo* self)
+        internal static unsafe std.beo* Construct(std.beo* self)
         {
             *(uint*) self = 0u;
             return self;
         }
-        internal static unsafe void kph(CFsObject* self, int AttributeId, char* Message)
+        internal static unsafe void AddAttributeMessage(CFsObject* self, int AttributeId, char* Message)
         {
-            Module1.uyd((GObject*) ((byte*) self + 268), AttributeId, Message);
+            Module1.AddAttributeMessage((GObject*) ((byte*) self + 268), AttributeId, Message);
         }
         /// <summary>
         /// Always accepts the value, ignoring both arguments.
@@ -1160,9 +1160,9 @@ namespace AlbeRo
         /// untouched.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool kpy(CFsObject* self, short primitiveId, short attributeId, DynamicAttributeTypeEnum* type)
+        internal static unsafe bool GetDynamicAttributeType(CFsObject* self, short primitiveId, short attributeId, DynamicAttributeTypeEnum* type)
         {
-            DynamicAttribute* dynAttr = Module1.uxp((GObject*) ((byte*) self + 268), primitiveId, attributeId);
+            DynamicAttribute* dynAttr = Module1.FindDynamicAttribute((GObject*) ((byte*) self + 268), primitiveId, attributeId);
             bool result;
             if (dynAttr != null)
             {
@@ -1175,11 +1175,11 @@ namespace AlbeRo
             }
             return result;
         }
-        internal static unsafe void kqh(std.bep* self)
+        internal static unsafe void Destroy(std.bep* self)
         {
             Module1.obx((std.bmj*) self, (std.bpi*) self);
         }
-        internal static unsafe void kqi(std.beq* self)
+        internal static unsafe void Destroy(std.beq* self)
         {
             Module1.SysFreeString(*(uint*) self);
         }

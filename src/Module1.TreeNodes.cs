@@ -1358,8 +1358,8 @@ internal partial class Module1
         *(short*)self = *ptr;
         std.qo* qo = (std.qo*)((byte*)self + 4);
         // The short key is copied from the address held in _Val1, then the value part at offset 4
-        // is set up by lyp; nothing is read from _Val2.
-        lyp(qo);
+        // is set up by Construct; nothing is read from _Val2.
+        Construct(qo);
         return self;
     }
 

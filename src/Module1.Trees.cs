@@ -593,24 +593,24 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Writes the key at offset 0, then copies the source into the slot at offset 4 through kzc.
+    /// Writes the key at offset 0, then copies the source into the slot at offset 4 through Construct.
     /// </summary>
     internal static unsafe std.bdz* pwv(std.bdz* _This,UInt32* _Val1,std.bdw* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         std.bdw* _UPtr=(std.bdw*)((Int64)_This + 4L);
-        kzc((std.bga*)_UPtr,(std.bga*)_Val2);
+        Construct((std.bga*)_UPtr,(std.bga*)_Val2);
         return _This;
     }
 
 
     /// <summary>
-    /// Assignment delegates the whole copy to kzc and returns the destination so calls can be
+    /// Assignment delegates the whole copy to Construct and returns the destination so calls can be
     /// chained.
     /// </summary>
-    internal static unsafe std.bdw* klz(std.bdw* _This,std.bdw* _Right)
+    internal static unsafe std.bdw* Construct(std.bdw* _This,std.bdw* _Right)
     {
-        kzc((std.bga*)_This,(std.bga*)_Right);
+        Construct((std.bga*)_This,(std.bga*)_Right);
         return _This;
     }
 

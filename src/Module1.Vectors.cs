@@ -167,7 +167,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void wvj(std.cqv* _Al, std.cph* _Ptr)
     {
-        uqa((OwnedVisualElementData*)((byte*)_Ptr + 8));
+        Destroy((OwnedVisualElementData*)((byte*)_Ptr + 8));
         void* p = (void*)_Ptr;
         const uint _Size = unchecked((uint)(76));
         delete(p, _Size);
@@ -260,7 +260,7 @@ internal partial class Module1
 
     internal static unsafe void wwb(std.cqv* allocator, OwnedVisualElementData* _Ptr)
     {
-        uqa(_Ptr);
+        Destroy(_Ptr);
     }
 
     /// <summary>
@@ -491,7 +491,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* wxq(OwnedVisualElementData* self, uint flags)
     {
-        uqa(self);
+        Destroy(self);
         if ((flags & 1) != 0U)
         {
             void* p = (void*)self;
@@ -525,7 +525,7 @@ internal partial class Module1
         {
             do
             {
-                jnv(ptr2);
+                Destroy(ptr2);
                 ptr2 = (LockedReferenceData*)((byte*)ptr2 + 12);
             } while (ptr2 != ptr);
         }
@@ -1220,27 +1220,27 @@ internal partial class Module1
     internal static unsafe void xcg(wizard_choice_group_record* _Obj, wizard_data_buffer** buffer)
     {
         // Passes the buffer pointer itself, not the pointer to it. The caller keeps the slot.
-        uif(_Obj, (wizard_data_buffer*)*(int*)buffer);
+        Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xch(wizard_choice_record* _Obj, wizard_data_buffer** buffer)
     {
-        uil(_Obj, (wizard_data_buffer*)*(int*)buffer);
+        Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xci(wizard_option_record* _Obj, wizard_data_buffer** buffer)
     {
-        uis(_Obj, (wizard_data_buffer*)*(int*)buffer);
+        Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xcj(wizard_link_record* _Obj, wizard_data_buffer** buffer)
     {
-        uiy(_Obj, (wizard_data_buffer*)*(int*)buffer);
+        Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xck(wizard_setting_record* _Obj, wizard_data_buffer** buffer)
     {
-        uje(_Obj, (wizard_data_buffer*)*(int*)buffer);
+        Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
     internal static unsafe void xcl(char** _It, char** _UIt)

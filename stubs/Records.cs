@@ -15,7 +15,7 @@ internal partial class Module1
     internal static readonly List<(string member, int record, int argument)> HandedToRecords = new();
 
     /// <summary>The bga/bdw record is 20 bytes: it sits at +20 of a 40-byte tree node, after a 4-byte key.</summary>
-    internal static unsafe void kzc(std.bga* self)
+    internal static unsafe void Construct(std.bga* self)
     {
         for (int i = 0; i < 20; i += 4)
         {
@@ -23,7 +23,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void kzc(std.bga* self, std.bga* source)
+    internal static unsafe void Construct(std.bga* self, std.bga* source)
     {
         for (int i = 0; i < 20; i += 4)
         {
@@ -31,13 +31,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void kzb(std.bga* self)
+    internal static unsafe void Destroy(std.bga* self)
     {
-        HandedToRecords.Add(("kzb", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
     /// <summary>The value part of a map entry, one 32-bit word here.</summary>
-    internal static unsafe void lyp(std.qo* self)
+    internal static unsafe void Construct(std.qo* self)
     {
         *(uint*)self = 0u;
     }
@@ -47,35 +47,35 @@ internal partial class Module1
         HandedToRecords.Add(("lad", (int)self, 0));
     }
 
-    internal static unsafe void ycx(std.vo* self)
+    internal static unsafe void Destroy(std.vo* self)
     {
-        HandedToRecords.Add(("ycx", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
-    internal static unsafe void jiu(CComVectorDataBase* self)
+    internal static unsafe void Destroy(CComVectorDataBase* self)
     {
-        HandedToRecords.Add(("jiu", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
-    internal static unsafe void nau(std.pm* self)
+    internal static unsafe void Destroy(std.pm* self)
     {
-        HandedToRecords.Add(("nau", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
-    internal static unsafe void lav(std.bgm* self)
+    internal static unsafe void Construct(std.bgm* self)
     {
         *(uint*)self = 0u;
-        HandedToRecords.Add(("lav", (int)self, 0));
+        HandedToRecords.Add(("Construct", (int)self, 0));
     }
 
-    internal static unsafe void lau(std.bgm* self)
+    internal static unsafe void Destroy(std.bgm* self)
     {
-        HandedToRecords.Add(("lau", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
-    internal static unsafe void kmp(CPrimitivePackageWrapper* self)
+    internal static unsafe void Destroy(CPrimitivePackageWrapper* self)
     {
-        HandedToRecords.Add(("kmp", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
     internal static unsafe void tep(CPrimitivePackageProxy* self)
@@ -88,38 +88,38 @@ internal partial class Module1
         HandedToRecords.Add(("teq", (int)self, 0));
     }
 
-    internal static unsafe void uqa(OwnedVisualElementData* self)
+    internal static unsafe void Destroy(OwnedVisualElementData* self)
     {
-        HandedToRecords.Add(("uqa", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
-    internal static unsafe void jnv(LockedReferenceData* self)
+    internal static unsafe void Destroy(LockedReferenceData* self)
     {
-        HandedToRecords.Add(("jnv", (int)self, 0));
+        HandedToRecords.Add(("Destroy", (int)self, 0));
     }
 
-    internal static unsafe void uif(wizard_choice_group_record* record, wizard_data_buffer* buffer)
+    internal static unsafe void Construct(wizard_choice_group_record* record, wizard_data_buffer* buffer)
     {
-        HandedToRecords.Add(("uif", (int)record, (int)buffer));
+        HandedToRecords.Add(("Construct", (int)record, (int)buffer));
     }
 
-    internal static unsafe void uil(wizard_choice_record* record, wizard_data_buffer* buffer)
+    internal static unsafe void Construct(wizard_choice_record* record, wizard_data_buffer* buffer)
     {
-        HandedToRecords.Add(("uil", (int)record, (int)buffer));
+        HandedToRecords.Add(("Construct", (int)record, (int)buffer));
     }
 
-    internal static unsafe void uis(wizard_option_record* record, wizard_data_buffer* buffer)
+    internal static unsafe void Construct(wizard_option_record* record, wizard_data_buffer* buffer)
     {
-        HandedToRecords.Add(("uis", (int)record, (int)buffer));
+        HandedToRecords.Add(("Construct", (int)record, (int)buffer));
     }
 
-    internal static unsafe void uiy(wizard_link_record* record, wizard_data_buffer* buffer)
+    internal static unsafe void Construct(wizard_link_record* record, wizard_data_buffer* buffer)
     {
-        HandedToRecords.Add(("uiy", (int)record, (int)buffer));
+        HandedToRecords.Add(("Construct", (int)record, (int)buffer));
     }
 
-    internal static unsafe void uje(wizard_setting_record* record, wizard_data_buffer* buffer)
+    internal static unsafe void Construct(wizard_setting_record* record, wizard_data_buffer* buffer)
     {
-        HandedToRecords.Add(("uje", (int)record, (int)buffer));
+        HandedToRecords.Add(("Construct", (int)record, (int)buffer));
     }
 }

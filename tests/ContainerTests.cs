@@ -74,8 +74,8 @@ public unsafe class ContainerTests
         byte* g = Block(32);
         Guid(g, 0);
         Guid(g + 16, 1);
-        Assert.True(klc(null, (_GUID*)g, (_GUID*)(g + 16)));
-        Assert.False(klc(null, (_GUID*)(g + 16), (_GUID*)g));
+        Assert.True(Less(null, (_GUID*)g, (_GUID*)(g + 16)));
+        Assert.False(Less(null, (_GUID*)(g + 16), (_GUID*)g));
 
         byte* h = Block(36);
         *(int*)h = -1;
@@ -129,7 +129,7 @@ public unsafe class ContainerTests
         byte* g = Block(32);
         Guid(g, 1);
         Guid(g + 16, 1);
-        NeitherLess((l, r) => klc(null, (_GUID*)l, (_GUID*)r), g, g + 16);
+        NeitherLess((l, r) => Less(null, (_GUID*)l, (_GUID*)r), g, g + 16);
 
         int* h = (int*)Block(24);
         h[0] = h[3] = 3;
@@ -431,7 +431,7 @@ public unsafe class ContainerTests
         *(int*)(guard + 4) += 24;
         int logged = HandedToRecords.Count;
         wxs((std.ctn*)guard);
-        Assert.Equal(new[] { ("jnv", (int)dest, 0), ("jnv", (int)dest + 12, 0) }, HandedToRecords.Skip(logged));
+        Assert.Equal(new[] { ("Destroy", (int)dest, 0), ("Destroy", (int)dest + 12, 0) }, HandedToRecords.Skip(logged));
         Assert.True((LockedReferenceData*)(dest + 24) == wxr((std.ctn*)guard));
         wxs((std.ctn*)guard);
         Assert.Equal(logged + 2, HandedToRecords.Count);
@@ -457,7 +457,7 @@ public unsafe class ContainerTests
         xci((wizard_option_record*)record, slot);
         xcj((wizard_link_record*)record, slot);
         xck((wizard_setting_record*)record, slot);
-        Assert.Equal(new[] { "uif", "uil", "uis", "uiy", "uje" }.Select(m => (m, (int)record, *buffer)), HandedToRecords.Skip(logged));
+        Assert.Equal(Enumerable.Repeat(("Construct", (int)record, *buffer), 5), HandedToRecords.Skip(logged));
     }
 
     [Fact]
@@ -474,6 +474,6 @@ public unsafe class ContainerTests
         Assert.Equal(blocks, HeapBlocksInUse);
         wxq(data, 1);
         Assert.Equal(blocks - 1, HeapBlocksInUse);
-        Assert.Equal(new[] { ((int)node + 8), (int)data, (int)data, (int)data }.Select(r => ("uqa", r, 0)), HandedToRecords.Skip(logged));
+        Assert.Equal(new[] { ((int)node + 8), (int)data, (int)data, (int)data }.Select(r => ("Destroy", r, 0)), HandedToRecords.Skip(logged));
     }
 }

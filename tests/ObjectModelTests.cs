@@ -40,15 +40,15 @@ public unsafe class ObjectModelTests
     [Fact]
     public void Job01_Jsn_CaseInsensitiveHashAndOrder()
     {
-        uint Hash(string s) => Module1.jsn(null, Slot(s));
+        uint Hash(string s) => Module1.Hash(null, Slot(s));
         Assert.Equal(Hash("Alpha"), Hash("ALPHA"));
         Assert.NotEqual(Hash("Alpha"), Hash("Alphb"));
         string key = new('a', 25);
         Assert.Equal(Hash(key), Hash("ab" + key[2..]));
         Assert.NotEqual(Hash(key), Hash("aaab" + key[4..]));
-        Assert.True(Module1.jsn(null, Slot("apple"), Slot("Banana")));
-        Assert.False(Module1.jsn(null, Slot("Banana"), Slot("apple")));
-        Assert.False(Module1.jsn(null, Slot("APPLE"), Slot("apple")));
+        Assert.True(Module1.Less(null, Slot("apple"), Slot("Banana")));
+        Assert.False(Module1.Less(null, Slot("Banana"), Slot("apple")));
+        Assert.False(Module1.Less(null, Slot("APPLE"), Slot("apple")));
     }
 
     [Fact]
@@ -82,16 +82,16 @@ public unsafe class ObjectModelTests
     public void Job03_IdentityKeysAndMxIds_RoundTrip()
     {
         byte* key = Block(6);
-        Assert.Equal((nint)key, (nint)Module1.jsp((prim_attr_key*)key, 1, 2, 3));
+        Assert.Equal((nint)key, (nint)Module1.Construct((prim_attr_key*)key, 1, 2, 3));
         Assert.Equal(new short[] { 1, 2, 3 }, new ReadOnlySpan<short>(key, 3).ToArray());
-        Assert.Equal(0x00020005u, Module1.kbt(null, 2, 5));
+        Assert.Equal(0x00020005u, Module1.PackAttributeKey(null, 2, 5));
         var obj = (CFsObject*)Block(5000);
         short* ids = (short*)Block(6);
-        Assert.Equal(0, Module1.kbz(obj, 3, 1, 2));
-        Assert.Equal(0, Module1.kcb(obj, ids, ids + 1, ids + 2));
+        Assert.Equal(0, Module1.SetMxIds(obj, 3, 1, 2));
+        Assert.Equal(0, Module1.GetMxIds(obj, ids, ids + 1, ids + 2));
         Assert.Equal(new short[] { 1, 2, 3 }, new ReadOnlySpan<short>(ids, 3).ToArray());
-        Assert.Equal(0, Module1.kca(obj));
-        Module1.kcb(obj, ids, ids + 1, ids + 2);
+        Assert.Equal(0, Module1.ClearMxIds(obj));
+        Module1.GetMxIds(obj, ids, ids + 1, ids + 2);
         Assert.Equal(new short[3], new ReadOnlySpan<short>(ids, 3).ToArray());
     }
 
@@ -101,10 +101,10 @@ public unsafe class ObjectModelTests
         byte* o = Block(5000);
         Module1.GObjects.PrimitiveIds[(int)(o + 260)] = new() { ["Pump"] = 7, ["Root"] = 0 };
         short id;
-        Assert.Equal(0, Module1.keo((CFsObject*)o, Bstr("Pump"), &id));
+        Assert.Equal(0, Module1.GetPrimitiveId((CFsObject*)o, Bstr("Pump"), &id));
         Assert.Equal(7, id);
-        Assert.Equal(0, Module1.keo((CFsObject*)o, Bstr("Root"), &id));
-        Assert.Equal(1, Module1.keo((CFsObject*)o, Bstr("Valve"), &id));
+        Assert.Equal(0, Module1.GetPrimitiveId((CFsObject*)o, Bstr("Root"), &id));
+        Assert.Equal(1, Module1.GetPrimitiveId((CFsObject*)o, Bstr("Valve"), &id));
     }
 
     [Fact]
@@ -112,11 +112,11 @@ public unsafe class ObjectModelTests
     {
         byte* o = Block(5000);
         var guard = (InhibitSetAttributeFlag*)Block(4);
-        Module1.jte(guard, (CFsObject*)o);
+        Module1.Construct(guard, (CFsObject*)o);
         Assert.True(Module1.GObjects.InhibitSetAttribute[(int)(o + 268)]);
-        Module1.jtf(guard);
+        Module1.Destroy(guard);
         Assert.False(Module1.GObjects.InhibitSetAttribute[(int)(o + 268)]);
-        Module1.jtg((ObjectBeingValidatedFlag*)Block(4), (CFsObject*)o);
+        Module1.Construct((ObjectBeingValidatedFlag*)Block(4), (CFsObject*)o);
         Assert.Equal(1, o[4908]);
         Assert.Equal(0, Module1.kdk((CFsObject*)o));
         Assert.Equal(1, o[52]);
@@ -128,12 +128,12 @@ public unsafe class ObjectModelTests
         foreach (var (e, allowed) in new[] { (PackageNotify.ePackageCheckedIn, 1), (PackageNotify.ePackageCheckingIn, 1), ((PackageNotify)2, 0) })
         {
             byte* o = Block(5000);
-            Module1.jtk((AllowWrite*)Block(4), (CFsObject*)o, e);
+            Module1.Construct((AllowWrite*)Block(4), (CFsObject*)o, e);
             Assert.Equal(allowed, o[61]);
         }
         byte* guard = Block(4);
         *(int*)guard = -1;
-        Module1.jtk((AllowWrite*)guard, null, PackageNotify.ePackageCheckedIn);
+        Module1.Construct((AllowWrite*)guard, null, PackageNotify.ePackageCheckedIn);
         Assert.Equal(0, *(int*)guard);
     }
 
@@ -148,21 +148,21 @@ public unsafe class ObjectModelTests
             sameName = Module1.CreateMutexW(null, false, n);
         }
         var guard = (CCaptureMutex*)Block(4);
-        Module1.kjo(guard, handle);
+        Module1.Construct(guard, handle);
         Exception error = null;
         var other = new Thread(() =>
         {
             try
             {
                 var g = (CCaptureMutex*)Block(4);
-                Module1.kjo(g, sameName);
-                Module1.kjp(g);
+                Module1.Construct(g, sameName);
+                Module1.Destroy(g);
             }
             catch (Exception e) { error = e; }
         });
         other.Start();
         Assert.False(other.Join(200));
-        Module1.kjp(guard);
+        Module1.Destroy(guard);
         Assert.True(other.Join(5000));
         Assert.Null(error);
     }
@@ -171,10 +171,10 @@ public unsafe class ObjectModelTests
     public void Job06_CaptureMutex_FailuresRaiseComException()
     {
         var guard = (CCaptureMutex*)Block(4);
-        Module1.kjo(guard, Module1.CreateMutexW(null, false, null));
-        Module1.kjp(guard);
-        Assert.Equal(unchecked((int)0x80070120), Assert.Throws<COMException>(() => Module1.kjp(guard)).HResult);
-        Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COMException>(() => Module1.kjo(guard, (void*)0x7FFF0000)).HResult);
+        Module1.Construct(guard, Module1.CreateMutexW(null, false, null));
+        Module1.Destroy(guard);
+        Assert.Equal(unchecked((int)0x80070120), Assert.Throws<COMException>(() => Module1.Destroy(guard)).HResult);
+        Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COMException>(() => Module1.Construct(guard, (void*)0x7FFF0000)).HResult);
     }
 
     [Fact]
@@ -200,12 +200,12 @@ public unsafe class ObjectModelTests
     {
         byte* o = Block(5000);
         var obj = (CFsObject*)o;
-        Assert.Equal(0, Module1.kjv(obj, Bstr("Pump"), 1));
+        Assert.Equal(0, Module1.SetSymbolAssociatedWithObjectWizard(obj, Bstr("Pump"), 1));
         Assert.Equal(("Pump", true), Module1.GObjects.SymbolAssociations[(int)(o + 260)]);
         tagSAFEARRAY* overrides = null;
-        Assert.Equal(0, Module1.kjw(obj, &overrides, Bstr("Local"), Bstr("Parent")));
+        Assert.Equal(0, Module1.GetSymbolOverrides(obj, &overrides, Bstr("Local"), Bstr("Parent")));
         Assert.Equal(("Local", "Parent"), Module1.GObjects.OverriddenSymbols[(int)(o + 260)]);
-        Assert.Equal(0, Module1.kjx(obj, Bstr("Settings")));
+        Assert.Equal(0, Module1.SetApplicableSymbolSettings(obj, Bstr("Settings")));
         Assert.Equal("Settings", Module1.GObjects.ApplicableSymbolSettings[(int)(o + 260)]);
     }
 
@@ -213,10 +213,10 @@ public unsafe class ObjectModelTests
     public void Job08_Kjv_NullOrEmptyNameSFalse_OnlyFlagOneIsTrue()
     {
         byte* o = Block(5000);
-        Assert.Equal(1, Module1.kjv((CFsObject*)o, null, 1));
-        Assert.Equal(1, Module1.kjv((CFsObject*)o, Bstr(""), 1));
+        Assert.Equal(1, Module1.SetSymbolAssociatedWithObjectWizard((CFsObject*)o, null, 1));
+        Assert.Equal(1, Module1.SetSymbolAssociatedWithObjectWizard((CFsObject*)o, Bstr(""), 1));
         Assert.False(Module1.GObjects.SymbolAssociations.ContainsKey((int)(o + 260)));
-        Module1.kjv((CFsObject*)o, Bstr("Pump"), 2);
+        Module1.SetSymbolAssociatedWithObjectWizard((CFsObject*)o, Bstr("Pump"), 2);
         Assert.Equal(("Pump", false), Module1.GObjects.SymbolAssociations[(int)(o + 260)]);
     }
 
@@ -233,7 +233,7 @@ public unsafe class ObjectModelTests
         *(int*)(src + 24) = 42;
         *(int*)dst = (int)Bstr("old");
         int blocks = Module1.HeapBlocksInUse;
-        Assert.Equal((nint)dst, (nint)Module1.kgm((UDAInfo*)dst, (UDAInfo*)src));
+        Assert.Equal((nint)dst, (nint)Module1.Assign((UDAInfo*)dst, (UDAInfo*)src));
         Assert.Equal(blocks + 4, Module1.HeapBlocksInUse);
         foreach (int s in slots)
         {
@@ -243,7 +243,7 @@ public unsafe class ObjectModelTests
         Assert.Equal(new[] { 1, 42 }, new[] { dst[20], *(int*)(dst + 24) });
         int[] held = Ints(src, slots);
         blocks = Module1.HeapBlocksInUse;
-        Module1.kgm((UDAInfo*)src, (UDAInfo*)src);
+        Module1.Assign((UDAInfo*)src, (UDAInfo*)src);
         Assert.Equal(blocks, Module1.HeapBlocksInUse);
         Assert.Equal(held, Ints(src, slots));
         Assert.Equal("s16", Text(*(int*)(src + 16)));
@@ -257,13 +257,13 @@ public unsafe class ObjectModelTests
         *(int*)(feature + 8) = (int)Bstr("Other");
         *(int*)(feature + 12) = (int)Bstr("ExclusiveFeature");
         byte* name = Block(24);
-        Assert.Equal((nint)name, (nint)Module1.kli((Mutexer.Feature_t*)feature, (std.fs*)name));
+        Assert.Equal((nint)name, (nint)Module1.GetName((Mutexer.Feature_t*)feature, (std.fs*)name));
         Assert.True(*(uint*)(name + 20) >= 8);
         Assert.Equal("ExclusiveFeature", new string((char*)*(int*)name, 0, *(int*)(name + 16)));
 
         uint tid = 7;
         var lockTest = (Mutexer.LockWithDifferentOwnerThan*)Block(4);
-        Module1.kld(lockTest, &tid);
+        Module1.Construct(lockTest, &tid);
         byte* elem = Block(20);
         Assert.False(Module1.pwz(lockTest, (std.bgh*)elem));
         *(int*)(elem + 16) = 7;
@@ -273,10 +273,10 @@ public unsafe class ObjectModelTests
 
         var client = (Mutexer.ClientId_t*)Block(8);
         int member = (int)client + 4;
-        Assert.Equal(new[] { ("lav", member, 0), ("lau", member, 0) }, Logged(() =>
+        Assert.Equal(new[] { ("Construct", member, 0), ("Destroy", member, 0) }, Logged(() =>
         {
-            Module1.koh(client);
-            Module1.koi(client);
+            Module1.Construct(client);
+            Module1.Destroy(client);
         }));
     }
 
@@ -286,7 +286,7 @@ public unsafe class ObjectModelTests
         byte* c = Block(20);
         int[] Clamp(bool exclusive, int max, int initial, int increment)
         {
-            Module1.klf((Mutexer.Constraint_t*)c, exclusive, max, initial, increment);
+            Module1.SetDurations((Mutexer.Constraint_t*)c, exclusive, max, initial, increment);
             return Ints(c, 12, 8, 16);
         }
         Assert.Equal(new[] { 20000, 4000, 1000 }, Clamp(true, 20000, 4000, 1000));
@@ -305,12 +305,12 @@ public unsafe class ObjectModelTests
         *(int*)(attribute + 708) = 3;
         Module1.GObjects.DynamicAttributes[((int)(o + 268), 2, 5)] = (int)attribute;
         int type = 99;
-        Assert.True(Module1.kpy(obj, 2, 5, (DynamicAttributeTypeEnum*)&type));
+        Assert.True(Module1.GetDynamicAttributeType(obj, 2, 5, (DynamicAttributeTypeEnum*)&type));
         Assert.Equal(3, type);
         type = 99;
-        Assert.False(Module1.kpy(obj, 2, 6, (DynamicAttributeTypeEnum*)&type));
+        Assert.False(Module1.GetDynamicAttributeType(obj, 2, 6, (DynamicAttributeTypeEnum*)&type));
         Assert.Equal(99, type);
-        Module1.kph(obj, 5, Bstr("Out of range"));
+        Module1.AddAttributeMessage(obj, 5, Bstr("Out of range"));
         Assert.Equal((5, "Out of range"), Assert.Single(Module1.GObjects.Messages[(int)(o + 268)]));
         Assert.True(Module1.kpx(obj, null, null));
     }
@@ -320,19 +320,19 @@ public unsafe class ObjectModelTests
     {
         byte* s = Block(48);
         var shape = (CPrimitiveShape*)s;
-        Module1.jve(shape, 12);
+        Module1.SetId(shape, 12);
         Module1.jvh(shape, 13);
         short id;
-        Assert.Equal(0, Module1.jvd(shape, &id));
+        Assert.Equal(0, Module1.GetId(shape, &id));
         Assert.Equal(new short[] { 12, 13 }, new[] { id, *(short*)(s + 46) });
         *(int*)(s + 40) = (int)Bstr("Old");
         char* name = Bstr("New");
         int blocks = Module1.HeapBlocksInUse;
-        Module1.jvf(shape, name);
+        Module1.SetName(shape, name);
         Assert.Equal(blocks, Module1.HeapBlocksInUse);
         Assert.NotEqual((int)name, *(int*)(s + 40));
         Assert.Equal("New", Text(*(int*)(s + 40)));
-        Assert.Equal(0, Module1.kks((CFsObject*)Block(5000), (_ULARGE_INTEGER*)Block(8)));
+        Assert.Equal(0, Module1.GetSizeMax((CFsObject*)Block(5000), (_ULARGE_INTEGER*)Block(8)));
     }
 
     [Fact]
@@ -347,8 +347,8 @@ public unsafe class ObjectModelTests
             Module1.jur(s, 1), Module1.jus(s, &v), Module1.jut(s, 1), Module1.juu(s, &v), Module1.juv(s, 1),
             Module1.juw(s, g), Module1.jux(s, g), Module1.juy(s, g), Module1.juz(s, g), Module1.jva(s, g),
             Module1.jvb(s, g), Module1.jvc(s, Bstr("x")), Module1.jxv(o, 1, null, null, &v, null, null),
-            Module1.jxw(o, 1, 2, null, null, &v, null, null), Module1.jzi(o, null, null), Module1.kdo(o, &v),
-            Module1.kha(o, null, 1, 1), Module1.khf(o, 1, &v), Module1.khl(o, null, null, null),
+            Module1.jxw(o, 1, 2, null, null, &v, null, null), Module1.GetMessages(o, null, null), Module1.GetParentPrimitiveId(o, &v),
+            Module1.kha(o, null, 1, 1), Module1.IsObjectValid(o, 1, &v), Module1.khl(o, null, null, null),
             Module1.kig(o), Module1.kkt(o),
         };
         Assert.All(results, r => Assert.Equal(unchecked((int)0x80004001), r));
@@ -358,12 +358,12 @@ public unsafe class ObjectModelTests
     public void Job13_ReferenceCounts_IncrementAndDecrement()
     {
         byte* p = Block(16);
-        for (int i = 0; i < 3; i++) Module1.jsu((CFsObject.CPrimitiveShapeCol*)p);
-        Module1.jsv((CFsObject.CPrimitiveShapeCol*)p);
-        for (int i = 0; i < 2; i++) Module1.jue((CFxSecurityAccess*)p);
-        Module1.juf((CFxSecurityAccess*)p);
-        for (int i = 0; i < 4; i++) Module1.jun((CPrimitiveShape*)p);
-        Module1.juo((CPrimitiveShape*)p);
+        for (int i = 0; i < 3; i++) Module1.IncrementRefCount((CFsObject.CPrimitiveShapeCol*)p);
+        Module1.DecrementRefCount((CFsObject.CPrimitiveShapeCol*)p);
+        for (int i = 0; i < 2; i++) Module1.IncrementRefCount((CFxSecurityAccess*)p);
+        Module1.DecrementRefCount((CFxSecurityAccess*)p);
+        for (int i = 0; i < 4; i++) Module1.IncrementRefCount((CPrimitiveShape*)p);
+        Module1.DecrementRefCount((CPrimitiveShape*)p);
         Assert.Equal(new[] { 0, 3, 1, 2 }, Ints(p, 0, 4, 8, 12));
     }
 
@@ -372,15 +372,15 @@ public unsafe class ObjectModelTests
     {
         byte* slot = Block(4);
         *(int*)slot = -1;
-        Module1.jyr((AddPrimitiveInfo*)slot);
+        Module1.Construct((AddPrimitiveInfo*)slot);
         Assert.Equal(0, *(int*)slot);
         int blocks = Module1.HeapBlocksInUse;
         *(int*)slot = (int)Bstr("a");
-        Module1.jys((AddPrimitiveInfo*)slot);
+        Module1.Destroy((AddPrimitiveInfo*)slot);
         *(int*)slot = (int)Bstr("b");
-        Module1.koz((std.bem*)slot);
+        Module1.Destroy((std.bem*)slot);
         *(int*)slot = (int)Bstr("c");
-        Module1.kqi((std.beq*)slot);
+        Module1.Destroy((std.beq*)slot);
         Assert.Equal(blocks, Module1.HeapBlocksInUse);
 
         byte* info = Block(8);
@@ -390,10 +390,10 @@ public unsafe class ObjectModelTests
         *(int*)(data + 4) = (int)Block(8);
         *(int*)(data + 8) = 1;
         *(int*)(info + 4) = (int)data;
-        Module1.jzb((CFsObject.Exceptioninfo*)info);
+        Module1.Destroy((CFsObject.Exceptioninfo*)info);
         Assert.Equal(blocks, Module1.HeapBlocksInUse);
         Assert.Equal(0, *(int*)(info + 4));
-        Module1.jzb((CFsObject.Exceptioninfo*)info);
+        Module1.Destroy((CFsObject.Exceptioninfo*)info);
         Assert.Equal(blocks, Module1.HeapBlocksInUse);
     }
 
@@ -414,17 +414,17 @@ public unsafe class ObjectModelTests
         // 24: the node size of bns and of the trees behind bre..brn is not shown; delete frees by pointer.
         var destructors = new (string name, Action<IntPtr> destroy, int size, Action<IntPtr> fill)[]
         {
-            ("jwj", t => Module1.jwj((std.ban*)t), 24, null), ("jwn", t => Module1.jwn((std.baq*)t), 24, null),
-            ("jwo", t => Module1.jwo((std.bar*)t), 24, null), ("jwp", t => Module1.jwp((std.bas*)t), 24, null),
-            ("jwq", t => Module1.jwq((std.bat*)t), 24, null), ("jwr", t => Module1.jwr((std.bau*)t), 24, null),
-            ("jws", t => Module1.jws((std.bav*)t), 24, null), ("jwt", t => Module1.jwt((std.baw*)t), 24, null),
-            ("jwv", t => Module1.jwv((std.bay*)t), 28, null), ("jxg", t => Module1.jxg((std.bbc*)t), 20, null),
-            ("jxz", t => Module1.jxz((std.bbk*)t), 20, null), ("kfk", t => Module1.kfk((std.bcp*)t), 44, null),
-            ("kfo", t => Module1.kfo((std.bct*)t), 68, wideKey), ("kkk", t => Module1.kkk((std.bds*)t), 20, null),
-            ("knd", t => Module1.knd((std.bdv*)t), 20, null), ("kne", t => Module1.kne((std.bea*)((byte*)t - 16)), 20, null),
-            ("knr", t => Module1.knr((std.bed*)t), 44, null), ("knu", t => Module1.knu((std.bee*)t), 36, null),
-            ("knx", t => Module1.knx((std.bef*)t), 32, null), ("koa", t => Module1.koa((std.beg*)t), 40, null),
-            ("kod", t => Module1.kod((std.beh*)t), 40, EmptySet), ("kqh", t => Module1.kqh((std.bep*)t), 684, bstrKey),
+            ("jwj", t => Module1.Destroy((std.ban*)t), 24, null), ("jwn", t => Module1.Destroy((std.baq*)t), 24, null),
+            ("jwo", t => Module1.Destroy((std.bar*)t), 24, null), ("jwp", t => Module1.Destroy((std.bas*)t), 24, null),
+            ("jwq", t => Module1.Destroy((std.bat*)t), 24, null), ("jwr", t => Module1.Destroy((std.bau*)t), 24, null),
+            ("jws", t => Module1.Destroy((std.bav*)t), 24, null), ("jwt", t => Module1.Destroy((std.baw*)t), 24, null),
+            ("jwv", t => Module1.Destroy((std.bay*)t), 28, null), ("jxg", t => Module1.Destroy((std.bbc*)t), 20, null),
+            ("jxz", t => Module1.Destroy((std.bbk*)t), 20, null), ("kfk", t => Module1.Destroy((std.bcp*)t), 44, null),
+            ("kfo", t => Module1.Destroy((std.bct*)t), 68, wideKey), ("kkk", t => Module1.Destroy((std.bds*)t), 20, null),
+            ("knd", t => Module1.Destroy((std.bdv*)t), 20, null), ("kne", t => Module1.Destroy((std.bea*)((byte*)t - 16)), 20, null),
+            ("knr", t => Module1.Destroy((std.bed*)t), 44, null), ("knu", t => Module1.Destroy((std.bee*)t), 36, null),
+            ("knx", t => Module1.Destroy((std.bef*)t), 32, null), ("koa", t => Module1.Destroy((std.beg*)t), 40, null),
+            ("kod", t => Module1.Destroy((std.beh*)t), 40, EmptySet), ("kqh", t => Module1.Destroy((std.bep*)t), 684, bstrKey),
         };
         foreach (var (name, destroy, size, fill) in destructors)
         {
@@ -441,19 +441,19 @@ public unsafe class ObjectModelTests
     {
         byte* p = Block(128);
         int a = (int)p;
-        Assert.Equal(new[] { ("lad", a + 96, 0), ("ycx", a + 96, 0), ("jiu", a, 0), ("nau", a + 4, 0), ("tep", a, 0), ("teq", a, 0) }, Logged(() =>
+        Assert.Equal(new[] { ("lad", a + 96, 0), ("Destroy", a + 96, 0), ("Destroy", a, 0), ("Destroy", a + 4, 0), ("tep", a, 0), ("teq", a, 0) }, Logged(() =>
         {
-            Module1.kmy((std.bdx*)p);
-            Module1.kka((bdq*)p);
-            Module1.jtd((ATL.oy*)p);
+            Module1.Destroy((std.bdx*)p);
+            Module1.Destroy((bdq*)p);
+            Module1.Destroy((ATL.oy*)p);
             Module1.jto((CPrimitivePackageProxy*)p);
             Module1.jtp((CPrimitivePackageProxy*)p);
         }));
         var wrapper = (CPrimitivePackageWrapper*)Block(36);
         int blocks = Module1.HeapBlocksInUse;
-        Assert.Equal(new[] { ("kmp", (int)wrapper, 0) }, Logged(() => Module1.kni(wrapper, 0)));
+        Assert.Equal(new[] { ("Destroy", (int)wrapper, 0) }, Logged(() => Module1.DeletingDestroy(wrapper, 0)));
         Assert.Equal(blocks, Module1.HeapBlocksInUse);
-        Assert.Equal(new[] { ("kmp", (int)wrapper, 0) }, Logged(() => Module1.kni(wrapper, 1)));
+        Assert.Equal(new[] { ("Destroy", (int)wrapper, 0) }, Logged(() => Module1.DeletingDestroy(wrapper, 1)));
         Assert.Equal(blocks - 1, Module1.HeapBlocksInUse);
     }
 
@@ -480,7 +480,7 @@ public unsafe class ObjectModelTests
         *(int*)head = *(int*)(head + 4) = *(int*)(head + 8) = (int)node;
         *(int*)(map + 4) = 1;
 
-        Assert.Equal(0, Module1.ket((CFsObject*)o));
+        Assert.Equal(0, Module1.ClearPrimitiveMap((CFsObject*)o));
         Assert.Equal(blocks, Module1.HeapBlocksInUse);
         Assert.Equal(new[] { (int)head, (int)head, (int)head, 0 }, new[] { *(int*)head, *(int*)(head + 4), *(int*)(head + 8), *(int*)(map + 4) });
 
