@@ -13,7 +13,7 @@ internal partial class Module1
     /// <summary>
     /// A container already holds its maximum count, so one more element cannot be added.
     /// </summary>
-    internal static void sty()
+    internal static void ThrowLengthError()
     {
         throw new InvalidOperationException("map/set too long");
     }
@@ -21,7 +21,7 @@ internal partial class Module1
     /// <summary>
     /// A byte count for the requested number of elements would not fit in 32 bits.
     /// </summary>
-    internal static void iql()
+    internal static void ThrowBadArrayNewLength()
     {
         throw new OverflowException("array new length");
     }
@@ -35,13 +35,13 @@ internal partial class Module1
         return *(uint*)((byte*)self + 20) >= 8 ? (char*)*(int*)self : (char*)self;
     }
 
-    internal static unsafe bool pil(std.fs* _Left, std.fs* _Right)
+    internal static unsafe bool EqualStrings(std.fs* _Left, std.fs* _Right)
     {
         uint len = *(uint*)((byte*)_Left + 16);
         return len == *(uint*)((byte*)_Right + 16) && memcmp(FsData(_Left), FsData(_Right), len * 2) == 0;
     }
 
-    internal static unsafe bool pil(std.fs* _Left, char* _Right)
+    internal static unsafe bool EqualStrings(std.fs* _Left, char* _Right)
     {
         uint len = *(uint*)((byte*)_Left + 16);
         return len == wcslen(_Right) && memcmp(FsData(_Left), _Right, len * 2) == 0;
@@ -50,7 +50,7 @@ internal partial class Module1
     /// <summary>
     /// Orders two wide strings unit by unit, then by length: negative when _Left sorts first.
     /// </summary>
-    internal static unsafe int mjk(std.fs* _Left, std.fs* _Right)
+    internal static unsafe int Compare(std.fs* _Left, std.fs* _Right)
     {
         uint len = *(uint*)((byte*)_Left + 16);
         uint len2 = *(uint*)((byte*)_Right + 16);
@@ -70,7 +70,7 @@ internal partial class Module1
     /// Builds the string in ret from len units of src: inline up to 7 units, else in a heap buffer
     /// of capacity len | 7.
     /// </summary>
-    internal static unsafe std.fs* iyh(std.fs* ret, char* src, uint len)
+    internal static unsafe std.fs* Construct(std.fs* ret, char* src, uint len)
     {
         uint cap = 7;
         char* dest = (char*)ret;
@@ -107,22 +107,22 @@ internal partial class Module1
         return (int)@new((uint)_Count * UnshownNodeSize);
     }
 
-    internal static unsafe std.cph* vvx(std.cqv* _Al, uint _Count)
+    internal static unsafe std.cph* Allocate(std.cqv* _Al, uint _Count)
     {
         return (std.cph*)@new(_Count * 76);
     }
 
-    internal static unsafe void* nqw(std.adg* _Al, uint _Count)
+    internal static unsafe void* Allocate(std.adg* _Al, uint _Count)
     {
         return @new(_Count * UnshownNodeSize);
     }
 
-    internal static unsafe void* nqs(std.adc* _Al, uint _Count)
+    internal static unsafe void* Allocate(std.adc* _Al, uint _Count)
     {
         return @new(_Count * UnshownNodeSize);
     }
 
-    internal static unsafe void* pfg(std.aba* _Al, uint _Count)
+    internal static unsafe void* Allocate(std.aba* _Al, uint _Count)
     {
         return @new(_Count * UnshownNodeSize);
     }
@@ -130,43 +130,43 @@ internal partial class Module1
     /// <summary>
     /// Frees one node of the BSTR-keyed map: the key at offset 16 first, then the node.
     /// </summary>
-    internal static unsafe void rio(std.bpi* _Al, std.bmi* _Ptr)
+    internal static unsafe void FreeNode(std.bpi* _Al, std.bmi* _Ptr)
     {
-        sgj(_Al, (std.bfk*)((byte*)_Ptr + 16));
-        pyl(_Al, _Ptr);
+        DestroyInPlace(_Al, (std.bfk*)((byte*)_Ptr + 16));
+        Deallocate(_Al, _Ptr);
     }
 
     /// <summary>
     /// Frees one node whose value is a GUID and a set: the set at offset 16 of the value is torn
     /// down by Destroy first.
     /// </summary>
-    internal static unsafe void qos(std.bpk* _Al, std.bmk* _Ptr)
+    internal static unsafe void FreeNode(std.bpk* _Al, std.bmk* _Ptr)
     {
         Destroy((std.bea*)((byte*)_Ptr + 16));
-        pyp(_Al, _Ptr);
+        Deallocate(_Al, _Ptr);
     }
 
-    internal static unsafe void qpf(std.bps* _Al, std.bmq* _Ptr)
+    internal static unsafe void FreeNode(std.bps* _Al, std.bmq* _Ptr)
     {
         Destroy((std.bdz*)((byte*)_Ptr + 16));
-        pzg(_Al, _Ptr);
+        Deallocate(_Al, _Ptr);
     }
 
     /// <summary>
     /// Frees one node keyed by a wide string: its heap buffer, held only from capacity 8 on, then
     /// the node.
     /// </summary>
-    internal static unsafe void rjw(std.bqg* _Al, std.bmw* _Ptr)
+    internal static unsafe void FreeNode(std.bqg* _Al, std.bmw* _Ptr)
     {
         uint cap = *(uint*)((byte*)_Ptr + 36);
         if (cap >= 8)
         {
             delete((void*)*(int*)((byte*)_Ptr + 16), (cap + 1) * 2);
         }
-        qab(_Al, _Ptr);
+        Deallocate(_Al, _Ptr);
     }
 
-    internal static unsafe void qbx(std.brc* _Al, std.bns* _Ptr)
+    internal static unsafe void FreeNode(std.brc* _Al, std.bns* _Ptr)
     {
         delete(_Ptr, UnshownNodeSize);
     }
@@ -175,7 +175,7 @@ internal partial class Module1
     /// A new node for the value: its links point at the head, it is red and not nil, and the short
     /// key and the value part are copied in at offset 16.
     /// </summary>
-    internal static unsafe std.bns* ssd(std.brc* _Al, int _Head, std.bis* _Val)
+    internal static unsafe std.bns* NewNode(std.brc* _Al, int _Head, std.bis* _Val)
     {
         byte* node = (byte*)@new(UnshownNodeSize);
         *(int*)node = _Head;
@@ -191,10 +191,10 @@ internal partial class Module1
     /// <summary>
     /// Empties the map: every node under the root is freed and the head links back to itself.
     /// </summary>
-    internal static unsafe void lsn(std.azj* self)
+    internal static unsafe void Clear(std.azj* self)
     {
         int head = *(int*)self;
-        shd((std.bnt*)self, (std.brc*)self, (std.bns*)*(int*)((byte*)head + 4));
+        EraseTree((std.bnt*)self, (std.brc*)self, (std.bns*)*(int*)((byte*)head + 4));
         *(int*)head = head;
         *(int*)((byte*)head + 4) = head;
         *(int*)((byte*)head + 8) = head;
@@ -226,125 +226,125 @@ internal partial class Module1
         delete((void*)head, _Size);
     }
 
-    internal static unsafe void obx(std.bmj* self, std.bpi* _Al)
+    internal static unsafe void DestroyTree(std.bmj* self, std.bpi* _Al)
     {
         std.bmi* head = (std.bmi*)*(int*)self;
-        pyk(self, _Al, (std.bmi*)*(int*)((byte*)head + 4));
-        pyl(_Al, head);
+        EraseTree(self, _Al, (std.bmi*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void obz(std.bml* self, std.bpk* _Al)
+    internal static unsafe void DestroyTree(std.bml* self, std.bpk* _Al)
     {
         std.bmk* head = (std.bmk*)*(int*)self;
-        pyo(self, _Al, (std.bmk*)*(int*)((byte*)head + 4));
-        pyp(_Al, head);
+        EraseTree(self, _Al, (std.bmk*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void ocj(std.bmn* self, std.bpq* _Al)
+    internal static unsafe void DestroyTree(std.bmn* self, std.bpq* _Al)
     {
         std.bmm* head = (std.bmm*)*(int*)self;
-        pyx(self, _Al, (std.bmm*)*(int*)((byte*)head + 4));
-        pyy(_Al, head);
+        EraseTree(self, _Al, (std.bmm*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void ocl(std.bmp* self, std.bpr* _Al)
+    internal static unsafe void DestroyTree(std.bmp* self, std.bpr* _Al)
     {
         std.bmo* head = (std.bmo*)*(int*)self;
-        pzb(self, _Al, (std.bmo*)*(int*)((byte*)head + 4));
-        pzc(_Al, head);
+        EraseTree(self, _Al, (std.bmo*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void ocn(std.bmr* self, std.bps* _Al)
+    internal static unsafe void DestroyTree(std.bmr* self, std.bps* _Al)
     {
         std.bmq* head = (std.bmq*)*(int*)self;
-        pzf(self, _Al, (std.bmq*)*(int*)((byte*)head + 4));
-        pzg(_Al, head);
+        EraseTree(self, _Al, (std.bmq*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void ocp(std.bmt* self, std.bpt* _Al)
+    internal static unsafe void DestroyTree(std.bmt* self, std.bpt* _Al)
     {
         std.bms* head = (std.bms*)*(int*)self;
-        pzj(self, _Al, (std.bms*)*(int*)((byte*)head + 4));
-        pzk(_Al, head);
+        EraseTree(self, _Al, (std.bms*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void ocw(std.bmv* self, std.bpx* _Al)
+    internal static unsafe void DestroyTree(std.bmv* self, std.bpx* _Al)
     {
         std.bmu* head = (std.bmu*)*(int*)self;
-        pzp(self, _Al, (std.bmu*)*(int*)((byte*)head + 4));
-        pzq(_Al, head);
+        EraseTree(self, _Al, (std.bmu*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void odk(std.bmx* self, std.bqg* _Al)
+    internal static unsafe void DestroyTree(std.bmx* self, std.bqg* _Al)
     {
         std.bmw* head = (std.bmw*)*(int*)self;
-        qaa(self, _Al, (std.bmw*)*(int*)((byte*)head + 4));
-        qab(_Al, head);
+        EraseTree(self, _Al, (std.bmw*)*(int*)((byte*)head + 4));
+        Deallocate(_Al, head);
     }
 
-    internal static unsafe void ogj(std.bnt* self, std.brc* _Al)
+    internal static unsafe void DestroyTree(std.bnt* self, std.brc* _Al)
     {
         std.bns* head = (std.bns*)*(int*)self;
-        shd(self, _Al, (std.bns*)*(int*)((byte*)head + 4));
+        EraseTree(self, _Al, (std.bns*)*(int*)((byte*)head + 4));
         delete(head, UnshownNodeSize);
     }
 
-    internal static unsafe void och(std.bpo* self, std.bpp* _Al)
+    internal static unsafe void DestroyTree(std.bpo* self, std.bpp* _Al)
     {
         DestroyTree(self, 20);
     }
 
-    internal static unsafe void ody(std.bmz* self, std.bqj* _Al)
+    internal static unsafe void DestroyTree(std.bmz* self, std.bqj* _Al)
     {
         DestroyTree(self, 44);
     }
 
-    internal static unsafe void off(std.bnj* self, std.bqs* _Al)
+    internal static unsafe void DestroyTree(std.bnj* self, std.bqs* _Al)
     {
         DestroyTree(self, 20);
     }
 
-    internal static unsafe void ofp(std.bnp* self, std.bqu* _Al)
+    internal static unsafe void DestroyTree(std.bnp* self, std.bqu* _Al)
     {
         DestroyTree(self, 20);
     }
 
-    internal static unsafe void ofr(std.bnr* self, std.bqy* _Al)
+    internal static unsafe void DestroyTree(std.bnr* self, std.bqy* _Al)
     {
         DestroyTree(self, 28);
     }
 
-    internal static unsafe void ogm(std.bnv* self, std.bre* _Al)
+    internal static unsafe void DestroyTree(std.bnv* self, std.bre* _Al)
     {
         DestroyTree(self, UnshownNodeSize);
     }
 
-    internal static unsafe void ogs(std.bnx* self, std.brg* _Al)
+    internal static unsafe void DestroyTree(std.bnx* self, std.brg* _Al)
     {
         DestroyTree(self, UnshownNodeSize);
     }
 
-    internal static unsafe void ogv(std.bnz* self, std.brh* _Al)
+    internal static unsafe void DestroyTree(std.bnz* self, std.brh* _Al)
     {
         DestroyTree(self, UnshownNodeSize);
     }
 
-    internal static unsafe void ogy(std.bob* self, std.bri* _Al)
+    internal static unsafe void DestroyTree(std.bob* self, std.bri* _Al)
     {
         DestroyTree(self, UnshownNodeSize);
     }
 
-    internal static unsafe void ohb(std.bod* self, std.brj* _Al)
+    internal static unsafe void DestroyTree(std.bod* self, std.brj* _Al)
     {
         DestroyTree(self, UnshownNodeSize);
     }
 
-    internal static unsafe void ohf(std.bof* self, std.brk* _Al)
+    internal static unsafe void DestroyTree(std.bof* self, std.brk* _Al)
     {
         DestroyTree(self, UnshownNodeSize);
     }
 
-    internal static unsafe void oht(std.boh* self, std.brn* _Al)
+    internal static unsafe void DestroyTree(std.boh* self, std.brn* _Al)
     {
         DestroyTree(self, UnshownNodeSize);
     }
@@ -352,7 +352,7 @@ internal partial class Module1
     /// <summary>
     /// A copy of the held BSTR, or 0 when none is held.
     /// </summary>
-    internal static unsafe int isz(AAComBSTR* self)
+    internal static unsafe int Copy(AAComBSTR* self)
     {
         char* str = (char*)*(int*)self;
         return str == null ? 0 : (int)SysAllocStringLen(str, SysStringLen(str));
@@ -362,7 +362,7 @@ internal partial class Module1
     /// Frees the held string and holds a copy of the new one; assigning the held string itself
     /// changes nothing.
     /// </summary>
-    internal static unsafe void itb(AAComBSTR* self, char* bstr)
+    internal static unsafe void Assign(AAComBSTR* self, char* bstr)
     {
         if (*(int*)self != (int)bstr)
         {
@@ -375,7 +375,7 @@ internal partial class Module1
     /// Drops one reference of a _bstr_t data block {BSTR, char copy, count}; the last one frees the
     /// BSTR, the char copy and the 12-byte block.
     /// </summary>
-    internal static unsafe void ipf(uint data)
+    internal static unsafe void Release(uint data)
     {
         if (--*(int*)((byte*)data + 8) == 0)
         {
@@ -389,7 +389,7 @@ internal partial class Module1
     /// Scalar deleting destructor of the 36-byte element: its contents are not shown here, so only
     /// the block is freed, and only when bit 0 of flags is set.
     /// </summary>
-    internal static unsafe void* wxp(std.cmz* self, uint flags)
+    internal static unsafe void* DeletingDestroy(std.cmz* self, uint flags)
     {
         if ((flags & 1) != 0)
         {

@@ -264,7 +264,7 @@ namespace AlbeRo
         }
         internal static unsafe void SetName(CPrimitiveShape* self, char* bstr)
         {
-            Module1.itb((AAComBSTR*) ((byte*) self + 40), bstr);
+            Module1.Assign((AAComBSTR*) ((byte*) self + 40), bstr);
         }
         internal static unsafe void jvh(CPrimitiveShape* self, short Id)
         {
@@ -360,43 +360,43 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.ban* self)
         {
-            Module1.oht((std.boh*) self, (std.brn*) self);
+            Module1.DestroyTree((std.boh*) self, (std.brn*) self);
         }
         internal static unsafe void Destroy(std.baq* self)
         {
-            Module1.ohf((std.bof*) self, (std.brk*) self);
+            Module1.DestroyTree((std.bof*) self, (std.brk*) self);
         }
         internal static unsafe void Destroy(std.bar* self)
         {
-            Module1.ohb((std.bod*) self, (std.brj*) self);
+            Module1.DestroyTree((std.bod*) self, (std.brj*) self);
         }
         internal static unsafe void Destroy(std.bas* self)
         {
-            Module1.ogy((std.bob*) self, (std.bri*) self);
+            Module1.DestroyTree((std.bob*) self, (std.bri*) self);
         }
         internal static unsafe void Destroy(std.bat* self)
         {
-            Module1.ogv((std.bnz*) self, (std.brh*) self);
+            Module1.DestroyTree((std.bnz*) self, (std.brh*) self);
         }
         internal static unsafe void Destroy(std.bau* self)
         {
-            Module1.ogs((std.bnx*) self, (std.brg*) self);
+            Module1.DestroyTree((std.bnx*) self, (std.brg*) self);
         }
         internal static unsafe void Destroy(std.bav* self)
         {
-            Module1.ogm((std.bnv*) self, (std.bre*) self);
+            Module1.DestroyTree((std.bnv*) self, (std.bre*) self);
         }
         internal static unsafe void Destroy(std.baw* self)
         {
-            Module1.ogj((std.bnt*) self, (std.brc*) self);
+            Module1.DestroyTree((std.bnt*) self, (std.brc*) self);
         }
         internal static unsafe void Destroy(std.bay* self)
         {
-            Module1.ofr((std.bnr*) self, (std.bqy*) self);
+            Module1.DestroyTree((std.bnr*) self, (std.bqy*) self);
         }
         internal static unsafe void Destroy(std.bbc* self)
         {
-            Module1.ofp((std.bnp*) self, (std.bqu*) self);
+            Module1.DestroyTree((std.bnp*) self, (std.bqu*) self);
         }
         internal static unsafe bbi* Construct(bbi* self)
         {
@@ -425,7 +425,7 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bbk* self)
         {
-            Module1.off((std.bnj*) self, (std.bqs*) self);
+            Module1.DestroyTree((std.bnj*) self, (std.bqs*) self);
         }
         internal static unsafe std.bbl* Construct(std.bbl* self)
         {
@@ -471,7 +471,7 @@ namespace AlbeRo
             uint data = *(uint*) ptr;
             if (data != 0u)
             {
-                Module1.ipf(data);
+                Module1.Release(data);
                 *(uint*) ptr = 0u;
             }
         }
@@ -557,7 +557,7 @@ namespace AlbeRo
         }
         internal static unsafe int ClearPrimitiveMap(CFsObject* self)
         {
-            Module1.lsn((std.azj*) ((byte*) self + 204));
+            Module1.Clear((std.azj*) ((byte*) self + 204));
             return 0;
         }
         internal static unsafe std.bcn* Construct(std.bcn* self)
@@ -572,11 +572,11 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bcp* self)
         {
-            Module1.ody((std.bmz*) self, (std.bqj*) self);
+            Module1.DestroyTree((std.bmz*) self, (std.bqj*) self);
         }
         internal static unsafe void Destroy(std.bct* self)
         {
-            Module1.odk((std.bmx*) self, (std.bqg*) self);
+            Module1.DestroyTree((std.bmx*) self, (std.bqg*) self);
         }
         internal static unsafe std.bcy* Construct(std.bcy* self)
         {
@@ -599,35 +599,35 @@ namespace AlbeRo
             if ((int) current != *(int*) source)
             {
                 Module1.SysFreeString(current);
-                *(int*) self = Module1.isz((AAComBSTR*) source);
+                *(int*) self = Module1.Copy((AAComBSTR*) source);
             }
             AAComBSTR* ptr = (AAComBSTR*) ((byte*) source + 4);
             uint current2 = *(uint*) ((byte*) self + 4);
             if ((int) current2 != *(int*) ptr)
             {
                 Module1.SysFreeString(current2);
-                *(int*) ((byte*) self + 4) = Module1.isz(ptr);
+                *(int*) ((byte*) self + 4) = Module1.Copy(ptr);
             }
             AAComBSTR* ptr2 = (AAComBSTR*) ((byte*) source + 8);
             uint current3 = *(uint*) ((byte*) self + 8);
             if ((int) current3 != *(int*) ptr2)
             {
                 Module1.SysFreeString(current3);
-                *(int*) ((byte*) self + 8) = Module1.isz(ptr2);
+                *(int*) ((byte*) self + 8) = Module1.Copy(ptr2);
             }
             AAComBSTR* ptr3 = (AAComBSTR*) ((byte*) source + 12);
             uint current4 = *(uint*) ((byte*) self + 12);
             if ((int) current4 != *(int*) ptr3)
             {
                 Module1.SysFreeString(current4);
-                *(int*) ((byte*) self + 12) = Module1.isz(ptr3);
+                *(int*) ((byte*) self + 12) = Module1.Copy(ptr3);
             }
             AAComBSTR* ptr4 = (AAComBSTR*) ((byte*) source + 16);
             uint current5 = *(uint*) ((byte*) self + 16);
             if ((int) current5 != *(int*) ptr4)
             {
                 Module1.SysFreeString(current5);
-                *(int*) ((byte*) self + 16) = Module1.isz(ptr4);
+                *(int*) ((byte*) self + 16) = Module1.Copy(ptr4);
             }
             *((byte*) self + 20) = *((byte*) source + 20);
             *(int*) ((byte*) self + 24) = *(int*) ((byte*) source + 24);
@@ -834,7 +834,7 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bds* self)
         {
-            Module1.ocw((std.bmv*) self, (std.bpx*) self);
+            Module1.DestroyTree((std.bmv*) self, (std.bpx*) self);
         }
         /// <summary>
         /// Reports success without writing the size; callers get S_OK with pcbSize unchanged.
@@ -920,7 +920,7 @@ namespace AlbeRo
             byte index = *((byte*) self + 4);
             char* src = (char*) (*(uint*) ((byte*) self + 8 + index * 4));
             uint len = Module1.wcslen(src);
-            return Module1.iyh(ret, src, len);
+            return Module1.Construct(ret, src, len);
         }
         internal static unsafe std.bdw* Construct(std.bdw* self)
         {
@@ -954,12 +954,12 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bdv* self)
         {
-            Module1.och((std.bpo*) self, (std.bpp*) self);
+            Module1.DestroyTree((std.bpo*) self, (std.bpp*) self);
         }
         internal static unsafe void Destroy(std.bea* self)
         {
             std.bdv* ptr = (std.bdv*) ((byte*) self + 16);
-            Module1.och((std.bpo*) ptr, (std.bpp*) ptr);
+            Module1.DestroyTree((std.bpo*) ptr, (std.bpp*) ptr);
         }
         internal static unsafe IPrimitivePackage* Construct(IPrimitivePackage* self)
         {
@@ -988,23 +988,23 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bed* self)
         {
-            Module1.ocl((std.bmp*) self, (std.bpr*) self);
+            Module1.DestroyTree((std.bmp*) self, (std.bpr*) self);
         }
         internal static unsafe void Destroy(std.bee* self)
         {
-            Module1.ocj((std.bmn*) self, (std.bpq*) self);
+            Module1.DestroyTree((std.bmn*) self, (std.bpq*) self);
         }
         internal static unsafe void Destroy(std.bef* self)
         {
-            Module1.ocp((std.bmt*) self, (std.bpt*) self);
+            Module1.DestroyTree((std.bmt*) self, (std.bpt*) self);
         }
         internal static unsafe void Destroy(std.beg* self)
         {
-            Module1.ocn((std.bmr*) self, (std.bps*) self);
+            Module1.DestroyTree((std.bmr*) self, (std.bps*) self);
         }
         internal static unsafe void Destroy(std.beh* self)
         {
-            Module1.obz((std.bml*) self, (std.bpk*) self);
+            Module1.DestroyTree((std.bml*) self, (std.bpk*) self);
         }
         internal static unsafe CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* Construct(CPrimitivePackageWrapper.PackageClassIdMutexer.ClientId_t* self)
         {
@@ -1177,7 +1177,7 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bep* self)
         {
-            Module1.obx((std.bmj*) self, (std.bpi*) self);
+            Module1.DestroyTree((std.bmj*) self, (std.bpi*) self);
         }
         internal static unsafe void Destroy(std.beq* self)
         {

@@ -9,56 +9,56 @@ internal partial class Module1
     /// owns the buffer and a later release on self frees nothing. Reading must happen before
     /// zeroing or the pointer is lost.
     /// </summary>
-    internal static unsafe std.bmq* rxf(std.cfo* self)
+    internal static unsafe std.bmq* Release(std.cfo* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.bmq*)result;
     }
 
-    internal static unsafe uint* rxg(std.bdz* _Val)
+    internal static unsafe uint* KeyOf(std.bdz* _Val)
     {
         return (uint*)_Val;
     }
 
-    internal static unsafe void rxh(std.cfq* self)
+    internal static unsafe void Destroy(std.cfq* self)
     {
-        sak((std.cfr*)self);
+        Destroy((std.cfr*)self);
     }
 
     /// <summary>
-    /// Same hand-over as rxf: returns the pointer at offset 4 and leaves zero behind, so the source
+    /// Same hand-over as Release: returns the pointer at offset 4 and leaves zero behind, so the source
     /// no longer releases it.
     /// </summary>
-    internal static unsafe std.bms* rxi(std.cfr* self)
+    internal static unsafe std.bms* Release(std.cfr* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.bms*)result;
     }
 
-    internal static unsafe uint* rxj(std.buy* _Val)
+    internal static unsafe uint* KeyOf(std.buy* _Val)
     {
         return (uint*)_Val;
     }
 
-    internal static unsafe void rxk(std.cft* self)
+    internal static unsafe void Destroy(std.cft* self)
     {
-        sal((std.cfu*)self);
+        Destroy((std.cfu*)self);
     }
 
     /// <summary>
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.bnq* rxl(std.cfu* self)
+    internal static unsafe std.bnq* Release(std.cfu* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.bnq*)result;
     }
 
-    internal static unsafe prim_attr_key* rxm(std.bus* _Val)
+    internal static unsafe prim_attr_key* KeyOf(std.bus* _Val)
     {
         return (prim_attr_key*)_Val;
     }
@@ -67,204 +67,204 @@ internal partial class Module1
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.bmy* rxo(std.cfx* self)
+    internal static unsafe std.bmy* Release(std.cfx* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.bmy*)result;
     }
 
-    internal static unsafe int* rxp(std.bun* _Val)
+    internal static unsafe int* KeyOf(std.bun* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe void rxq(std.cfz* self)
+    internal static unsafe void Destroy(std.cfz* self)
     {
-        san((std.cga*)self);
+        Destroy((std.cga*)self);
     }
 
     /// <summary>
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.ys* rxr(std.cga* self)
+    internal static unsafe std.ys* Release(std.cga* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.ys*)result;
     }
 
-    internal static unsafe void rxs(std.cgb* self)
+    internal static unsafe void Destroy(std.cgb* self)
     {
-        sao((std.cgc*)self);
+        Destroy((std.cgc*)self);
     }
 
     /// <summary>
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.yk* rxt(std.cgc* self)
+    internal static unsafe std.yk* Release(std.cgc* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.yk*)result;
     }
 
-    internal static unsafe int* rxu(std.bug* _Val)
+    internal static unsafe int* KeyOf(std.bug* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe void rxv(std.cge* self)
+    internal static unsafe void Destroy(std.cge* self)
     {
-        sap((std.cgf*)self);
+        Destroy((std.cgf*)self);
     }
 
     /// <summary>
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.ym* rxw(std.cgf* self)
+    internal static unsafe std.ym* Release(std.cgf* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.ym*)result;
     }
 
-    internal static unsafe int* rxx(std.bub* _Val)
+    internal static unsafe int* KeyOf(std.bub* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe void rxy(std.cgh* self)
+    internal static unsafe void Destroy(std.cgh* self)
     {
-        saq((std.cgi*)self);
+        Destroy((std.cgi*)self);
     }
 
     /// <summary>
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.yq* rxz(std.cgi* self)
+    internal static unsafe std.yq* Release(std.cgi* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.yq*)result;
     }
 
-    internal static unsafe int* rya(std.btz* _Val)
+    internal static unsafe int* KeyOf(std.btz* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe void ryb(std.amg* self)
+    internal static unsafe void Destroy(std.amg* self)
     {
-        sar((std.amh*)self);
+        Destroy((std.amh*)self);
     }
 
     /// <summary>
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.ye* ryc(std.amh* self)
+    internal static unsafe std.ye* Release(std.amh* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.ye*)result;
     }
 
-    internal static unsafe uint* ryd(std.aha* _Val)
+    internal static unsafe uint* KeyOf(std.aha* _Val)
     {
         return (uint*)_Val;
     }
 
-    internal static unsafe void rye(std.amj* self)
+    internal static unsafe void Destroy(std.amj* self)
     {
-        sas((std.amk*)self);
+        Destroy((std.amk*)self);
     }
 
     /// <summary>
     /// Same hand-over pattern: returns the offset-4 pointer and clears it, so only the caller frees
     /// it.
     /// </summary>
-    internal static unsafe std.yo* ryf(std.amk* self)
+    internal static unsafe std.yo* Release(std.amk* self)
     {
         int result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.yo*)result;
     }
 
-    internal static unsafe int* ryg(std.agy* _Val)
+    internal static unsafe int* KeyOf(std.agy* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe int* rym(std.aza* self)
+    internal static unsafe int* Dereference(std.aza* self)
     {
         // Returns the address 8 bytes past the pointer stored in the first field. Nothing is
         // dereferenced, so a null first field yields the address 8 rather than a failure.
         return (int*)(*(int*)self + 8);
     }
 
-    internal static unsafe void ryo(std.bfz* self)
+    internal static unsafe void ThrowIfFull(std.bfz* self)
     {
-        // The count at offset 4 is compared with the same limit that sbb returns for this type. If
-        // it has reached that limit, sty is called before anything is added. For example, a count
-        // of 107374182 calls sty and 107374181 does not.
+        // The count at offset 4 is compared with the same limit that MaxSize returns for this type. If
+        // it has reached that limit, ThrowLengthError is called before anything is added. For example, a count
+        // of 107374182 calls ThrowLengthError and 107374181 does not.
         if (107374182 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void ryq(std.bgg* self)
+    internal static unsafe void ThrowIfFull(std.bgg* self)
     {
-        // Same limit check, using the value that sbc returns.
+        // Same limit check, using the value that MaxSize returns.
         if (119304647 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void rys(std.bgj* self)
+    internal static unsafe void ThrowIfFull(std.bgj* self)
     {
-        // Same limit check, using the value that sbd returns.
+        // Same limit check, using the value that MaxSize returns.
         if (97612893 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void ryu(std.bgk* self)
+    internal static unsafe void ThrowIfFull(std.bgk* self)
     {
-        // Same limit check, using the value that sbe returns.
+        // Same limit check, using the value that MaxSize returns.
         if (107374182 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void ryw(std.bgl* self)
+    internal static unsafe void ThrowIfFull(std.bgl* self)
     {
-        // Same limit check, using the value that sbf returns.
+        // Same limit check, using the value that MaxSize returns.
         if (134217727 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void ryy(std.bij* self)
+    internal static unsafe void ThrowIfFull(std.bij* self)
     {
-        // Same limit check, using the value that sbi returns.
+        // Same limit check, using the value that MaxSize returns.
         if (97612893 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ryz(std.bqv* self, IConfigurationAttributeSubscription** _Left, IConfigurationAttributeSubscription** _Right)
+    internal static unsafe bool Less(std.bqv* self, IConfigurationAttributeSubscription** _Left, IConfigurationAttributeSubscription** _Right)
     {
         // Orders two subscriptions by pointer address, not by content. The result is a strict
         // less-than, so two equal pointers compare false in both directions.
@@ -273,158 +273,158 @@ internal partial class Module1
         return left < right;
     }
 
-    internal static unsafe IConfigurationAttributeSubscription** rza(IConfigurationAttributeSubscription** _Val)
+    internal static unsafe IConfigurationAttributeSubscription** AddressOf(IConfigurationAttributeSubscription** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void rzc(std.blo* self)
+    internal static unsafe void ThrowIfFull(std.blo* self)
     {
-        // Same limit check, using the value that sbl returns.
+        // Same limit check, using the value that MaxSize returns.
         if (153391689 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe std.aai* rzd(std.aai* self)
+    internal static unsafe std.aai* Construct(std.aai* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe std.aaj* rze(std.aaj* self)
+    internal static unsafe std.aaj* Construct(std.aaj* self)
     {
         return self;
     }
 
-    internal static unsafe void rzh(std.qu* self)
+    internal static unsafe void ThrowIfFull(std.qu* self)
     {
-        // Same limit check, using the value that sbo returns. The types handled by rzh through rzr
-        // all share this limit.
+        // Same limit check, using the value that MaxSize returns. This ThrowIfFull and the five that
+        // follow all share this limit.
         if (178956970 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void rzj(std.re* self)
+    internal static unsafe void ThrowIfFull(std.re* self)
     {
         if (178956970 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void rzl(std.rh* self)
+    internal static unsafe void ThrowIfFull(std.rh* self)
     {
         if (178956970 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void rzn(std.rk* self)
+    internal static unsafe void ThrowIfFull(std.rk* self)
     {
         if (178956970 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void rzp(std.ro* self)
+    internal static unsafe void ThrowIfFull(std.ro* self)
     {
         if (178956970 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
-    internal static unsafe void rzr(std.sd* self)
+    internal static unsafe void ThrowIfFull(std.sd* self)
     {
         if (178956970 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool rzs(std.abx* self, std.abx* _Right)
+    internal static unsafe bool IsNotEqual(std.abx* self, std.abx* _Right)
     {
         // Compares only the first field, so two objects whose first fields match count as equal
-        // whatever follows. sca is the exact negation.
+        // whatever follows. IsEqual is the exact negation.
         int left = *(int*)self;
         int right = *(int*)_Right;
         return left != right;
     }
 
-    internal static unsafe void rzt(std.cgl* self)
+    internal static unsafe void Destroy(std.cgl* self)
     {
-        sag((std.cff*)self);
+        Destroy((std.cff*)self);
     }
 
-    internal static unsafe void rzu(std.cgm* self)
+    internal static unsafe void Destroy(std.cgm* self)
     {
-        sah((std.cfi*)self);
+        Destroy((std.cfi*)self);
     }
 
-    internal static unsafe void rzv(std.cgn* self)
+    internal static unsafe void Destroy(std.cgn* self)
     {
-        sai((std.cfl*)self);
+        Destroy((std.cfl*)self);
     }
 
-    internal static unsafe void rzw(std.cgo* self)
+    internal static unsafe void Destroy(std.cgo* self)
     {
-        saj((std.cfo*)self);
+        Destroy((std.cfo*)self);
     }
 
-    internal static unsafe void rzx(std.cgp* self)
+    internal static unsafe void Destroy(std.cgp* self)
     {
-        sak((std.cfr*)self);
+        Destroy((std.cfr*)self);
     }
 
-    internal static unsafe void rzy(std.cgq* self)
+    internal static unsafe void Destroy(std.cgq* self)
     {
-        sal((std.cfu*)self);
+        Destroy((std.cfu*)self);
     }
 
-    internal static unsafe void rzz(std.cgr* self)
+    internal static unsafe void Destroy(std.cgr* self)
     {
-        sam((std.cfx*)self);
+        Destroy((std.cfx*)self);
     }
 
-    internal static unsafe void saa(std.cgs* self)
+    internal static unsafe void Destroy(std.cgs* self)
     {
-        san((std.cga*)self);
+        Destroy((std.cga*)self);
     }
 
-    internal static unsafe void sab(std.cgt* self)
+    internal static unsafe void Destroy(std.cgt* self)
     {
-        sao((std.cgc*)self);
+        Destroy((std.cgc*)self);
     }
 
-    internal static unsafe void sac(std.cgu* self)
+    internal static unsafe void Destroy(std.cgu* self)
     {
-        sap((std.cgf*)self);
+        Destroy((std.cgf*)self);
     }
 
-    internal static unsafe void sad(std.cgv* self)
+    internal static unsafe void Destroy(std.cgv* self)
     {
-        saq((std.cgi*)self);
+        Destroy((std.cgi*)self);
     }
 
-    internal static unsafe void sae(std.amp* self)
+    internal static unsafe void Destroy(std.amp* self)
     {
-        sar((std.amh*)self);
+        Destroy((std.amh*)self);
     }
 
-    internal static unsafe void saf(std.amq* self)
+    internal static unsafe void Destroy(std.amq* self)
     {
-        sas((std.amk*)self);
+        Destroy((std.amk*)self);
     }
 
-    internal static unsafe void sag(std.cff* self)
+    internal static unsafe void Destroy(std.cff* self)
     {
         // The field at offset 4 holds a buffer pointer and is only reused as Count. Zero means
         // nothing is owned, so the delete is skipped. The size passed to delete must match the
@@ -436,9 +436,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void sah(std.cfi* self)
+    internal static unsafe void Destroy(std.cfi* self)
     {
-        // Same release rule as sag, with a buffer size of 44.
+        // Same release rule as Destroy(std.cff*), with a buffer size of 44.
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
         {
@@ -446,7 +446,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void sai(std.cfl* self)
+    internal static unsafe void Destroy(std.cfl* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
@@ -455,7 +455,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void saj(std.cfo* self)
+    internal static unsafe void Destroy(std.cfo* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
@@ -464,27 +464,27 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void sak(std.cfr* self)
+    internal static unsafe void Destroy(std.cfr* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
-        // Same release rule as sag, with a buffer size of 32.
+        // Same release rule as Destroy(std.cff*), with a buffer size of 32.
         if (Count != 0)
         {
             delete((void*)Count, 32);
         }
     }
 
-    internal static unsafe void sal(std.cfu* self)
+    internal static unsafe void Destroy(std.cfu* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
-        // Same release rule as sag, with a buffer size of 28.
+        // Same release rule as Destroy(std.cff*), with a buffer size of 28.
         if (Count != 0)
         {
             delete((void*)Count, 28);
         }
     }
 
-    internal static unsafe void sam(std.cfx* self)
+    internal static unsafe void Destroy(std.cfx* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
@@ -493,27 +493,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void san(std.cga* self)
+    internal static unsafe void Destroy(std.cga* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
-        // Same release rule as sag, with a buffer size of 24. The functions san through sas all
-        // free 24-byte buffers.
+        // Same release rule as Destroy(std.cff*), with a buffer size of 24. This Destroy and the five that follow
+        // all free 24-byte buffers.
         if (Count != 0)
         {
             delete((void*)Count, 24);
         }
     }
 
-    internal static unsafe void sao(std.cgc* self)
-    {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
-        {
-            delete((void*)Count, 24);
-        }
-    }
-
-    internal static unsafe void sap(std.cgf* self)
+    internal static unsafe void Destroy(std.cgc* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
@@ -522,7 +513,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void saq(std.cgi* self)
+    internal static unsafe void Destroy(std.cgf* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
@@ -531,7 +522,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void sar(std.amh* self)
+    internal static unsafe void Destroy(std.cgi* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
@@ -540,7 +531,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void sas(std.amk* self)
+    internal static unsafe void Destroy(std.amh* self)
     {
         uint Count = (uint)(*(int*)((byte*)self + 4));
         if (Count != 0)
@@ -549,333 +540,342 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void sat(std.ccp* self)
+    internal static unsafe void Destroy(std.amk* self)
+    {
+        uint Count = (uint)(*(int*)((byte*)self + 4));
+        if (Count != 0)
+        {
+            delete((void*)Count, 24);
+        }
+    }
+
+    internal static unsafe void Allocate(std.ccp* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = oyi(*(int*)self, 1);
     }
 
     /// <summary>
-    /// Stores the allocator pointer at offset 0 and zeroes offset 4. sat later reads offset 0 back
+    /// Stores the allocator pointer at offset 0 and zeroes offset 4. Allocate later reads offset 0 back
     /// as the argument to oyi.
     /// </summary>
-    internal static unsafe std.ccp* sau(std.ccp* self, std.bpp* _Al_)
+    internal static unsafe std.ccp* Construct(std.ccp* self, std.bpp* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe void sav(std.ccs* self)
+    internal static unsafe void Allocate(std.ccs* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = oza(*(int*)self, 1);
     }
 
-    internal static unsafe std.ccs* saw(std.ccs* self, std.bpx* _Al_)
+    internal static unsafe std.ccs* Construct(std.ccs* self, std.bpx* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe void sax(std.ccv* self)
+    internal static unsafe void Allocate(std.ccv* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = pco(*(int*)self, 1);
     }
 
-    internal static unsafe std.ccv* say(std.ccv* self, std.bqu* _Al_)
+    internal static unsafe std.ccv* Construct(std.ccv* self, std.bqu* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe void saz(std.ccy* self)
+    internal static unsafe void Allocate(std.ccy* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = peq(*(int*)self, 1);
     }
 
-    internal static unsafe std.ccy* sba(std.ccy* self, std.brn* _Al_)
+    internal static unsafe std.ccy* Construct(std.ccy* self, std.brn* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe uint sbb(std.bfz* self)
+    internal static unsafe uint MaxSize(std.bfz* self)
     {
         return 107374182;
     }
 
-    internal static unsafe uint sbc(std.bgg* self)
+    internal static unsafe uint MaxSize(std.bgg* self)
     {
         return 119304647;
     }
 
-    internal static unsafe uint sbd(std.bgj* self)
+    internal static unsafe uint MaxSize(std.bgj* self)
     {
         return 97612893;
     }
 
-    internal static unsafe uint sbe(std.bgk* self)
+    internal static unsafe uint MaxSize(std.bgk* self)
     {
         return 107374182;
     }
 
-    internal static unsafe uint sbf(std.bgl* self)
+    internal static unsafe uint MaxSize(std.bgl* self)
     {
         return 134217727;
     }
 
-    internal static unsafe uint sbi(std.bij* self)
+    internal static unsafe uint MaxSize(std.bij* self)
     {
         return 97612893;
     }
 
-    internal static unsafe uint sbl(std.blo* self)
+    internal static unsafe uint MaxSize(std.blo* self)
     {
         return 153391689;
     }
 
-    internal static unsafe uint sbo(std.qu* self)
+    internal static unsafe uint MaxSize(std.qu* self)
     {
         return 178956970;
     }
 
-    internal static unsafe uint sbr(std.re* self)
+    internal static unsafe uint MaxSize(std.re* self)
     {
         return 178956970;
     }
 
-    internal static unsafe uint sbu(std.rh* self)
+    internal static unsafe uint MaxSize(std.rh* self)
     {
         return 178956970;
     }
 
-    internal static unsafe uint sbv(std.rk* self)
+    internal static unsafe uint MaxSize(std.rk* self)
     {
         return 178956970;
     }
 
-    internal static unsafe uint sby(std.ro* self)
+    internal static unsafe uint MaxSize(std.ro* self)
     {
         return 178956970;
     }
 
-    internal static unsafe uint sbz(std.sd* self)
+    internal static unsafe uint MaxSize(std.sd* self)
     {
         return 178956970;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool sca(std.abx* self, std.abx* _Right)
+    internal static unsafe bool IsEqual(std.abx* self, std.abx* _Right)
     {
         int left = *(int*)self;
         int right = *(int*)_Right;
         return left == right;
     }
 
-    internal static unsafe int* scc(std.abx* self)
+    internal static unsafe int* Dereference(std.abx* self)
     {
-        // Same address arithmetic as rym: the pointer in the first field plus 8, with no
+        // Same address arithmetic as Dereference: the pointer in the first field plus 8, with no
         // dereference.
         return (int*)(*(int*)self + 8);
     }
 
-    internal static unsafe std.bpk* yjt(std.bfz* self)
+    internal static unsafe std.bpk* GetAllocator(std.bfz* self)
     {
         return (std.bpk*)self;
     }
 
-    internal static unsafe uint scd(std.bpk* allocator)
+    internal static unsafe uint MaxSize(std.bpk* allocator)
     {
         return 107374182;
     }
 
-    internal static unsafe std.bpq* yjz(std.bgg* self)
+    internal static unsafe std.bpq* GetAllocator(std.bgg* self)
     {
         return (std.bpq*)self;
     }
 
-    internal static unsafe uint scf(std.bpq* allocator)
+    internal static unsafe uint MaxSize(std.bpq* allocator)
     {
         return 119304647;
     }
 
-    internal static unsafe std.bpr* ykb(std.bgj* self)
+    internal static unsafe std.bpr* GetAllocator(std.bgj* self)
     {
         return (std.bpr*)self;
     }
 
-    internal static unsafe uint sch(std.bpr* allocator)
+    internal static unsafe uint MaxSize(std.bpr* allocator)
     {
         return 97612893;
     }
 
-    internal static unsafe std.bps* ykd(std.bgk* self)
+    internal static unsafe std.bps* GetAllocator(std.bgk* self)
     {
         return (std.bps*)self;
     }
 
-    internal static unsafe uint scj(std.bps* allocator)
+    internal static unsafe uint MaxSize(std.bps* allocator)
     {
         return 107374182;
     }
 
-    internal static unsafe std.bpt* ykf(std.bgl* self)
+    internal static unsafe std.bpt* GetAllocator(std.bgl* self)
     {
         return (std.bpt*)self;
     }
 
-    internal static unsafe uint scl(std.bpt* allocator)
+    internal static unsafe uint MaxSize(std.bpt* allocator)
     {
         return 134217727;
     }
 
-    internal static unsafe std.bqj* ykr(std.bij* self)
+    internal static unsafe std.bqj* GetAllocator(std.bij* self)
     {
         return (std.bqj*)self;
     }
 
-    internal static unsafe uint scn(std.bqj* allocator)
+    internal static unsafe uint MaxSize(std.bqj* allocator)
     {
         return 97612893;
     }
 
-    internal static unsafe std.bqy* ylb(std.blo* self)
+    internal static unsafe std.bqy* GetAllocator(std.blo* self)
     {
         return (std.bqy*)self;
     }
 
-    internal static unsafe uint scp(std.bqy* allocator)
+    internal static unsafe uint MaxSize(std.bqy* allocator)
     {
         return 153391689;
     }
 
-    internal static unsafe std.abc* ymk(std.qu* self)
+    internal static unsafe std.abc* GetAllocator(std.qu* self)
     {
         return (std.abc*)self;
     }
 
-    internal static unsafe uint scr(std.abc* allocator)
+    internal static unsafe uint MaxSize(std.abc* allocator)
     {
         return 178956970;
     }
 
-    internal static unsafe std.abg* ymp(std.re* self)
+    internal static unsafe std.abg* GetAllocator(std.re* self)
     {
         return (std.abg*)self;
     }
 
-    internal static unsafe uint sct(std.abg* allocator)
+    internal static unsafe uint MaxSize(std.abg* allocator)
     {
         return 178956970;
     }
 
-    internal static unsafe std.abh* ymr(std.rh* self)
+    internal static unsafe std.abh* GetAllocator(std.rh* self)
     {
         return (std.abh*)self;
     }
 
-    internal static unsafe uint scv(std.abh* allocator)
+    internal static unsafe uint MaxSize(std.abh* allocator)
     {
         return 178956970;
     }
 
-    internal static unsafe std.abi* ymt(std.rk* self)
+    internal static unsafe std.abi* GetAllocator(std.rk* self)
     {
         return (std.abi*)self;
     }
 
-    internal static unsafe uint scx(std.abi* allocator)
+    internal static unsafe uint MaxSize(std.abi* allocator)
     {
         return 178956970;
     }
 
-    internal static unsafe std.abk* ymv(std.ro* self)
+    internal static unsafe std.abk* GetAllocator(std.ro* self)
     {
         return (std.abk*)self;
     }
 
-    internal static unsafe uint scz(std.abk* allocator)
+    internal static unsafe uint MaxSize(std.abk* allocator)
     {
         return 178956970;
     }
 
-    internal static unsafe std.abo* yna(std.sd* self)
+    internal static unsafe std.abo* GetAllocator(std.sd* self)
     {
         return (std.abo*)self;
     }
 
-    internal static unsafe uint sdb(std.abo* allocator)
+    internal static unsafe uint MaxSize(std.abo* allocator)
     {
         return 178956970;
     }
 
-    internal static unsafe std.bpk* ynh(std.brs* self)
+    internal static unsafe std.bpk* GetAllocator(std.brs* self)
     {
         return (std.bpk*)self;
     }
 
-    internal static unsafe std.bpq* ynl(std.brw* self)
+    internal static unsafe std.bpq* GetAllocator(std.brw* self)
     {
         return (std.bpq*)self;
     }
 
-    internal static unsafe std.bpr* ynm(std.brx* self)
+    internal static unsafe std.bpr* GetAllocator(std.brx* self)
     {
         return (std.bpr*)self;
     }
 
-    internal static unsafe std.bps* ynn(std.bry* self)
+    internal static unsafe std.bps* GetAllocator(std.bry* self)
     {
         return (std.bps*)self;
     }
 
-    internal static unsafe std.bpt* yno(std.brz* self)
+    internal static unsafe std.bpt* GetAllocator(std.brz* self)
     {
         return (std.bpt*)self;
     }
 
-    internal static unsafe std.bqj* ynv(std.bsh* self)
+    internal static unsafe std.bqj* GetAllocator(std.bsh* self)
     {
         return (std.bqj*)self;
     }
 
-    internal static unsafe std.bqy* yog(std.bst* self)
+    internal static unsafe std.bqy* GetAllocator(std.bst* self)
     {
         return (std.bqy*)self;
     }
 
-    internal static unsafe std.abc* ypf(std.adj* self)
+    internal static unsafe std.abc* GetAllocator(std.adj* self)
     {
         return (std.abc*)self;
     }
 
-    internal static unsafe std.abg* yph(std.adm* self)
+    internal static unsafe std.abg* GetAllocator(std.adm* self)
     {
         return (std.abg*)self;
     }
 
-    internal static unsafe std.abh* ypi(std.adn* self)
+    internal static unsafe std.abh* GetAllocator(std.adn* self)
     {
         return (std.abh*)self;
     }
 
-    internal static unsafe std.abi* ypj(std.ado* self)
+    internal static unsafe std.abi* GetAllocator(std.ado* self)
     {
         return (std.abi*)self;
     }
 
-    internal static unsafe std.abk* ypk(std.adp* self)
+    internal static unsafe std.abk* GetAllocator(std.adp* self)
     {
         return (std.abk*)self;
     }
 
-    internal static unsafe std.abo* ypo(std.adu* self)
+    internal static unsafe std.abo* GetAllocator(std.adu* self)
     {
         return (std.abo*)self;
     }
@@ -884,14 +884,14 @@ internal partial class Module1
     /// Both fields are zeroed and _Val1 is never read, so the result is the same whichever
     /// allocator is passed.
     /// </summary>
-    internal static unsafe std.brv* sdd(std.brv* self, std._One_then_variadic_args_t tag, std.bpp* _Val1)
+    internal static unsafe std.brv* Construct(std.brv* self, std._One_then_variadic_args_t tag, std.bpp* _Val1)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe void sde(std.bpn** _Left, std.bpn** _Right)
+    internal static unsafe void Swap(std.bpn** _Left, std.bpn** _Right)
     {
         // Swaps the two stored pointers. A temporary holds the left value so it survives the first
         // write.
@@ -918,7 +918,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.hs* sdi(std.hs* _Arg)
+    internal static unsafe std.hs* Forward(std.hs* _Arg)
     {
         return _Arg;
     }
@@ -937,7 +937,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.qv* sdm(std.qv* _Arg)
+    internal static unsafe std.qv* Forward(std.qv* _Arg)
     {
         return _Arg;
     }
@@ -956,7 +956,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.rl* sdq(std.rl* _Arg)
+    internal static unsafe std.rl* Forward(std.rl* _Arg)
     {
         return _Arg;
     }
@@ -975,7 +975,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.op* sdu(std.op* _Arg)
+    internal static unsafe std.op* Forward(std.op* _Arg)
     {
         return _Arg;
     }
@@ -987,7 +987,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.bbl* sdx(std.bbl* _Arg)
+    internal static unsafe std.bbl* Forward(std.bbl* _Arg)
     {
         return _Arg;
     }
@@ -1006,7 +1006,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.om* seb(std.om* _Arg)
+    internal static unsafe std.om* Forward(std.om* _Arg)
     {
         return _Arg;
     }
@@ -1016,7 +1016,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void see(std.bog** _Obj, std.bog** value)
+    internal static unsafe void ConstructInPlace(std.bog** _Obj, std.bog** value)
     {
         *(int*)_Obj = *(int*)value;
     }
@@ -1040,21 +1040,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.rr* sej(std.rr* _Arg)
+    internal static unsafe std.rr* Forward(std.rr* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.bzc* sel(std.bzc* self, std._Exact_args_t tag, int* _This_arg)
+    internal static unsafe std.bzc* Construct(std.bzc* self, std._Exact_args_t tag, int* _This_arg)
     {
         *(int*)self = *(int*)_This_arg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool nzi(std.fs* _Left, std.fs* _Right)
+    internal static unsafe bool IsEqual(std.fs* _Left, std.fs* _Right)
     {
-        return pil(_Left, _Right);
+        return EqualStrings(_Left, _Right);
     }
 
     internal static unsafe std.cdy* seo(std.cdy* self, std.bmy** _Val1, bool* _Val2)
@@ -1071,23 +1071,23 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.bhy* seq(std.bhy* _Arg)
+    internal static unsafe std.bhy* Forward(std.bhy* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.fs* ser(std.fs* _Arg)
+    internal static unsafe std.fs* Forward(std.fs* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.bzb* ses(std.bzb* self, std._Exact_args_t tag, int* _This_arg)
+    internal static unsafe std.bzb* Construct(std.bzb* self, std._Exact_args_t tag, int* _This_arg)
     {
         *(int*)self = (int)_This_arg;
         return self;
     }
 
-    internal static unsafe std.cgw* seu(std.cgw* self, std.fs* _Arg)
+    internal static unsafe std.cgw* Construct(std.cgw* self, std.fs* _Arg)
     {
         *(int*)self = (int)_Arg;
         return self;
@@ -1098,12 +1098,12 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void sew(std.bqu* allocator, IConfigurationAttributeSubscription** _Ptr, IConfigurationAttributeSubscription** value)
+    internal static unsafe void ConstructInPlace(std.bqu* allocator, IConfigurationAttributeSubscription** _Ptr, IConfigurationAttributeSubscription** value)
     {
         *(int*)_Ptr = *(int*)value;
     }
 
-    internal static unsafe void sex(std.bno** _Obj, std.bno** value)
+    internal static unsafe void ConstructInPlace(std.bno** _Obj, std.bno** value)
     {
         *(int*)_Obj = *(int*)value;
     }
@@ -1127,7 +1127,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.bdd* sfc(std.bdd* _Arg)
+    internal static unsafe std.bdd* Forward(std.bdd* _Arg)
     {
         return _Arg;
     }
@@ -1137,7 +1137,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void sff(std.bmu** _Obj, std.bmu** value)
+    internal static unsafe void ConstructInPlace(std.bmu** _Obj, std.bmu** value)
     {
         *(int*)_Obj = *(int*)value;
     }
@@ -1147,17 +1147,17 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void sfh(std.bpp* allocator, uint* _Ptr, uint* value)
+    internal static unsafe void ConstructInPlace(std.bpp* allocator, uint* _Ptr, uint* value)
     {
         *(int*)_Ptr = *(int*)value;
     }
 
-    internal static unsafe void sfi(std.bpn** _Obj, std.bpn** value)
+    internal static unsafe void ConstructInPlace(std.bpn** _Obj, std.bpn** value)
     {
         *(int*)_Obj = *(int*)value;
     }
 
-    internal static unsafe std.bpn** sfj(std.bpn** _Arg)
+    internal static unsafe std.bpn** Forward(std.bpn** _Arg)
     {
         return _Arg;
     }
@@ -1176,7 +1176,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.axz* sfn(std.axz* _Arg)
+    internal static unsafe std.axz* Forward(std.axz* _Arg)
     {
         return _Arg;
     }
@@ -1195,7 +1195,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.axy* sfr(std.axy* _Arg)
+    internal static unsafe std.axy* Forward(std.axy* _Arg)
     {
         return _Arg;
     }
@@ -1214,19 +1214,19 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ayb* sfv(std.ayb* _Arg)
+    internal static unsafe std.ayb* Forward(std.ayb* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.cav* sfw(std.cav* self, std._Exact_args_t tag, int* _This_arg, uint* value)
+    internal static unsafe std.cav* Construct(std.cav* self, std._Exact_args_t tag, int* _This_arg, uint* value)
     {
         *(int*)self = *(int*)value;
         *(int*)((byte*)self + 4) = *(int*)_This_arg;
         return self;
     }
 
-    internal static unsafe std.cgx* sfx(std.cgx* self, bool* _Arg)
+    internal static unsafe std.cgx* Construct(std.cgx* self, bool* _Arg)
     {
         *(byte*)self = *(byte*)_Arg;
         return self;
@@ -1246,7 +1246,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.aya* sgb(std.aya* _Arg)
+    internal static unsafe std.aya* Forward(std.aya* _Arg)
     {
         return _Arg;
     }
@@ -1265,12 +1265,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ayc* sgg(std.ayc* _Arg)
+    internal static unsafe std.ayc* Forward(std.ayc* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void sgj(std.bpi* allocator, std.bfk* _Ptr)
+    internal static unsafe void DestroyInPlace(std.bpi* allocator, std.bfk* _Ptr)
     {
         // Frees the string that the first field of _Ptr points to, using SysFreeString. The
         // allocator argument is not used. The field itself is left unchanged, so calling this
@@ -1278,64 +1278,64 @@ internal partial class Module1
         SysFreeString((char*)(*(int*)_Ptr));
     }
 
-    internal static unsafe std.cbf* sgk(std.cbf* self, std._Exact_args_t tag, std.fs* _This_arg)
+    internal static unsafe std.cbf* Construct(std.cbf* self, std._Exact_args_t tag, std.fs* _This_arg)
     {
         *(int*)self = (int)_This_arg;
         return self;
     }
 
-    internal static unsafe void* sgl(std.bhw* _It)
+    internal static unsafe void* Voidify(std.bhw* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe std.bmw** sgn(std.bmw** _Arg)
+    internal static unsafe std.bmw** Forward(std.bmw** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void* sgo(DynamicAttribute** _It)
+    internal static unsafe void* Voidify(DynamicAttribute** _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe void* sgp(RenamedPrimitiveInfo* _It)
+    internal static unsafe void* Voidify(RenamedPrimitiveInfo* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe void* sgq(AddPrimitiveInfo* _It)
+    internal static unsafe void* Voidify(AddPrimitiveInfo* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe std.cbi* sgr(std.cbi* self, std._Exact_args_t tag, short* _This_arg)
+    internal static unsafe std.cbi* Construct(std.cbi* self, std._Exact_args_t tag, short* _This_arg)
     {
         *(int*)self = (int)_This_arg;
         return self;
     }
 
-    internal static unsafe void* sgs(std.bkp* _It)
+    internal static unsafe void* Voidify(std.bkp* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe std.bni** sgu(std.bni** _Arg)
+    internal static unsafe std.bni** Forward(std.bni** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void* sgv(UDAInfo* _It)
+    internal static unsafe void* Voidify(UDAInfo* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe void* sgw(ATL.ol* _It)
+    internal static unsafe void* Voidify(ATL.ol* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe std.cer* sgx(std.cer* _Val)
+    internal static unsafe std.cer* AddressOf(std.cer* _Val)
     {
         return _Val;
     }
@@ -1343,16 +1343,16 @@ internal partial class Module1
     /// <summary>
     /// Does nothing for this element type; there is no cleanup to run.
     /// </summary>
-    internal static unsafe void sgy(std.bqy* allocator, std.cer* _Ptr)
+    internal static unsafe void DestroyInPlace(std.bqy* allocator, std.cer* _Ptr)
     {
     }
 
-    internal static unsafe void* sgz(std.bis* _It)
+    internal static unsafe void* Voidify(std.bis* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe std.bis* sha(std.bis* self, std.piecewise_construct_t tag, std.cbi* _Val1, std.ln* _Val2)
+    internal static unsafe std.bis* Construct(std.bis* self, std.piecewise_construct_t tag, std.cbi* _Val1, std.ln* _Val2)
     {
         short* ptr = (short*)(*(int*)_Val1);
         *(short*)self = *ptr;
@@ -1363,21 +1363,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.bns** shb(std.bns** _Arg)
+    internal static unsafe std.bns** Forward(std.bns** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.bns* shc(std.azj* self, std.bis* _Val, std.azj._Copy_tag copyTag, std.jq tag)
+    internal static unsafe std.bns* NewNode(std.azj* self, std.bis* _Val, std.azj._Copy_tag copyTag, std.jq tag)
     {
-        return ssd((std.brc*)self, *(int*)self, _Val);
+        return NewNode((std.brc*)self, *(int*)self, _Val);
     }
 
     /// <summary>
     /// Frees a tree below _Rootnode. The byte at offset 13 being zero marks a real node; a nonzero
     /// byte ends the walk, so an empty tree frees nothing.
     /// </summary>
-    internal static unsafe void shd(std.bnt* self, std.brc* _Al, std.bns* _Rootnode)
+    internal static unsafe void EraseTree(std.bnt* self, std.brc* _Al, std.bns* _Rootnode)
     {
         if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
         {
@@ -1386,28 +1386,28 @@ internal partial class Module1
                 // The subtree linked at offset 8 is freed recursively first, so recursion depth
                 // follows the chain of offset-8 links, while the offset-0 links are walked by the
                 // loop.
-                shd(self, _Al, (std.bns*)(*(int*)((byte*)_Rootnode + 8)));
+                EraseTree(self, _Al, (std.bns*)(*(int*)((byte*)_Rootnode + 8)));
                 std.bns* ptr = _Rootnode;
-                // The next node is read before qbx frees the current one; swapping these two steps
+                // The next node is read before FreeNode frees the current one; swapping these two steps
                 // would read freed memory.
                 _Rootnode = (std.bns*)(*(int*)_Rootnode);
-                qbx(_Al, ptr);
+                FreeNode(_Al, ptr);
             } while (*(sbyte*)((byte*)_Rootnode + 13) == 0);
         }
     }
 
-    internal static unsafe std.cbm* she(std.cbm* self, std._Exact_args_t tag, int* _This_arg)
+    internal static unsafe std.cbm* Construct(std.cbm* self, std._Exact_args_t tag, int* _This_arg)
     {
         *(int*)self = (int)_This_arg;
         return self;
     }
 
-    internal static unsafe void* shf(std.bfn* _It)
+    internal static unsafe void* Voidify(std.bfn* _It)
     {
         return (void*)_It;
     }
 
-    internal static unsafe std.bfn* shg(std.bfn* self, std.piecewise_construct_t tag, std.cbm* _Val1, std.ln* _Val2)
+    internal static unsafe std.bfn* Construct(std.bfn* self, std.piecewise_construct_t tag, std.cbm* _Val1, std.ln* _Val2)
     {
         int* num = (int*)(*(int*)_Val1);
         *(int*)self = *num;
@@ -1417,12 +1417,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.bnu** shh(std.bnu** _Arg)
+    internal static unsafe std.bnu** Forward(std.bnu** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void* shi(std.blj* _It)
+    internal static unsafe void* Voidify(std.blj* _It)
     {
         return (void*)_It;
     }

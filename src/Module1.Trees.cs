@@ -10,7 +10,7 @@ internal partial class Module1
     /// be chained. The tag argument only selects this overload and is never read. The same pattern
     /// repeats in the functions that follow.
     /// </summary>
-    internal static unsafe std.brx* psm(std.brx* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.brx* Construct(std.brx* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -18,7 +18,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bry* psn(std.bry* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bry* Construct(std.bry* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -26,7 +26,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.brz* pso(std.brz* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.brz* Construct(std.brz* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -34,7 +34,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bsc* psp(std.bsc* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bsc* Construct(std.bsc* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -42,7 +42,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bsf* psq(std.bsf* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bsf* Construct(std.bsf* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -50,7 +50,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bsh* psr(std.bsh* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bsh* Construct(std.bsh* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -58,7 +58,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bsp* pss(std.bsp* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bsp* Construct(std.bsp* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -66,7 +66,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bss* pst(std.bss* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bss* Construct(std.bss* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -74,7 +74,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bst* psu(std.bst* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bst* Construct(std.bst* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -82,7 +82,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bsx* psv(std.bsx* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bsx* Construct(std.bsx* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -90,7 +90,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bsy* psw(std.bsy* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bsy* Construct(std.bsy* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -98,7 +98,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bsz* psx(std.bsz* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bsz* Construct(std.bsz* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -106,7 +106,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.btb* psy(std.btb* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.btb* Construct(std.btb* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -114,7 +114,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.btc* pta(std.btc* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.btc* Construct(std.btc* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -122,7 +122,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.btd* ptb(std.btd* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.btd* Construct(std.btd* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -130,7 +130,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bte* ptc(std.bte* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.bte* Construct(std.bte* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -141,7 +141,7 @@ internal partial class Module1
     /// Same zeroing as above: the 32-bit words at offsets 0 and 4 are cleared and the tag is not
     /// read.
     /// </summary>
-    internal static unsafe std.btj* ptd(std.btj* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.btj* Construct(std.btj* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -153,7 +153,7 @@ internal partial class Module1
     /// Swaps two stored pointers through a temporary. The order matters: the left value must be
     /// saved before it is overwritten. Only 32 bits are moved in each direction.
     /// </summary>
-    internal static unsafe void pte(std.acy* *_Left,std.acy* *_Right)
+    internal static unsafe void Swap(std.acy* *_Left,std.acy* *_Right)
     {
         std.acy* _Tmp=(std.acy*)*(Int32*)_Left;
         *(Int32*)_Left=*(Int32*)_Right;
@@ -164,7 +164,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes the two 32-bit words at offsets 0 and 4 and returns the same pointer.
     /// </summary>
-    internal static unsafe std.acz* ptf(std.acz* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.acz* Construct(std.acz* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -172,7 +172,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ada* ptg(std.ada* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.ada* Construct(std.ada* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -180,56 +180,56 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.adb* pth(std.adb* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.adb* Construct(std.adb* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
         return _This;
     }
 
-    internal static unsafe std.adj* pti(std.adj* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.adj* Construct(std.adj* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
         return _This;
     }
 
-    internal static unsafe std.adk* ptj(std.adk* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.adk* Construct(std.adk* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
         return _This;
     }
 
-    internal static unsafe std.adm* ptk(std.adm* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.adm* Construct(std.adm* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
         return _This;
     }
 
-    internal static unsafe std.adn* ptl(std.adn* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.adn* Construct(std.adn* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
         return _This;
     }
 
-    internal static unsafe std.ado* ptm(std.ado* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.ado* Construct(std.ado* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
         return _This;
     }
 
-    internal static unsafe std.adp* ptn(std.adp* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.adp* Construct(std.adp* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
         return _This;
     }
 
-    internal static unsafe std.adu* pto(std.adu* _This,std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.adu* Construct(std.adu* _This,std._Zero_then_variadic_args_t _Tag)
     {
         *(Int32*)_This=0;
         *(Int32*)((Int64)_This + 4L)=0;
@@ -240,7 +240,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the destination unchanged. Nothing is copied from the source argument.
     /// </summary>
-    internal static unsafe std.bth* ptp(std.bth* _This,std.brm* _Src) {
+    internal static unsafe std.bth* Construct(std.bth* _This,std.brm* _Src) {
         return _This;
     }
 
@@ -249,7 +249,7 @@ internal partial class Module1
     /// Identity helper: returns its argument unchanged. The pointer-returning helpers below with
     /// one argument behave the same way.
     /// </summary>
-    internal static unsafe Int16* pts(Int16* _Arg)
+    internal static unsafe Int16* Forward(Int16* _Arg)
     {
         return _Arg;
     }
@@ -261,7 +261,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.agy* ptu(std.agy* _Arg)
+    internal static unsafe std.agy* Forward(std.agy* _Arg)
     {
         return _Arg;
     }
@@ -273,7 +273,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.aha* ptx(std.aha* _Arg)
+    internal static unsafe std.aha* Forward(std.aha* _Arg)
     {
         return _Arg;
     }
@@ -285,13 +285,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe TemplateAttribute* *pub(TemplateAttribute* *_Arg)
+    internal static unsafe TemplateAttribute* *Forward(TemplateAttribute* *_Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.btz* puc(std.btz* _Arg)
+    internal static unsafe std.btz* Forward(std.btz* _Arg)
     {
         return _Arg;
     }
@@ -303,7 +303,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bub* puf(std.bub* _Arg)
+    internal static unsafe std.bub* Forward(std.bub* _Arg)
     {
         return _Arg;
     }
@@ -313,7 +313,7 @@ internal partial class Module1
     /// Builds a pair in place: a 32-bit value at offset 0 and a 16-bit value at offset 4. The value
     /// at offset 4 is 2 bytes wide, not 4.
     /// </summary>
-    internal static unsafe std.bud* puh(std.bud* _This,Int32* _Val1,Int16* _Val2)
+    internal static unsafe std.bud* Construct(std.bud* _This,Int32* _Val1,Int16* _Val2)
     {
         *(Int32*)_This=*_Val1;
         *(Int16*)((Int64)_This + 4L)=*_Val2;
@@ -321,7 +321,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bud* pui(std.bud* _Arg)
+    internal static unsafe std.bud* Forward(std.bud* _Arg)
     {
         return _Arg;
     }
@@ -333,7 +333,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bug* pul(std.bug* _Arg)
+    internal static unsafe std.bug* Forward(std.bug* _Arg)
     {
         return _Arg;
     }
@@ -342,11 +342,11 @@ internal partial class Module1
     /// <summary>
     /// Empty range operation: there is nothing to destroy or visit between first and last.
     /// </summary>
-    internal static unsafe void pup(std.awg* _First,std.awg* _Last)
+    internal static unsafe void DestroyRange(std.awg* _First,std.awg* _Last)
     {}
 
 
-    internal static unsafe Int16* pus(std.blj* _Val) {
+    internal static unsafe Int16* KeyOf(std.blj* _Val) {
         return (Int16*)_Val;
     }
 
@@ -354,7 +354,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the two source pointer values, 32 bits each, as the pair's first and second fields.
     /// </summary>
-    internal static unsafe std.bui* put(std.bui* _This,std.bnw* *_Val1,std.bnw* *_Val2)
+    internal static unsafe std.bui* Construct(std.bui* _This,std.bnw* *_Val1,std.bnw* *_Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         *(Int32*)((Int64)_This + 4L)=*(Int32*)_Val2;
@@ -374,19 +374,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bci* puz(std.bci* _Arg)
+    internal static unsafe std.bci* Forward(std.bci* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bcn* pvc(std.bcn* _Arg)
+    internal static unsafe std.bcn* Forward(std.bcn* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe Boolean* pvd(Boolean* _Arg)
+    internal static unsafe Boolean* Forward(Boolean* _Arg)
     {
         return _Arg;
     }
@@ -398,7 +398,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.buk* pvg(std.buk* _Arg)
+    internal static unsafe std.buk* Forward(std.buk* _Arg)
     {
         return _Arg;
     }
@@ -407,12 +407,12 @@ internal partial class Module1
     /// <summary>
     /// Reinterprets the argument as a pointer to Int32. No data is read or changed.
     /// </summary>
-    internal static unsafe Int32* pvi(std.rt* _Val) {
+    internal static unsafe Int32* KeyOf(std.rt* _Val) {
         return (Int32*)_Val;
     }
 
 
-    internal static unsafe std.bum* pvj(std.bum* _This,std.ys* *_Val1,std.ys* *_Val2)
+    internal static unsafe std.bum* Construct(std.bum* _This,std.ys* *_Val1,std.ys* *_Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         *(Int32*)((Int64)_This + 4L)=*(Int32*)_Val2;
@@ -420,7 +420,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bun* pvk(std.bun* _Arg)
+    internal static unsafe std.bun* Forward(std.bun* _Arg)
     {
         return _Arg;
     }
@@ -432,7 +432,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bzc* pvo(std.bzc* _Arg)
+    internal static unsafe std.bzc* Forward(std.bzc* _Arg)
     {
         return _Arg;
     }
@@ -441,44 +441,44 @@ internal partial class Module1
     /// <summary>
     /// Copies only the first 32-bit word from the right operand.
     /// </summary>
-    internal static unsafe std.bzc* pvp(std.bzc* _This,std.bzc* _Right)
+    internal static unsafe std.bzc* Construct(std.bzc* _This,std.bzc* _Right)
     {
         *(Int32*)_This=*(Int32*)_Right;
         return _This;
     }
 
 
-    internal static unsafe void pvq(std.aco* _First,std.aco* _Last)
+    internal static unsafe void DestroyRange(std.aco* _First,std.aco* _Last)
     {}
 
 
     /// <summary>
     /// Copies the 32-bit stored pointer into the iterator's first word.
     /// </summary>
-    internal static unsafe void pvr(std.aco* _It,char* *_UIt)
+    internal static unsafe void Seek(std.aco* _It,char* *_UIt)
     {
         *(Int32*)_It=*(Int32*)_UIt;
     }
 
 
-    internal static unsafe void pvs(std.axg* _First,std.axg* _Last)
+    internal static unsafe void DestroyRange(std.axg* _First,std.axg* _Last)
     {}
 
 
     /// <summary>
-    /// Linear search over 24-byte elements for the first one that pil reports as matching _Val. It
+    /// Linear search over 24-byte elements for the first one that EqualStrings reports as matching _Val. It
     /// returns _Last when nothing matches, and also when the range is empty. Example: with 3
     /// elements starting at address 1000, the addresses tried are 1000, 1024 and 1048, and _Last is
     /// 1072.
     /// </summary>
-    internal static unsafe std.fs* pvt(std.fs* _First,std.fs* _Last,std.fs* _Val)
+    internal static unsafe std.fs* Find(std.fs* _First,std.fs* _Last,std.fs* _Val)
     {
         std.fs* _UFirst=_First;
-        // An empty range skips the loop, so pil is never called with _Last.
+        // An empty range skips the loop, so EqualStrings is never called with _Last.
         if (_First != _Last) {
-            while (pil(_UFirst,_Val) == false) {
+            while (EqualStrings(_UFirst,_Val) == false) {
                 _UFirst=(std.fs*)((Int64)_UFirst + 24);
-                // This check runs after each step, so the element at _Last is never passed to pil.
+                // This check runs after each step, so the element at _Last is never passed to EqualStrings.
                 if (_UFirst == _Last)
                     break;
             }
@@ -487,20 +487,20 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void pvu(std.axg* _It,std.fs* *_UIt)
+    internal static unsafe void Seek(std.axg* _It,std.fs* *_UIt)
     {
         *(Int32*)_It=*(Int32*)_UIt;
     }
 
 
-    internal static unsafe void pvv(std.uq* _First,std.uq* _Last)
+    internal static unsafe void DestroyRange(std.uq* _First,std.uq* _Last)
     {}
 
 
     /// <summary>
     /// First field is the 32 bits behind _Val1. Second field is the integer _Val2 points to.
     /// </summary>
-    internal static unsafe std.buo* pvy(std.buo* _This,char* *_Val1,Int32* _Val2)
+    internal static unsafe std.buo* Construct(std.buo* _This,char* *_Val1,Int32* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         *(Int32*)((Int64)_This + 4L)=*_Val2;
@@ -508,7 +508,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.buo* pvz(std.buo* _Arg)
+    internal static unsafe std.buo* Forward(std.buo* _Arg)
     {
         return _Arg;
     }
@@ -518,7 +518,7 @@ internal partial class Module1
     /// Stores the _Val pointer itself at offset 0, not the value it points to, and stores _This_arg
     /// at offset 4.
     /// </summary>
-    internal static unsafe std.buq* pwb(std.buq* _This,std.fs* _This_arg,Int32* _Val)
+    internal static unsafe std.buq* Construct(std.buq* _This,std.fs* _This_arg,Int32* _Val)
     {
         *(Int32*)_This=(Int32)_Val;
         *(Int32*)((Int64)_This + 4L)=(Int32)_This_arg;
@@ -538,7 +538,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe prim_attr_key* pwh(prim_attr_key* _Arg)
+    internal static unsafe prim_attr_key* Forward(prim_attr_key* _Arg)
     {
         return _Arg;
     }
@@ -550,19 +550,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bus* pwj(std.bus* _Arg)
+    internal static unsafe std.bus* Forward(std.bus* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.vk* pwn(std.vk* _Arg)
+    internal static unsafe std.vk* Forward(std.vk* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe Int64* pwq(Int64* _Arg)
+    internal static unsafe Int64* Forward(Int64* _Arg)
     {
         return _Arg;
     }
@@ -572,7 +572,7 @@ internal partial class Module1
     /// The second field sits at offset 8, not 4, because it is a 64-bit value. Bytes 4 to 7 are
     /// left as they were.
     /// </summary>
-    internal static unsafe std.buy* pwr(std.buy* _This,UInt32* _Val1,Int64* _Val2)
+    internal static unsafe std.buy* Construct(std.buy* _This,UInt32* _Val1,Int64* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         *(Int64*)((Int64)_This + 8L)=*_Val2;
@@ -580,13 +580,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.buy* pws(std.buy* _Arg)
+    internal static unsafe std.buy* Forward(std.buy* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bdw* pwu(std.bdw* _Arg)
+    internal static unsafe std.bdw* Forward(std.bdw* _Arg)
     {
         return _Arg;
     }
@@ -595,7 +595,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the key at offset 0, then copies the source into the slot at offset 4 through Construct.
     /// </summary>
-    internal static unsafe std.bdz* pwv(std.bdz* _This,UInt32* _Val1,std.bdw* _Val2)
+    internal static unsafe std.bdz* Construct(std.bdz* _This,UInt32* _Val1,std.bdw* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         std.bdw* _UPtr=(std.bdw*)((Int64)_This + 4L);
@@ -615,13 +615,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.bdz* pww(std.bdz* _Arg)
+    internal static unsafe std.bdz* Forward(std.bdz* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe void pwy(std.aya* _First,std.aya* _Last)
+    internal static unsafe void DestroyRange(std.aya* _First,std.aya* _Last)
     {}
 
 
@@ -631,31 +631,31 @@ internal partial class Module1
     /// checked against 7 gives false, and 9 checked against 7 gives true.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pwz(CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* _This,std.bgh* elem)
+    internal static unsafe Boolean IsLockedByOtherOwner(CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* _This,std.bgh* elem)
     {
         return ((*(Int32*)((Int64)elem + 16L)==0 || (Int32)(*(Int32*)((Int64)elem + 16L))==*(Int32*)_This) == false);
     }
 
 
-    internal static unsafe _GUID* pxb(_GUID* _Arg)
+    internal static unsafe _GUID* Forward(_GUID* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bdv* pxc(std.bdv* _Arg)
+    internal static unsafe std.bdv* Forward(std.bdv* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bea* pxe(std.bea* _Arg)
+    internal static unsafe std.bea* Forward(std.bea* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bvd* pxg(std.bvd* _This,std.bpn* *_Val1,std.bpn* *_Val2)
+    internal static unsafe std.bvd* Construct(std.bvd* _This,std.bpn* *_Val1,std.bpn* *_Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         *(Int32*)((Int64)_This + 4L)=*(Int32*)_Val2;
@@ -673,7 +673,7 @@ internal partial class Module1
     /// Arguments arrive in a different order from the field layout: _Val1 goes to offset 0, _Val2
     /// to offset 4, and the flag to offset 8.
     /// </summary>
-    internal static unsafe std.buw* pxi(std.buw* _This,Boolean* _This_arg,Int32* _Val2,UInt32* _Val1)
+    internal static unsafe std.buw* Construct(std.buw* _This,Boolean* _This_arg,Int32* _Val2,UInt32* _Val1)
     {
         *(Int32*)_This=*(Int32*)_Val1;
         *(Int32*)((Int64)_This + 4L)=*_Val2;
@@ -682,19 +682,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.buw* pxj(std.buw* _Arg)
+    internal static unsafe std.buw* Forward(std.buw* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bve* pxo(std.bve* _Arg)
+    internal static unsafe std.bve* Forward(std.bve* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bvg* pxr(std.bvg* _Arg)
+    internal static unsafe std.bvg* Forward(std.bvg* _Arg)
     {
         return _Arg;
     }
@@ -706,31 +706,31 @@ internal partial class Module1
     }
 
 
-    internal static unsafe AttributeHandle* pxw(AttributeHandle* _Arg)
+    internal static unsafe AttributeHandle* Forward(AttributeHandle* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bbq* pxx(std.bbq* _Arg)
+    internal static unsafe std.bbq* Forward(std.bbq* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe AAComBSTR* pxy(AAComBSTR* _Arg)
+    internal static unsafe AAComBSTR* Forward(AAComBSTR* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe CFsObject.PrimitiveInfoStruct* pxz(CFsObject.PrimitiveInfoStruct* _Arg)
+    internal static unsafe CFsObject.PrimitiveInfoStruct* Forward(CFsObject.PrimitiveInfoStruct* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.beq* pyb(std.beq* _Arg)
+    internal static unsafe std.beq* Forward(std.beq* _Arg)
     {
         return _Arg;
     }
@@ -741,7 +741,7 @@ internal partial class Module1
     /// are equal, so the loop stops at the first equal string. It returns _Last if there is no
     /// match or the range is empty.
     /// </summary>
-    internal static unsafe AAComBSTR* pyg(AAComBSTR* _First,AAComBSTR* _Last,AAComBSTR* _Val)
+    internal static unsafe AAComBSTR* Find(AAComBSTR* _First,AAComBSTR* _Last,AAComBSTR* _Val)
     {
         AAComBSTR* _UFirst=_First;
         if (_First != _Last) {
@@ -756,7 +756,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void pyh(std.awg* _It,AAComBSTR* *_UIt)
+    internal static unsafe void Seek(std.awg* _It,AAComBSTR* *_UIt)
     {
         *(Int32*)_It=*(Int32*)_UIt;
     }
@@ -768,7 +768,7 @@ internal partial class Module1
     /// (VARCMP_LT), that is, when the key is not ordered before the node's key at offset 16.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pyj(std.bfm* _This,std.bmi* _Bound,ATL.ol* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bfm* _This,std.bmi* _Bound,ATL.ol* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (VarBstrCmp((char*)*(Int32*)_Keyval,(char*)*(Int32*)((Int64)_Bound + 16),1024,0) == 0) == false);
     }
@@ -779,18 +779,18 @@ internal partial class Module1
     /// and each left child (offset 0) by the loop. This keeps recursion depth to the right spine
     /// only. The loop stops at the sentinel, whose byte at offset 13 is set.
     /// </summary>
-    internal static unsafe void pyk(std.bmj* _This,std.bpi* _Al,std.bmi* _Rootnode)
+    internal static unsafe void EraseTree(std.bmj* _This,std.bpi* _Al,std.bmi* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                pyk(_This,_Al,(std.bmi*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bmi*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmi* _Target=_Rootnode;
                 // The left link must be read before the node is freed, because it cannot be read
                 // afterwards.
                 _Rootnode=(std.bmi*)*(Int32*)_Rootnode;
-                rio(_Al,_Target);
+                FreeNode(_Al,_Target);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
@@ -800,7 +800,7 @@ internal partial class Module1
     /// <summary>
     /// Releases one node. The size passed to delete must match the node size this tree uses.
     /// </summary>
-    internal static unsafe void pyl(std.bpi* _Al,std.bmi* _Ptr) {
+    internal static unsafe void Deallocate(std.bpi* _Al,std.bmi* _Ptr) {
         delete(_Ptr,684);
     }
 
@@ -810,7 +810,7 @@ internal partial class Module1
     /// is true for a real node whose key is not below the search key.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pyn(std.bfz* _This,std.bmk* _Bound,_GUID* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bfz* _This,std.bmk* _Bound,_GUID* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (memcmp(_Keyval,(_GUID*)((Int64)_Bound + 16),16) < 0) == false);
     }
@@ -820,23 +820,23 @@ internal partial class Module1
     /// Same subtree release as above for this node type. The right side is handled by recursion and
     /// the left side by the loop.
     /// </summary>
-    internal static unsafe void pyo(std.bml* _This,std.bpk* _Al,std.bmk* _Rootnode)
+    internal static unsafe void EraseTree(std.bml* _This,std.bpk* _Al,std.bmk* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                pyo(_This,_Al,(std.bmk*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bmk*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmk* _Target=_Rootnode;
                 _Rootnode=(std.bmk*)*(Int32*)_Rootnode;
-                qos(_Al,_Target);
+                FreeNode(_Al,_Target);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
     }
 
 
-    internal static unsafe void pyp(std.bpk* _Al,std.bmk* _Ptr) {
+    internal static unsafe void Deallocate(std.bpk* _Al,std.bmk* _Ptr) {
         delete(_Ptr,40);
     }
 
@@ -844,12 +844,12 @@ internal partial class Module1
     /// <summary>
     /// Frees a container proxy, which is 8 bytes.
     /// </summary>
-    internal static unsafe void pyq(std.ahl* _Al,std._Container_proxy* _Ptr) {
+    internal static unsafe void Deallocate(std.ahl* _Al,std._Container_proxy* _Ptr) {
         delete(_Ptr,8);
     }
 
 
-    internal static unsafe std._Container_proxy* pyr(std._Container_proxy* _Ptr) {
+    internal static unsafe std._Container_proxy* Unfancy(std._Container_proxy* _Ptr) {
         return _Ptr;
     }
 
@@ -857,18 +857,18 @@ internal partial class Module1
     /// <summary>
     /// Links the proxy to its container and clears its iterator list at offset 4.
     /// </summary>
-    internal static unsafe void pys(std._Container_proxy* _Obj,std._Container_base12* *_Mycont)
+    internal static unsafe void ConstructInPlace(std._Container_proxy* _Obj,std._Container_base12* *_Mycont)
     {
         *(Int32*)_Obj=*(Int32*)_Mycont;
         *(Int32*)((Int64)_Obj + 4L)=0;
     }
 
 
-    internal static unsafe void pyt(std.ayp* _First,std.ayp* _Last)
+    internal static unsafe void DestroyRange(std.ayp* _First,std.ayp* _Last)
     {}
 
 
-    internal static unsafe void pyu(std.bpp* _Al,std.bpn* _Ptr) {
+    internal static unsafe void Deallocate(std.bpp* _Al,std.bpn* _Ptr) {
         delete(_Ptr,20);
     }
 
@@ -878,7 +878,7 @@ internal partial class Module1
     /// 0xFFFFFFFF sorts last.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pyw(std.bgg* _This,std.bmm* _Bound,UInt32* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bgg* _This,std.bmm* _Bound,UInt32* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)) == false);
     }
@@ -888,13 +888,13 @@ internal partial class Module1
     /// Subtree release that frees each 36-byte node directly. The left link is read before the node
     /// is freed.
     /// </summary>
-    internal static unsafe void pyx(std.bmn* _This,std.bpq* _Al,std.bmm* _Rootnode)
+    internal static unsafe void EraseTree(std.bmn* _This,std.bpq* _Al,std.bmm* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                pyx(_This,_Al,(std.bmm*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bmm*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmm* _Target=_Rootnode;
                 _Rootnode=(std.bmm*)*(Int32*)_Rootnode;
                 std.bmm* _Ptr=_Target;
@@ -905,13 +905,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void pyy(std.bpq* _Al,std.bmm* _Ptr) {
+    internal static unsafe void Deallocate(std.bpq* _Al,std.bmm* _Ptr) {
         delete(_Ptr,36);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pza(std.bgj* _This,std.bmo* _Bound,_GUID* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bgj* _This,std.bmo* _Bound,_GUID* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (memcmp(_Keyval,(_GUID*)((Int64)_Bound + 16),16) < 0) == false);
     }
@@ -920,13 +920,13 @@ internal partial class Module1
     /// <summary>
     /// Same release for 44-byte nodes with GUID keys.
     /// </summary>
-    internal static unsafe void pzb(std.bmp* _This,std.bpr* _Al,std.bmo* _Rootnode)
+    internal static unsafe void EraseTree(std.bmp* _This,std.bpr* _Al,std.bmo* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                pzb(_This,_Al,(std.bmo*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bmo*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmo* _Target=_Rootnode;
                 _Rootnode=(std.bmo*)*(Int32*)_Rootnode;
                 std.bmo* _Ptr=_Target;
@@ -937,44 +937,44 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void pzc(std.bpr* _Al,std.bmo* _Ptr) {
+    internal static unsafe void Deallocate(std.bpr* _Al,std.bmo* _Ptr) {
         delete(_Ptr,44);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pze(std.bgk* _This,std.bmq* _Bound,UInt32* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bgk* _This,std.bmq* _Bound,UInt32* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)) == false);
     }
 
 
     /// <summary>
-    /// Same release; the node is handed to qpf instead of being freed inline.
+    /// Same release; the node is handed to FreeNode instead of being freed inline.
     /// </summary>
-    internal static unsafe void pzf(std.bmr* _This,std.bps* _Al,std.bmq* _Rootnode)
+    internal static unsafe void EraseTree(std.bmr* _This,std.bps* _Al,std.bmq* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                pzf(_This,_Al,(std.bmq*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bmq*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmq* _Target=_Rootnode;
                 _Rootnode=(std.bmq*)*(Int32*)_Rootnode;
-                qpf(_Al,_Target);
+                FreeNode(_Al,_Target);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
     }
 
 
-    internal static unsafe void pzg(std.bps* _Al,std.bmq* _Ptr) {
+    internal static unsafe void Deallocate(std.bps* _Al,std.bmq* _Ptr) {
         delete(_Ptr,40);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pzi(std.bgl* _This,std.bms* _Bound,UInt32* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bgl* _This,std.bms* _Bound,UInt32* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)) == false);
     }
@@ -983,13 +983,13 @@ internal partial class Module1
     /// <summary>
     /// Same release for 32-byte nodes.
     /// </summary>
-    internal static unsafe void pzj(std.bmt* _This,std.bpt* _Al,std.bms* _Rootnode)
+    internal static unsafe void EraseTree(std.bmt* _This,std.bpt* _Al,std.bms* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                pzj(_This,_Al,(std.bms*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bms*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bms* _Target=_Rootnode;
                 _Rootnode=(std.bms*)*(Int32*)_Rootnode;
                 std.bms* _Ptr=_Target;
@@ -1000,7 +1000,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void pzk(std.bpt* _Al,std.bms* _Ptr) {
+    internal static unsafe void Deallocate(std.bpt* _Al,std.bms* _Ptr) {
         delete(_Ptr,32);
     }
 
@@ -1014,7 +1014,7 @@ internal partial class Module1
     /// <summary>
     /// Constructs in place by copying one 32-bit value. The allocator is not used.
     /// </summary>
-    internal static unsafe void pzm(std.bpv* _Alloc,UInt32* _Ptr,UInt32* _Val) {
+    internal static unsafe void ConstructInPlace(std.bpv* _Alloc,UInt32* _Ptr,UInt32* _Val) {
         *(Int32*)_Ptr=*(Int32*)_Val;
     }
 
@@ -1024,7 +1024,7 @@ internal partial class Module1
     /// sort before positive ones.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pzo(std.bgr* _This,std.bmu* _Bound,GOBJECTID* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bgr* _This,std.bmu* _Bound,GOBJECTID* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(Int32*)_Keyval < *(Int32*)((Int64)_Bound + 16)) == false);
     }
@@ -1033,13 +1033,13 @@ internal partial class Module1
     /// <summary>
     /// Same release for 20-byte nodes.
     /// </summary>
-    internal static unsafe void pzp(std.bmv* _This,std.bpx* _Al,std.bmu* _Rootnode)
+    internal static unsafe void EraseTree(std.bmv* _This,std.bpx* _Al,std.bmu* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                pzp(_This,_Al,(std.bmu*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bmu*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmu* _Target=_Rootnode;
                 _Rootnode=(std.bmu*)*(Int32*)_Rootnode;
                 std.bmu* _Ptr=_Target;
@@ -1050,28 +1050,28 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void pzq(std.bpx* _Al,std.bmu* _Ptr) {
+    internal static unsafe void Deallocate(std.bpx* _Al,std.bmu* _Ptr) {
         delete(_Ptr,20);
     }
 
 
-    internal static unsafe void* pzr(DynamicAttributeInfo2* _It) {
+    internal static unsafe void* Voidify(DynamicAttributeInfo2* _It) {
         return (void*)_It;
     }
 
 
-    internal static unsafe void* pzs(DynamicAttributeInfo* _It) {
+    internal static unsafe void* Voidify(DynamicAttributeInfo* _It) {
         return (void*)_It;
     }
 
 
     /// <summary>
-    /// Bound test that orders keys with mjk, where a negative result means less than.
+    /// Bound test that orders keys with Compare, where a negative result means less than.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean pzu(std.bib* _This,std.bmw* _Bound,std.fs* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bib* _This,std.bmw* _Bound,std.fs* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (mjk(_Keyval,(std.fs*)((Int64)_Bound + 16))<0) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && (Compare(_Keyval,(std.fs*)((Int64)_Bound + 16))<0) == false);
     }
 
 
@@ -1086,14 +1086,14 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cbf* pzw(std.cbf* _This,std.fs* _Ptr)
+    internal static unsafe std.cbf* Construct(std.cbf* _This,std.fs* _Ptr)
     {
         *(Int32*)_This=(Int32)_Ptr;
         return _This;
     }
 
 
-    internal static unsafe std.ln* pzx(std.ln* _This) {
+    internal static unsafe std.ln* Construct(std.ln* _This) {
         return _This;
     }
 
@@ -1107,35 +1107,35 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same release; each node is handed to rjw.
+    /// Same release; each node is handed to FreeNode.
     /// </summary>
-    internal static unsafe void qaa(std.bmx* _This,std.bqg* _Al,std.bmw* _Rootnode)
+    internal static unsafe void EraseTree(std.bmx* _This,std.bqg* _Al,std.bmw* _Rootnode)
     {
         if (*(SByte*)((Int64)_Rootnode + 13L)==0)
         {
             do
             {
-                qaa(_This,_Al,(std.bmw*)*(Int32*)((Int64)_Rootnode + 8));
+                EraseTree(_This,_Al,(std.bmw*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmw* _Target=_Rootnode;
                 _Rootnode=(std.bmw*)*(Int32*)_Rootnode;
-                rjw(_Al,_Target);
+                FreeNode(_Al,_Target);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
     }
 
 
-    internal static unsafe void qab(std.bqg* _Al,std.bmw* _Ptr) {
+    internal static unsafe void Deallocate(std.bqg* _Al,std.bmw* _Ptr) {
         delete(_Ptr,68);
     }
 
 
-    internal static unsafe void* qac(std.fs* _It) {
+    internal static unsafe void* Voidify(std.fs* _It) {
         return (void*)_It;
     }
 
 
-    internal static unsafe std.fs* qad(std.bhz* _Val) {
+    internal static unsafe std.fs* KeyOf(std.bhz* _Val) {
         return (std.fs*)_Val;
     }
 
@@ -1144,7 +1144,7 @@ internal partial class Module1
     /// Exchange: stores the new value and returns the previous one. Reading the old value first is
     /// what makes the returned value correct.
     /// </summary>
-    internal static unsafe std.bmy* qae(std.bmy* *_Val,std.bmy* *_New_val)
+    internal static unsafe std.bmy* Exchange(std.bmy* *_Val,std.bmy* *_New_val)
     {
         std.bmy* _Result=(std.bmy*)*(Int32*)_Val;
         *(Int32*)_Val=*(Int32*)_New_val;
@@ -1152,17 +1152,17 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void qag(std.bqj* _Al,std.bmy* _Ptr) {
+    internal static unsafe void Deallocate(std.bqj* _Al,std.bmy* _Ptr) {
         delete(_Ptr,44);
     }
 
 
-    internal static unsafe void* qah(Int16* _It) {
+    internal static unsafe void* Voidify(Int16* _It) {
         return (void*)_It;
     }
 
 
-    internal static unsafe void qai(std.bqm* _Al,std.bna* _Ptr) {
+    internal static unsafe void Deallocate(std.bqm* _Al,std.bna* _Ptr) {
         delete(_Ptr,12);
     }
 
@@ -1173,24 +1173,24 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void* qal(AttributeInfoEx* _It) {
+    internal static unsafe void* Voidify(AttributeInfoEx* _It) {
         return (void*)_It;
     }
 
 
-    internal static unsafe RenamedPrimitiveInfo* qam(RenamedPrimitiveInfo* _Arg)
+    internal static unsafe RenamedPrimitiveInfo* Forward(RenamedPrimitiveInfo* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe AddPrimitiveInfo* qao(AddPrimitiveInfo* _Arg)
+    internal static unsafe AddPrimitiveInfo* Forward(AddPrimitiveInfo* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe void* qaq(ax.__l3.AttributeInfoExWithIds* _It) {
+    internal static unsafe void* Voidify(ax.__l3.AttributeInfoExWithIds* _It) {
         return (void*)_It;
     }
 
@@ -1200,7 +1200,7 @@ internal partial class Module1
     /// types.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean qas(std.bkr* _This,std.bni* _Bound,Int16* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bkr* _This,std.bni* _Bound,Int16* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && ((Int16)(*_Keyval) < *(Int16*)((Int64)_Bound + 14)) == false);
     }
@@ -1214,7 +1214,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cbi* qau(std.cbi* _This,Int16* _Ptr)
+    internal static unsafe std.cbi* Construct(std.cbi* _This,Int16* _Ptr)
     {
         *(Int32*)_This=(Int32)_Ptr;
         return _This;
@@ -1232,7 +1232,7 @@ internal partial class Module1
     /// <summary>
     /// Same exchange as above for this node type: the old pointer is returned.
     /// </summary>
-    internal static unsafe std.bni* qax(std.bni* *_Val,std.bni* *_New_val)
+    internal static unsafe std.bni* Exchange(std.bni* *_Val,std.bni* *_New_val)
     {
         std.bni* _Result=(std.bni*)*(Int32*)_Val;
         *(Int32*)_Val=*(Int32*)_New_val;
@@ -1250,13 +1250,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe UDAInfo* qba(UDAInfo* _Arg)
+    internal static unsafe UDAInfo* Forward(UDAInfo* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.bqu* qbd(std.bqu* _Arg)
+    internal static unsafe std.bqu* Forward(std.bqu* _Arg)
     {
         return _Arg;
     }
@@ -1265,7 +1265,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes both words. The copied tag and the allocator are not used for storage.
     /// </summary>
-    internal static unsafe std.btw* qbe(std.btw* _This,std._One_then_variadic_args_t _Tag,std.bqv* _Val1,std._One_then_variadic_args_t* _Args,std.bqu* _Alloc)
+    internal static unsafe std.btw* Construct(std.btw* _This,std._One_then_variadic_args_t _Tag,std.bqv* _Val1,std._One_then_variadic_args_t* _Args,std.bqu* _Alloc)
     {
         std._One_then_variadic_args_t _Unnamed=*_Args;
         *(Int32*)_This=0;
@@ -1277,7 +1277,7 @@ internal partial class Module1
     /// <summary>
     /// Same exchange as above: stores the new pointer and returns the old one.
     /// </summary>
-    internal static unsafe std.bno* qbf(std.bno* *_Val,std.bno* *_New_val)
+    internal static unsafe std.bno* Exchange(std.bno* *_Val,std.bno* *_New_val)
     {
         std.bno* _Result=(std.bno*)*(Int32*)_Val;
         *(Int32*)_Val=*(Int32*)_New_val;

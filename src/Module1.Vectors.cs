@@ -203,7 +203,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void wvq(std.cpy* allocator, std.cmz* _Ptr)
     {
-        wxp(_Ptr, 0u);
+        DeletingDestroy(_Ptr, 0u);
     }
 
     internal static unsafe void wvr(std.cpd** _Obj, std.cpd** source)
@@ -266,13 +266,13 @@ internal partial class Module1
     /// <summary>
     /// Converts an element count to a byte size at 64 bytes each. The limit is 67108863 because
     /// 67108863 * 64 = 4294967232, and one more element would overflow 32 bits. Any count above the
-    /// limit goes to iql instead.
+    /// limit goes to ThrowBadArrayNewLength instead.
     /// </summary>
     internal static uint wwh(uint _Count)
     {
         if (_Count > unchecked((uint)(67108863)))
         {
-            iql();
+            ThrowBadArrayNewLength();
         }
 
         return (uint)(_Count * 64);
@@ -332,7 +332,7 @@ internal partial class Module1
     {
         if (_Count > unchecked((uint)(82595524)))
         {
-            iql();
+            ThrowBadArrayNewLength();
         }
 
         return (uint)(_Count * 52);
@@ -626,7 +626,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The same cleanup as above for 36-byte entries. Each entry is destroyed with wxp and flag 0,
+    /// The same cleanup as above for 36-byte entries. Each entry is destroyed with DeletingDestroy and flag 0,
     /// so its storage is not freed here.
     /// </summary>
     internal static unsafe void wyh(std.cts* self)
@@ -637,7 +637,7 @@ internal partial class Module1
         {
             do
             {
-                wxp(ptr2, 0u);
+                DeletingDestroy(ptr2, 0u);
                 ptr2 = (std.cmz*)((byte*)ptr2 + 36);
             } while (ptr2 != ptr);
         }
@@ -725,7 +725,7 @@ internal partial class Module1
     internal static unsafe void wyv(std.ctf* self)
     {
         *(int*)((byte*)self + 4) = 0;
-        *(int*)((byte*)self + 4) = (int)nqw((std.adg*)*(int*)self, 1u);
+        *(int*)((byte*)self + 4) = (int)Allocate((std.adg*)*(int*)self, 1u);
     }
 
     internal static unsafe std.ctf* wyw(std.ctf* self, std.adg* _Al_)
@@ -738,7 +738,7 @@ internal partial class Module1
     internal static unsafe void wyx(std.ctg* self)
     {
         *(int*)((byte*)self + 4) = 0;
-        *(int*)((byte*)self + 4) = (int)nqs((std.adc*)*(int*)self, 1u);
+        *(int*)((byte*)self + 4) = (int)Allocate((std.adc*)*(int*)self, 1u);
     }
 
     internal static unsafe std.ctg* wyy(std.ctg* self, std.adc* _Al_)
@@ -773,7 +773,7 @@ internal partial class Module1
     internal static unsafe void wzf(std.cth* self)
     {
         *(int*)((byte*)self + 4) = 0;
-        *(int*)((byte*)self + 4) = (int)vvx((std.cqv*)*(int*)self, 1u);
+        *(int*)((byte*)self + 4) = (int)Allocate((std.cqv*)*(int*)self, 1u);
     }
 
     internal static unsafe std.cth* wzg(std.cth* self, std.cqv* _Al_)
@@ -803,11 +803,11 @@ internal partial class Module1
 
     internal static unsafe void wzm(std.cnm* self)
     {
-        // Fails through sty when the count at offset 4 already equals the maximum size, 67108863,
+        // Fails through ThrowLengthError when the count at offset 4 already equals the maximum size, 67108863,
         // before an insert can push it past that.
         if (67108863 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
@@ -963,10 +963,10 @@ internal partial class Module1
 
     internal static unsafe void xam(std.qi* self)
     {
-        // The limit for this tree is 268435455. An insert at that count is refused through sty.
+        // The limit for this tree is 268435455. An insert at that count is refused through ThrowLengthError.
         if (268435455 == *(int*)((byte*)self + 4))
         {
-            sty();
+            ThrowLengthError();
         }
     }
 
@@ -1029,7 +1029,7 @@ internal partial class Module1
     internal static unsafe void xaw(std.cso* self)
     {
         *(int*)((byte*)self + 4) = 0;
-        *(int*)((byte*)self + 4) = (int)pfg((std.aba*)*(int*)self, 1u);
+        *(int*)((byte*)self + 4) = (int)Allocate((std.aba*)*(int*)self, 1u);
     }
 
     internal static unsafe std.cso* xax(std.cso* self, std.aba* _Al_)
@@ -1174,9 +1174,9 @@ internal partial class Module1
 
     internal static unsafe std.fs* xbz(std.fs* _First, std.fs* _Last, std.fs* _Val, std.jq tag)
     {
-        // A linear search over 24-byte elements. It returns _Last when pil finds no match, and
+        // A linear search over 24-byte elements. It returns _Last when EqualStrings finds no match, and
         // also when the range is empty.
-        while (_First != _Last && !pil(_First, _Val))
+        while (_First != _Last && !EqualStrings(_First, _Val))
         {
             _First = (std.fs*)((byte*)_First + 24);
         }
@@ -1210,7 +1210,7 @@ internal partial class Module1
 
     internal static unsafe std.fs* xcf(std.fs* _First, std.fs* _Last, char** _Val, std.jq tag)
     {
-        while (_First != _Last && !pil(_First, (char*)*(int*)_Val))
+        while (_First != _Last && !EqualStrings(_First, (char*)*(int*)_Val))
         {
             _First = (std.fs*)((byte*)_First + 24);
         }

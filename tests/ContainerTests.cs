@@ -23,15 +23,15 @@ public unsafe class ContainerTests
 
     private static readonly (Key key, int at, Func<IntPtr, IntPtr, bool> test)[] Bounds =
     {
-        (BstrKey, 16, (n, k) => pyj(null, (std.bmi*)n, (ATL.ol*)k)),
-        (Guid, 16, (n, k) => pyn(null, (std.bmk*)n, (_GUID*)k)),
-        (U32, 16, (n, k) => pyw(null, (std.bmm*)n, (uint*)k)),
-        (Guid, 16, (n, k) => pza(null, (std.bmo*)n, (_GUID*)k)),
-        (U32, 16, (n, k) => pze(null, (std.bmq*)n, (uint*)k)),
-        (U32, 16, (n, k) => pzi(null, (std.bms*)n, (uint*)k)),
-        (I32, 16, (n, k) => pzo(null, (std.bmu*)n, (GOBJECTID*)k)),
-        (FsKey, 16, (n, k) => pzu(null, (std.bmw*)n, (std.fs*)k)),
-        (I16, 14, (n, k) => qas(null, (std.bni*)n, (short*)k)),
+        (BstrKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmi*)n, (ATL.ol*)k)),
+        (Guid, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmk*)n, (_GUID*)k)),
+        (U32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmm*)n, (uint*)k)),
+        (Guid, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmo*)n, (_GUID*)k)),
+        (U32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmq*)n, (uint*)k)),
+        (U32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bms*)n, (uint*)k)),
+        (I32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmu*)n, (GOBJECTID*)k)),
+        (FsKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmw*)n, (std.fs*)k)),
+        (I16, 14, (n, k) => IsLowerBoundDuplicate(null, (std.bni*)n, (short*)k)),
         (BstrKey, 16, (n, k) => wui(null, (std.xz*)n, (ATL.ol*)k)),
         (I16, 14, (n, k) => wuo(null, (std.aii*)n, (short*)k)),
     };
@@ -40,7 +40,7 @@ public unsafe class ContainerTests
     {
         fixed (char* c = s)
         {
-            iyh((std.fs*)p, c, (uint)s.Length);
+            Construct((std.fs*)p, c, (uint)s.Length);
         }
     }
 
@@ -100,18 +100,18 @@ public unsafe class ContainerTests
         x[1] = x[5] = 1;
         x[3] = 2;
         x[4] = 6;
-        Assert.True(sca((std.abx*)x, (std.abx*)(x + 2)));
-        Assert.False(rzs((std.abx*)x, (std.abx*)(x + 2)));
-        Assert.False(sca((std.abx*)x, (std.abx*)(x + 4)));
-        Assert.True(rzs((std.abx*)x, (std.abx*)(x + 4)));
+        Assert.True(IsEqual((std.abx*)x, (std.abx*)(x + 2)));
+        Assert.False(IsNotEqual((std.abx*)x, (std.abx*)(x + 2)));
+        Assert.False(IsEqual((std.abx*)x, (std.abx*)(x + 4)));
+        Assert.True(IsNotEqual((std.abx*)x, (std.abx*)(x + 4)));
 
         int p = (int)Block(4), q = (int)Block(4);
         int* sub = (int*)Block(12);
         sub[0] = sub[2] = Math.Min(p, q);
         sub[1] = Math.Max(p, q);
         var subs = (IConfigurationAttributeSubscription**)sub;
-        Assert.True(ryz(null, subs, (IConfigurationAttributeSubscription**)(sub + 1)));
-        Assert.False(ryz(null, (IConfigurationAttributeSubscription**)(sub + 1), subs));
+        Assert.True(Less(null, subs, (IConfigurationAttributeSubscription**)(sub + 1)));
+        Assert.False(Less(null, (IConfigurationAttributeSubscription**)(sub + 1), subs));
     }
 
     [Fact]
@@ -143,7 +143,7 @@ public unsafe class ContainerTests
 
         int* sub = (int*)Block(12);
         sub[0] = sub[1] = sub[2] = (int)Block(4);
-        NeitherLess((l, r) => ryz(null, (IConfigurationAttributeSubscription**)l, (IConfigurationAttributeSubscription**)r), sub, sub + 1);
+        NeitherLess((l, r) => Less(null, (IConfigurationAttributeSubscription**)l, (IConfigurationAttributeSubscription**)r), sub, sub + 1);
     }
 
     [Fact]
@@ -151,15 +151,15 @@ public unsafe class ContainerTests
     {
         var erasers = new (int size, Action<IntPtr> fill, Action<IntPtr> erase)[]
         {
-            (684, n => BstrKey((byte*)n + 16, 1), r => pyk(null, null, (std.bmi*)r)),
-            (40, EmptySet, r => pyo(null, null, (std.bmk*)r)),
-            (36, null, r => pyx(null, null, (std.bmm*)r)),
-            (44, null, r => pzb(null, null, (std.bmo*)r)),
-            (40, null, r => pzf(null, null, (std.bmq*)r)),
-            (32, null, r => pzj(null, null, (std.bms*)r)),
-            (20, null, r => pzp(null, null, (std.bmu*)r)),
-            (68, n => FsKey((byte*)n + 16, 0), r => qaa(null, null, (std.bmw*)r)),
-            (24, null, r => shd(null, null, (std.bns*)r)),
+            (684, n => BstrKey((byte*)n + 16, 1), r => EraseTree(null, null, (std.bmi*)r)),
+            (40, EmptySet, r => EraseTree(null, null, (std.bmk*)r)),
+            (36, null, r => EraseTree(null, null, (std.bmm*)r)),
+            (44, null, r => EraseTree(null, null, (std.bmo*)r)),
+            (40, null, r => EraseTree(null, null, (std.bmq*)r)),
+            (32, null, r => EraseTree(null, null, (std.bms*)r)),
+            (20, null, r => EraseTree(null, null, (std.bmu*)r)),
+            (68, n => FsKey((byte*)n + 16, 0), r => EraseTree(null, null, (std.bmw*)r)),
+            (24, null, r => EraseTree(null, null, (std.bns*)r)),
         };
         foreach (var (size, fill, erase) in erasers)
         {
@@ -183,9 +183,9 @@ public unsafe class ContainerTests
         Fs(val, "tenletters");
         Fs(none, "b");
         std.fs* f = (std.fs*)a, l = (std.fs*)(a + 72), m = (std.fs*)(a + 24);
-        Assert.True(m == pvt(f, l, (std.fs*)val));
-        Assert.True(l == pvt(f, l, (std.fs*)none));
-        Assert.True(f == pvt(f, f, (std.fs*)val));
+        Assert.True(m == Find(f, l, (std.fs*)val));
+        Assert.True(l == Find(f, l, (std.fs*)none));
+        Assert.True(f == Find(f, f, (std.fs*)val));
         Assert.True(m == xbz(f, l, (std.fs*)val, default));
         Assert.True(l == xbz(f, l, (std.fs*)none, default));
         Assert.True(f == xbz(f, f, (std.fs*)val, default));
@@ -205,26 +205,26 @@ public unsafe class ContainerTests
         slots[4] = (int)Bstr("b");
         var first = (AAComBSTR*)slots;
         var last = (AAComBSTR*)(slots + 3);
-        Assert.True((AAComBSTR*)(slots + 1) == pyg(first, last, last));
-        Assert.True(last == pyg(first, last, (AAComBSTR*)(slots + 4)));
-        Assert.True(first == pyg(first, first, last));
+        Assert.True((AAComBSTR*)(slots + 1) == Find(first, last, last));
+        Assert.True(last == Find(first, last, (AAComBSTR*)(slots + 4)));
+        Assert.True(first == Find(first, first, last));
     }
 
     private static readonly (Action<IntPtr> check, Func<IntPtr, uint> limit, uint node)[] Limits =
     {
-        (p => ryo((std.bfz*)p), p => sbb((std.bfz*)p), 40),
-        (p => ryq((std.bgg*)p), p => sbc((std.bgg*)p), 36),
-        (p => rys((std.bgj*)p), p => sbd((std.bgj*)p), 44),
-        (p => ryu((std.bgk*)p), p => sbe((std.bgk*)p), 40),
-        (p => ryw((std.bgl*)p), p => sbf((std.bgl*)p), 32),
-        (p => ryy((std.bij*)p), p => sbi((std.bij*)p), 44),
-        (p => rzc((std.blo*)p), p => sbl((std.blo*)p), 28),
-        (p => rzh((std.qu*)p), p => sbo((std.qu*)p), 24),
-        (p => rzj((std.re*)p), p => sbr((std.re*)p), 24),
-        (p => rzl((std.rh*)p), p => sbu((std.rh*)p), 24),
-        (p => rzn((std.rk*)p), p => sbv((std.rk*)p), 24),
-        (p => rzp((std.ro*)p), p => sby((std.ro*)p), 24),
-        (p => rzr((std.sd*)p), p => sbz((std.sd*)p), 24),
+        (p => ThrowIfFull((std.bfz*)p), p => MaxSize((std.bfz*)p), 40),
+        (p => ThrowIfFull((std.bgg*)p), p => MaxSize((std.bgg*)p), 36),
+        (p => ThrowIfFull((std.bgj*)p), p => MaxSize((std.bgj*)p), 44),
+        (p => ThrowIfFull((std.bgk*)p), p => MaxSize((std.bgk*)p), 40),
+        (p => ThrowIfFull((std.bgl*)p), p => MaxSize((std.bgl*)p), 32),
+        (p => ThrowIfFull((std.bij*)p), p => MaxSize((std.bij*)p), 44),
+        (p => ThrowIfFull((std.blo*)p), p => MaxSize((std.blo*)p), 28),
+        (p => ThrowIfFull((std.qu*)p), p => MaxSize((std.qu*)p), 24),
+        (p => ThrowIfFull((std.re*)p), p => MaxSize((std.re*)p), 24),
+        (p => ThrowIfFull((std.rh*)p), p => MaxSize((std.rh*)p), 24),
+        (p => ThrowIfFull((std.rk*)p), p => MaxSize((std.rk*)p), 24),
+        (p => ThrowIfFull((std.ro*)p), p => MaxSize((std.ro*)p), 24),
+        (p => ThrowIfFull((std.sd*)p), p => MaxSize((std.sd*)p), 24),
         (p => wzm((std.cnm*)p), p => xba((std.cnm*)p), 64),
         (p => xam((std.qi*)p), p => xbg((std.qi*)p), 16),
     };
@@ -259,28 +259,28 @@ public unsafe class ContainerTests
     {
         Action<IntPtr>[] allocate =
         {
-            p => sat((std.ccp*)p), p => sav((std.ccs*)p), p => sax((std.ccv*)p), p => saz((std.ccy*)p),
+            p => Allocate((std.ccp*)p), p => Allocate((std.ccs*)p), p => Allocate((std.ccv*)p), p => Allocate((std.ccy*)p),
             p => wyv((std.ctf*)p), p => wyx((std.ctg*)p), p => wzf((std.cth*)p), p => xaw((std.cso*)p),
         };
         Func<IntPtr, IntPtr>[] handOver =
         {
-            p => (IntPtr)rxf((std.cfo*)p), p => (IntPtr)rxi((std.cfr*)p), p => (IntPtr)rxl((std.cfu*)p),
-            p => (IntPtr)rxo((std.cfx*)p), p => (IntPtr)rxr((std.cga*)p), p => (IntPtr)rxt((std.cgc*)p),
-            p => (IntPtr)rxw((std.cgf*)p), p => (IntPtr)rxz((std.cgi*)p), p => (IntPtr)ryc((std.amh*)p),
-            p => (IntPtr)ryf((std.amk*)p), p => (IntPtr)wyq((std.ctw*)p), p => (IntPtr)wyt((std.ctz*)p),
+            p => (IntPtr)Release((std.cfo*)p), p => (IntPtr)Release((std.cfr*)p), p => (IntPtr)Release((std.cfu*)p),
+            p => (IntPtr)Release((std.cfx*)p), p => (IntPtr)Release((std.cga*)p), p => (IntPtr)Release((std.cgc*)p),
+            p => (IntPtr)Release((std.cgf*)p), p => (IntPtr)Release((std.cgi*)p), p => (IntPtr)Release((std.amh*)p),
+            p => (IntPtr)Release((std.amk*)p), p => (IntPtr)wyq((std.ctw*)p), p => (IntPtr)wyt((std.ctz*)p),
         };
         Action<IntPtr>[] release =
         {
-            p => sag((std.cff*)p), p => sah((std.cfi*)p), p => sai((std.cfl*)p), p => saj((std.cfo*)p),
-            p => sak((std.cfr*)p), p => sal((std.cfu*)p), p => sam((std.cfx*)p), p => san((std.cga*)p),
-            p => sao((std.cgc*)p), p => sap((std.cgf*)p), p => saq((std.cgi*)p), p => sar((std.amh*)p),
-            p => sas((std.amk*)p), p => xau((std.ctw*)p), p => xav((std.ctz*)p),
-            p => rxh((std.cfq*)p), p => rxk((std.cft*)p), p => rxq((std.cfz*)p), p => rxs((std.cgb*)p),
-            p => rxv((std.cge*)p), p => rxy((std.cgh*)p), p => ryb((std.amg*)p), p => rye((std.amj*)p),
-            p => rzt((std.cgl*)p), p => rzu((std.cgm*)p), p => rzv((std.cgn*)p), p => rzw((std.cgo*)p),
-            p => rzx((std.cgp*)p), p => rzy((std.cgq*)p), p => rzz((std.cgr*)p), p => saa((std.cgs*)p),
-            p => sab((std.cgt*)p), p => sac((std.cgu*)p), p => sad((std.cgv*)p), p => sae((std.amp*)p),
-            p => saf((std.amq*)p), p => wys((std.cty*)p), p => xas((std.cuf*)p), p => xat((std.cug*)p),
+            p => Destroy((std.cff*)p), p => Destroy((std.cfi*)p), p => Destroy((std.cfl*)p), p => Destroy((std.cfo*)p),
+            p => Destroy((std.cfr*)p), p => Destroy((std.cfu*)p), p => Destroy((std.cfx*)p), p => Destroy((std.cga*)p),
+            p => Destroy((std.cgc*)p), p => Destroy((std.cgf*)p), p => Destroy((std.cgi*)p), p => Destroy((std.amh*)p),
+            p => Destroy((std.amk*)p), p => xau((std.ctw*)p), p => xav((std.ctz*)p),
+            p => Destroy((std.cfq*)p), p => Destroy((std.cft*)p), p => Destroy((std.cfz*)p), p => Destroy((std.cgb*)p),
+            p => Destroy((std.cge*)p), p => Destroy((std.cgh*)p), p => Destroy((std.amg*)p), p => Destroy((std.amj*)p),
+            p => Destroy((std.cgl*)p), p => Destroy((std.cgm*)p), p => Destroy((std.cgn*)p), p => Destroy((std.cgo*)p),
+            p => Destroy((std.cgp*)p), p => Destroy((std.cgq*)p), p => Destroy((std.cgr*)p), p => Destroy((std.cgs*)p),
+            p => Destroy((std.cgt*)p), p => Destroy((std.cgu*)p), p => Destroy((std.cgv*)p), p => Destroy((std.amp*)p),
+            p => Destroy((std.amq*)p), p => wys((std.cty*)p), p => xas((std.cuf*)p), p => xat((std.cug*)p),
         };
         byte* holder = Block(8);
         IntPtr h = (IntPtr)holder;
@@ -329,7 +329,7 @@ public unsafe class ContainerTests
         {
             record[i] = (byte)(i + 1);
         }
-        pwv((std.bdz*)entry, (uint*)(v + 1), (std.bdw*)record);
+        Construct((std.bdz*)entry, (uint*)(v + 1), (std.bdw*)record);
         Assert.Equal(1, *(int*)entry);
         Assert.Equal(new Span<byte>(record, 20).ToArray(), new Span<byte>(entry + 4, 20).ToArray());
     }
@@ -349,8 +349,8 @@ public unsafe class ContainerTests
 
         var swaps = new (string, Action<IntPtr, IntPtr>)[]
         {
-            ("pte", (l, r) => pte((std.acy**)l, (std.acy**)r)),
-            ("sde", (l, r) => sde((std.bpn**)l, (std.bpn**)r)),
+            ("pte", (l, r) => Swap((std.acy**)l, (std.acy**)r)),
+            ("sde", (l, r) => Swap((std.bpn**)l, (std.bpn**)r)),
             ("wxm", (l, r) => wxm((wizard_record**)l, (wizard_record**)r)),
             ("wxn", (l, r) => wxn((std._Ref_count_base**)l, (std._Ref_count_base**)r)),
         };
@@ -363,9 +363,9 @@ public unsafe class ContainerTests
 
         var exchanges = new (string, Func<IntPtr, IntPtr, IntPtr>)[]
         {
-            ("qae", (v, n) => (IntPtr)qae((std.bmy**)v, (std.bmy**)n)),
-            ("qax", (v, n) => (IntPtr)qax((std.bni**)v, (std.bni**)n)),
-            ("qbf", (v, n) => (IntPtr)qbf((std.bno**)v, (std.bno**)n)),
+            ("qae", (v, n) => (IntPtr)Exchange((std.bmy**)v, (std.bmy**)n)),
+            ("qax", (v, n) => (IntPtr)Exchange((std.bni**)v, (std.bni**)n)),
+            ("qbf", (v, n) => (IntPtr)Exchange((std.bno**)v, (std.bno**)n)),
             ("wuz", (v, n) => (IntPtr)wuz((std.yi**)v, (std.yi**)n)),
             ("wvz", (v, n) => (IntPtr)wvz((std.aij**)v, (void**)n)),
             ("wwn", (v, n) => (IntPtr)wwn((std.cnc**)v, (void**)n)),

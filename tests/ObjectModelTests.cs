@@ -265,11 +265,11 @@ public unsafe class ObjectModelTests
         var lockTest = (Mutexer.LockWithDifferentOwnerThan*)Block(4);
         Module1.Construct(lockTest, &tid);
         byte* elem = Block(20);
-        Assert.False(Module1.pwz(lockTest, (std.bgh*)elem));
+        Assert.False(Module1.IsLockedByOtherOwner(lockTest, (std.bgh*)elem));
         *(int*)(elem + 16) = 7;
-        Assert.False(Module1.pwz(lockTest, (std.bgh*)elem));
+        Assert.False(Module1.IsLockedByOtherOwner(lockTest, (std.bgh*)elem));
         *(int*)(elem + 16) = 9;
-        Assert.True(Module1.pwz(lockTest, (std.bgh*)elem));
+        Assert.True(Module1.IsLockedByOtherOwner(lockTest, (std.bgh*)elem));
 
         var client = (Mutexer.ClientId_t*)Block(8);
         int member = (int)client + 4;
@@ -471,10 +471,10 @@ public unsafe class ObjectModelTests
         *(int*)keyRef = (int)key;
         byte* value = Block(8);
         *(int*)(value + 4) = -1;
-        Module1.sha((std.bis*)value, default, (std.cbi*)keyRef, null);
+        Module1.Construct((std.bis*)value, default, (std.cbi*)keyRef, null);
         Assert.Equal(new[] { 7, 0 }, Ints(value, 0, 4));
         int blocks = Module1.HeapBlocksInUse;
-        byte* node = (byte*)Module1.shc((std.azj*)map, (std.bis*)value, default, default);
+        byte* node = (byte*)Module1.NewNode((std.azj*)map, (std.bis*)value, default, default);
         Assert.Equal(new[] { (int)head, (int)head, (int)head, 7 }, Ints(node, 0, 4, 8, 16));
         Assert.Equal(0, node[13]);
         *(int*)head = *(int*)(head + 4) = *(int*)(head + 8) = (int)node;
@@ -489,7 +489,7 @@ public unsafe class ObjectModelTests
         *(int*)keyRef = (int)intKey;
         byte* pair = Block(8);
         *(int*)(pair + 4) = -1;
-        Module1.shg((std.bfn*)pair, default, (std.cbm*)keyRef, null);
+        Module1.Construct((std.bfn*)pair, default, (std.cbm*)keyRef, null);
         Assert.Equal(new[] { 42, 0 }, Ints(pair, 0, 4));
     }
 }
