@@ -21,8 +21,8 @@ unsafe
     var first = (AAComBSTR*)keys;
     var second = (AAComBSTR*)(keys + 1);
     Console.WriteLine($"Key hash: Tank_Level 0x{Module1.Hash(null, first):X8}, TANK_LEVEL 0x{Module1.Hash(null, second):X8}");
-    Console.WriteLine($"Key less: Tank_Level < TANK_LEVEL {Module1.Less(null, first, second)}, "
-        + $"TANK_LEVEL < Tank_Level {Module1.Less(null, second, first)}");
+    Console.WriteLine($"Key less: Tank_Level < TANK_LEVEL {Module1.Less((CI_HASH*)null, first, second)}, "
+        + $"TANK_LEVEL < Tank_Level {Module1.Less((CI_HASH*)null, second, first)}");
 
     var constraint = (byte*)Module1.@new(20);
     foreach (var (exclusive, max, initial, increment) in new[] { (true, 0, 0, 0), (false, 20000, 3000, 400) })

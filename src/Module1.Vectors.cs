@@ -9,7 +9,7 @@ internal partial class Module1
     /// iterators at the same place compare equal.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wue(std.crw* _Left, std.crw* _Right)
+    internal static unsafe bool IsNotEqual(std.crw* _Left, std.crw* _Right)
     {
         return *(int*)_Left != *(int*)_Right;
     }
@@ -19,13 +19,13 @@ internal partial class Module1
         *(int*)_It = *(int*)_UIt;
     }
 
-    internal static unsafe void* wug(ow_linked_asset** _It)
+    internal static unsafe void* Voidify(ow_linked_asset** _It)
     {
         return _It;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wui(std.jp* self, std.xz* _Bound, ATL.ol* _Keyval)
+    internal static unsafe bool IsLowerBoundDuplicate(std.jp* self, std.xz* _Bound, ATL.ol* _Keyval)
     {
         // A node whose byte at offset 13 is nonzero fails at once, so the walk stops there.
         // Otherwise the node counts only when the key text and the node's text at offset 16
@@ -42,7 +42,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.akd* wuk(std.akd* self, ATL.ol* value)
+    internal static unsafe std.akd* Construct(std.akd* self, ATL.ol* value)
     {
         *(int*)self = (int)value;
         return self;
@@ -56,7 +56,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wuo(std.qi* self, std.aii* _Bound, short* _Keyval)
+    internal static unsafe bool IsLowerBoundDuplicate(std.qi* self, std.aii* _Bound, short* _Keyval)
     {
         // A node counts only when its byte at offset 13 is zero and the key is not less than the
         // short stored at offset 14. Equal keys therefore count as well.
@@ -82,17 +82,17 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe VisualElementReferenceData_t* wuu(VisualElementReferenceData_t* _Arg)
+    internal static unsafe VisualElementReferenceData_t* Forward(VisualElementReferenceData_t* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe invalidReferences* wuw(invalidReferences* _Arg)
+    internal static unsafe invalidReferences* Forward(invalidReferences* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void* wuy(LockedReferenceData* _It)
+    internal static unsafe void* Voidify(LockedReferenceData* _It)
     {
         return _It;
     }
@@ -101,7 +101,7 @@ internal partial class Module1
     /// Stores the new pointer in the slot and returns the old one. The caller then owns the old
     /// pointer and must release it.
     /// </summary>
-    internal static unsafe std.yi* wuz(std.yi** _Val, std.yi** _New_val)
+    internal static unsafe std.yi* Exchange(std.yi** _Val, std.yi** _New_val)
     {
         var result = (std.yi*)*(int*)_Val;
         *(int*)_Val = *(int*)_New_val;
@@ -126,37 +126,37 @@ internal partial class Module1
         delete(p, _Size);
     }
 
-    internal static unsafe std.cpt* wvc(std.cpt* _Arg)
+    internal static unsafe std.cpt* Forward(std.cpt* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void* wvd(LevelHandle* _It)
+    internal static unsafe void* Voidify(LevelHandle* _It)
     {
         return _It;
     }
 
-    internal static unsafe std.cdm* wve(std.cdm* _Arg)
+    internal static unsafe std.cdm* Forward(std.cdm* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.cqc* wvf(std.cqc* _Arg)
+    internal static unsafe std.cqc* Forward(std.cqc* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.cph** wvg(std.cph** _Val)
+    internal static unsafe std.cph** AddressOf(std.cph** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void* wvh(std.cph** _It)
+    internal static unsafe void* Voidify(std.cph** _It)
     {
         return _It;
     }
 
-    internal static unsafe std.cph** wvi(std.cph** _Arg)
+    internal static unsafe std.cph** Forward(std.cph** _Arg)
     {
         return _Arg;
     }
@@ -165,7 +165,7 @@ internal partial class Module1
     /// The payload at offset 8 must be torn down before the 76-byte block is freed. Reversing the
     /// order would read freed memory.
     /// </summary>
-    internal static unsafe void wvj(std.cqv* _Al, std.cph* _Ptr)
+    internal static unsafe void FreeNode(std.cqv* _Al, std.cph* _Ptr)
     {
         Destroy((OwnedVisualElementData*)((byte*)_Ptr + 8));
         void* p = (void*)_Ptr;
@@ -173,26 +173,26 @@ internal partial class Module1
         delete(p, _Size);
     }
 
-    internal static unsafe void wvk(std.cph** _Obj)
+    internal static unsafe void DestroyInPlace(std.cph** _Obj)
     {
     }
 
-    internal static unsafe void* wvl(ow_choice_group_asset** _It)
-    {
-        return _It;
-    }
-
-    internal static unsafe void* wvm(ow_linkable_asset** _It)
+    internal static unsafe void* Voidify(ow_choice_group_asset** _It)
     {
         return _It;
     }
 
-    internal static unsafe void* wvn(ow_setting_asset** _It)
+    internal static unsafe void* Voidify(ow_linkable_asset** _It)
     {
         return _It;
     }
 
-    internal static unsafe void wvo(std.cqn** _Obj, std.cqn** source)
+    internal static unsafe void* Voidify(ow_setting_asset** _It)
+    {
+        return _It;
+    }
+
+    internal static unsafe void ConstructInPlace(std.cqn** _Obj, std.cqn** source)
     {
         *(int*)_Obj = *(int*)source;
     }
@@ -201,64 +201,64 @@ internal partial class Module1
     /// Destroys the element in place only. The allocator argument is not used and the storage is
     /// not freed here.
     /// </summary>
-    internal static unsafe void wvq(std.cpy* allocator, std.cmz* _Ptr)
+    internal static unsafe void DestroyInPlace(std.cpy* allocator, std.cmz* _Ptr)
     {
         DeletingDestroy(_Ptr, 0u);
     }
 
-    internal static unsafe void wvr(std.cpd** _Obj, std.cpd** source)
+    internal static unsafe void ConstructInPlace(std.cpd** _Obj, std.cpd** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wvs(std.cpf** _Obj, std.cpf** source)
+    internal static unsafe void ConstructInPlace(std.cpf** _Obj, std.cpf** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wvt(std.xr** _Obj, std.xr** source)
+    internal static unsafe void ConstructInPlace(std.xr** _Obj, std.xr** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wvu(std.xt** _Obj, std.xt** source)
+    internal static unsafe void ConstructInPlace(std.xt** _Obj, std.xt** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wvv(std.xv** _Obj, std.xv** source)
+    internal static unsafe void ConstructInPlace(std.xv** _Obj, std.xv** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wvw(std.yi** _Obj, std.yi** source)
+    internal static unsafe void ConstructInPlace(std.yi** _Obj, std.yi** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wvx(std.adh** _Obj, std.adh** source)
+    internal static unsafe void ConstructInPlace(std.adh** _Obj, std.adh** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wvy(std.ade** _Obj, std.ade** source)
+    internal static unsafe void ConstructInPlace(std.ade** _Obj, std.ade** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe std.aij* wvz(std.aij** _Val, void** _New_val)
+    internal static unsafe std.aij* Exchange(std.aij** _Val, void** _New_val)
     {
         var result = (std.aij*)*(int*)_Val;
         *(int*)_Val = *(int*)_New_val;
         return result;
     }
 
-    internal static unsafe void wwa(std.cph** _Obj, std.cph** source)
+    internal static unsafe void ConstructInPlace(std.cph** _Obj, std.cph** source)
     {
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static unsafe void wwb(std.cqv* allocator, OwnedVisualElementData* _Ptr)
+    internal static unsafe void DestroyInPlace(std.cqv* allocator, OwnedVisualElementData* _Ptr)
     {
         Destroy(_Ptr);
     }
@@ -268,7 +268,7 @@ internal partial class Module1
     /// 67108863 * 64 = 4294967232, and one more element would overflow 32 bits. Any count above the
     /// limit goes to ThrowBadArrayNewLength instead.
     /// </summary>
-    internal static uint wwh(uint _Count)
+    internal static uint SizeOf64ByteElements(uint _Count)
     {
         if (_Count > unchecked((uint)(67108863)))
         {
@@ -278,23 +278,23 @@ internal partial class Module1
         return (uint)(_Count * 64);
     }
 
-    internal static unsafe LevelHandle* wwj(LevelHandle** _It)
+    internal static unsafe LevelHandle* Unwrap(LevelHandle** _It)
     {
         // Dereferences the iterator: reads the 32-bit pointer in its first slot.
         return (LevelHandle*)*(int*)_It;
     }
 
-    internal static unsafe std.cnc* wwl(std.cnc** _It)
+    internal static unsafe std.cnc* Unwrap(std.cnc** _It)
     {
         return (std.cnc*)*(int*)_It;
     }
 
-    internal static unsafe std.cpx* wwm(std.cpx* _Arg)
+    internal static unsafe std.cpx* Forward(std.cpx* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.cnc* wwn(std.cnc** _Val, void** _New_val)
+    internal static unsafe std.cnc* Exchange(std.cnc** _Val, void** _New_val)
     {
         var result = (std.cnc*)*(int*)_Val;
         *(int*)_Val = *(int*)_New_val;
@@ -305,7 +305,7 @@ internal partial class Module1
     /// Takes the three pointers as first, last and end, in that order, at offsets 0, 4 and 8. The
     /// allocator argument is not stored.
     /// </summary>
-    internal static unsafe std.cqr* wwo(std.cqr* self, std._One_then_variadic_args_t tag,
+    internal static unsafe std.cqr* Construct(std.cqr* self, std._One_then_variadic_args_t tag,
         std.cpx* _Val1, std.cnc** _Val2, std.cnc** _Val3, std.cnc** _Val4)
     {
         *(int*)self = *(int*)_Val2;
@@ -314,12 +314,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cmz* wwq(std.cmz** _It)
+    internal static unsafe std.cmz* Unwrap(std.cmz** _It)
     {
         return (std.cmz*)*(int*)_It;
     }
 
-    internal static unsafe std.cpe* wwr(std.cpe* _Val)
+    internal static unsafe std.cpe* AddressOf(std.cpe* _Val)
     {
         return _Val;
     }
@@ -328,7 +328,7 @@ internal partial class Module1
     /// The same size check as above for 52-byte elements. 82595524 * 52 = 4294967248, the largest
     /// product below 2^32.
     /// </summary>
-    internal static uint wws(uint _Count)
+    internal static uint SizeOf52ByteElements(uint _Count)
     {
         if (_Count > unchecked((uint)(82595524)))
         {
@@ -338,7 +338,7 @@ internal partial class Module1
         return (uint)(_Count * 52);
     }
 
-    internal static unsafe std.cpg* wwt(std.cpg* _Val)
+    internal static unsafe std.cpg* AddressOf(std.cpg* _Val)
     {
         return _Val;
     }
@@ -347,7 +347,7 @@ internal partial class Module1
     /// Moves a two-word value and then zeroes the source words. This keeps two owners from
     /// releasing the same value.
     /// </summary>
-    internal static unsafe void wwu(std.cqd* self, std.cqd* _Right)
+    internal static unsafe void TakeContents(std.cqd* self, std.cqd* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)_Right;
@@ -357,7 +357,7 @@ internal partial class Module1
         ptr2[1] = 0;
     }
 
-    internal static unsafe void wwv(std.cqe* self, std.cqe* _Right)
+    internal static unsafe void TakeContents(std.cqe* self, std.cqe* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)_Right;
@@ -367,7 +367,7 @@ internal partial class Module1
         ptr2[1] = 0;
     }
 
-    internal static unsafe void www(std.cqf* self, std.cqf* _Right)
+    internal static unsafe void TakeContents(std.cqf* self, std.cqf* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)_Right;
@@ -377,7 +377,7 @@ internal partial class Module1
         ptr2[1] = 0;
     }
 
-    internal static unsafe void wwx(std.cqg* self, std.cqg* _Right)
+    internal static unsafe void TakeContents(std.cqg* self, std.cqg* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)_Right;
@@ -387,7 +387,7 @@ internal partial class Module1
         ptr2[1] = 0;
     }
 
-    internal static unsafe void wwy(std.cqh* self, std.cqh* _Right)
+    internal static unsafe void TakeContents(std.cqh* self, std.cqh* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)_Right;
@@ -397,7 +397,7 @@ internal partial class Module1
         ptr2[1] = 0;
     }
 
-    internal static unsafe ow_choice_group_asset** wwz(ow_choice_group_asset** _First,
+    internal static unsafe ow_choice_group_asset** CopyRange(ow_choice_group_asset** _First,
         ow_choice_group_asset** _Last, ow_choice_group_asset** _Dest, std.cqw* _Al)
     {
         // Bytes between the bounds are copied with memmove, so the source and destination ranges
@@ -408,12 +408,12 @@ internal partial class Module1
         return (ow_choice_group_asset**)((byte*)_Dest + (num >> 2) * 4);
     }
 
-    internal static unsafe ow_choice_group_asset** wxa(ow_choice_group_asset*** _It)
+    internal static unsafe ow_choice_group_asset** Unwrap(ow_choice_group_asset*** _It)
     {
         return (ow_choice_group_asset**)*(int*)_It;
     }
 
-    internal static unsafe ow_linkable_asset** wxb(ow_linkable_asset** _First,
+    internal static unsafe ow_linkable_asset** CopyRange(ow_linkable_asset** _First,
         ow_linkable_asset** _Last, ow_linkable_asset** _Dest, std.cqx* _Al)
     {
         var num = (int)((byte*)_Last - (byte*)_First);
@@ -421,12 +421,12 @@ internal partial class Module1
         return (ow_linkable_asset**)((byte*)_Dest + (num >> 2) * 4);
     }
 
-    internal static unsafe ow_linkable_asset** wxc(ow_linkable_asset*** _It)
+    internal static unsafe ow_linkable_asset** Unwrap(ow_linkable_asset*** _It)
     {
         return (ow_linkable_asset**)*(int*)_It;
     }
 
-    internal static unsafe ow_linked_asset** wxd(ow_linked_asset** _First,
+    internal static unsafe ow_linked_asset** CopyRange(ow_linked_asset** _First,
         ow_linked_asset** _Last, ow_linked_asset** _Dest, std.cql* _Al)
     {
         var num = (int)((byte*)_Last - (byte*)_First);
@@ -434,12 +434,12 @@ internal partial class Module1
         return (ow_linked_asset**)((byte*)_Dest + (num >> 2) * 4);
     }
 
-    internal static unsafe ow_linked_asset** wxe(ow_linked_asset*** _It)
+    internal static unsafe ow_linked_asset** Unwrap(ow_linked_asset*** _It)
     {
         return (ow_linked_asset**)*(int*)_It;
     }
 
-    internal static unsafe ow_setting_asset** wxf(ow_setting_asset** _First,
+    internal static unsafe ow_setting_asset** CopyRange(ow_setting_asset** _First,
         ow_setting_asset** _Last, ow_setting_asset** _Dest, std.cqz* _Al)
     {
         var num = (int)((byte*)_Last - (byte*)_First);
@@ -447,23 +447,23 @@ internal partial class Module1
         return (ow_setting_asset**)((byte*)_Dest + (num >> 2) * 4);
     }
 
-    internal static unsafe ow_setting_asset** wxg(ow_setting_asset*** _It)
+    internal static unsafe ow_setting_asset** Unwrap(ow_setting_asset*** _It)
     {
         return (ow_setting_asset**)*(int*)_It;
     }
 
-    internal static unsafe std.aaw* wxh(std.aaw* _Val)
+    internal static unsafe std.aaw* AddressOf(std.aaw* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe LockedReferenceData* wxj(LockedReferenceData** _It)
+    internal static unsafe LockedReferenceData* Unwrap(LockedReferenceData** _It)
     {
         return (LockedReferenceData*)*(int*)_It;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wxl(std.acd* _Lhs, std.acd* _Rhs)
+    internal static unsafe bool IsEqual(std.acd* _Lhs, std.acd* _Rhs)
     {
         return true;
     }
@@ -471,14 +471,14 @@ internal partial class Module1
     /// <summary>
     /// Swaps the two stored pointers. Neither record is touched.
     /// </summary>
-    internal static unsafe void wxm(wizard_record** _Left, wizard_record** _Right)
+    internal static unsafe void Swap(wizard_record** _Left, wizard_record** _Right)
     {
         wizard_record* unmanaged = (wizard_record*)*(int*)_Left;
         *(int*)_Left = *(int*)_Right;
         *(int*)_Right = (int)unmanaged;
     }
 
-    internal static unsafe void wxn(std._Ref_count_base** _Left, std._Ref_count_base** _Right)
+    internal static unsafe void Swap(std._Ref_count_base** _Left, std._Ref_count_base** _Right)
     {
         std._Ref_count_base* unmanaged = (std._Ref_count_base*)*(int*)_Left;
         *(int*)_Left = *(int*)_Right;
@@ -489,7 +489,7 @@ internal partial class Module1
     /// Always runs the teardown. The 68-byte block is freed only when bit 0 of flags is set, and
     /// the pointer is returned either way. Callers must not use the pointer after freeing.
     /// </summary>
-    internal static unsafe void* wxq(OwnedVisualElementData* self, uint flags)
+    internal static unsafe void* DeletingDestroy(OwnedVisualElementData* self, uint flags)
     {
         Destroy(self);
         if ((flags & 1) != 0U)
@@ -506,7 +506,7 @@ internal partial class Module1
     /// Commits the guard by moving its start up to the current end. After this, cleanup of the
     /// guard destroys nothing and the constructed range stays alive.
     /// </summary>
-    internal static unsafe LockedReferenceData* wxr(std.ctn* self)
+    internal static unsafe LockedReferenceData* Release(std.ctn* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
@@ -517,7 +517,7 @@ internal partial class Module1
     /// Destroys each 12-byte entry from the start up to the current end, for entries built before a
     /// failure. An empty range does nothing.
     /// </summary>
-    internal static unsafe void wxs(std.ctn* self)
+    internal static unsafe void Destroy(std.ctn* self)
     {
         var ptr = (LockedReferenceData*)*(int*)((byte*)self + 4);
         var ptr2 = (LockedReferenceData*)*(int*)self;
@@ -534,7 +534,7 @@ internal partial class Module1
     /// <summary>
     /// A new guard starts with an empty range at _Dest and also keeps the allocator at offset 8.
     /// </summary>
-    internal static unsafe std.ctn* wxt(std.ctn* self, LockedReferenceData* _Dest, std.adi* _Al_)
+    internal static unsafe std.ctn* Construct(std.ctn* self, LockedReferenceData* _Dest, std.adi* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -542,18 +542,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe ow_setting_asset** wxu(std.cto* self)
+    internal static unsafe ow_setting_asset** Release(std.cto* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
         return (ow_setting_asset**)result;
     }
 
-    internal static unsafe void wxv(std.cto* self)
+    internal static unsafe void Destroy(std.cto* self)
     {
     }
 
-    internal static unsafe std.cto* wxw(std.cto* self, ow_setting_asset** _Dest, std.cqz* _Al_)
+    internal static unsafe std.cto* Construct(std.cto* self, ow_setting_asset** _Dest, std.cqz* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -561,18 +561,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe ow_linked_asset** wxx(std.ctp* self)
+    internal static unsafe ow_linked_asset** Release(std.ctp* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
         return (ow_linked_asset**)result;
     }
 
-    internal static unsafe void wxy(std.ctp* self)
+    internal static unsafe void Destroy(std.ctp* self)
     {
     }
 
-    internal static unsafe std.ctp* wxz(std.ctp* self, ow_linked_asset** _Dest, std.cql* _Al_)
+    internal static unsafe std.ctp* Construct(std.ctp* self, ow_linked_asset** _Dest, std.cql* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -580,18 +580,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe ow_linkable_asset** wya(std.ctq* self)
+    internal static unsafe ow_linkable_asset** Release(std.ctq* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
         return (ow_linkable_asset**)result;
     }
 
-    internal static unsafe void wyb(std.ctq* self)
+    internal static unsafe void Destroy(std.ctq* self)
     {
     }
 
-    internal static unsafe std.ctq* wyc(std.ctq* self, ow_linkable_asset** _Dest, std.cqx* _Al_)
+    internal static unsafe std.ctq* Construct(std.ctq* self, ow_linkable_asset** _Dest, std.cqx* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -599,18 +599,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe ow_choice_group_asset** wyd(std.ctr* self)
+    internal static unsafe ow_choice_group_asset** Release(std.ctr* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
         return (ow_choice_group_asset**)result;
     }
 
-    internal static unsafe void wye(std.ctr* self)
+    internal static unsafe void Destroy(std.ctr* self)
     {
     }
 
-    internal static unsafe std.ctr* wyf(std.ctr* self, ow_choice_group_asset** _Dest, std.cqw* _Al_)
+    internal static unsafe std.ctr* Construct(std.ctr* self, ow_choice_group_asset** _Dest, std.cqw* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -618,7 +618,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cmz* wyg(std.cts* self)
+    internal static unsafe std.cmz* Release(std.cts* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
@@ -629,7 +629,7 @@ internal partial class Module1
     /// The same cleanup as above for 36-byte entries. Each entry is destroyed with DeletingDestroy and flag 0,
     /// so its storage is not freed here.
     /// </summary>
-    internal static unsafe void wyh(std.cts* self)
+    internal static unsafe void Destroy(std.cts* self)
     {
         var ptr = (std.cmz*)*(int*)((byte*)self + 4);
         var ptr2 = (std.cmz*)*(int*)self;
@@ -643,7 +643,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.cts* wyi(std.cts* self, std.cmz* _Dest, std.cpy* _Al_)
+    internal static unsafe std.cts* Construct(std.cts* self, std.cmz* _Dest, std.cpy* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -651,14 +651,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cnc* wyj(std.ctt* self)
+    internal static unsafe std.cnc* Release(std.ctt* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
         return (std.cnc*)result;
     }
 
-    internal static unsafe std.ctt* wyl(std.ctt* self, std.cnc* _Dest, std.cpx* _Al_)
+    internal static unsafe std.ctt* Construct(std.ctt* self, std.cnc* _Dest, std.cpx* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -666,18 +666,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe LevelHandle* wym(std.ctu* self)
+    internal static unsafe LevelHandle* Release(std.ctu* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)self = result;
         return (LevelHandle*)result;
     }
 
-    internal static unsafe void wyn(std.ctu* self)
+    internal static unsafe void Destroy(std.ctu* self)
     {
     }
 
-    internal static unsafe std.ctu* wyo(std.ctu* self, LevelHandle* _Dest, std.cqq* _Al_)
+    internal static unsafe std.ctu* Construct(std.ctu* self, LevelHandle* _Dest, std.cqq* _Al_)
     {
         *(int*)self = (int)_Dest;
         *(int*)((byte*)self + 4) = (int)_Dest;
@@ -689,24 +689,24 @@ internal partial class Module1
     /// Releases ownership by returning the pointer and clearing it, so that the guard's later
     /// cleanup frees nothing.
     /// </summary>
-    internal static unsafe std.cqn* wyq(std.ctw* self)
+    internal static unsafe std.cqn* Release(std.ctw* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
         return (std.cqn*)result;
     }
 
-    internal static unsafe std.cnk* wyr(std.cnk* _Val)
+    internal static unsafe std.cnk* AddressOf(std.cnk* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void wys(std.cty* self)
+    internal static unsafe void Destroy(std.cty* self)
     {
-        xav((std.ctz*)self);
+        Destroy((std.ctz*)self);
     }
 
-    internal static unsafe std.aii* wyt(std.ctz* self)
+    internal static unsafe std.aii* Release(std.ctz* self)
     {
         var result = *(int*)((byte*)self + 4);
         *(int*)((byte*)self + 4) = 0;
@@ -722,26 +722,26 @@ internal partial class Module1
     /// Clears the slot first, so the slot holds null if the allocation fails. It then allocates a
     /// single node through the stored allocator.
     /// </summary>
-    internal static unsafe void wyv(std.ctf* self)
+    internal static unsafe void Allocate(std.ctf* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = (int)Allocate((std.adg*)*(int*)self, 1u);
     }
 
-    internal static unsafe std.ctf* wyw(std.ctf* self, std.adg* _Al_)
+    internal static unsafe std.ctf* Construct(std.ctf* self, std.adg* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe void wyx(std.ctg* self)
+    internal static unsafe void Allocate(std.ctg* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = (int)Allocate((std.adc*)*(int*)self, 1u);
     }
 
-    internal static unsafe std.ctg* wyy(std.ctg* self, std.adc* _Al_)
+    internal static unsafe std.ctg* Construct(std.ctg* self, std.adc* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
@@ -753,7 +753,7 @@ internal partial class Module1
         return (ow_linkable_asset***)self;
     }
 
-    internal static unsafe std.crw* wzc(std.crw* self, ow_linkable_asset** _Right)
+    internal static unsafe std.crw* Construct(std.crw* self, ow_linkable_asset** _Right)
     {
         *(int*)self = (int)_Right;
         return self;
@@ -764,19 +764,19 @@ internal partial class Module1
         return (ow_choice_group_asset***)self;
     }
 
-    internal static unsafe std.crv* wze(std.crv* self, ow_choice_group_asset** _Right)
+    internal static unsafe std.crv* Construct(std.crv* self, ow_choice_group_asset** _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal static unsafe void wzf(std.cth* self)
+    internal static unsafe void Allocate(std.cth* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = (int)Allocate((std.cqv*)*(int*)self, 1u);
     }
 
-    internal static unsafe std.cth* wzg(std.cth* self, std.cqv* _Al_)
+    internal static unsafe std.cth* Construct(std.cth* self, std.cqv* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
@@ -788,20 +788,20 @@ internal partial class Module1
         return (ow_linked_asset***)self;
     }
 
-    internal static unsafe std.crf* wzi(std.crf* self, ow_linked_asset** _Right)
+    internal static unsafe std.crf* Construct(std.crf* self, ow_linked_asset** _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal static unsafe std.cpr* wzl(std.cpr* self)
+    internal static unsafe std.cpr* Construct(std.cpr* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe void wzm(std.cnm* self)
+    internal static unsafe void ThrowIfFull(std.cnm* self)
     {
         // Fails through ThrowLengthError when the count at offset 4 already equals the maximum size, 67108863,
         // before an insert can push it past that.
@@ -811,13 +811,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.cps* wzo(std.cps* self)
+    internal static unsafe std.cps* Construct(std.cps* self)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wzp(std.cly* self, LevelHandle* _Left, LevelHandle* _Right)
+    internal static unsafe bool Less(std.cly* self, LevelHandle* _Left, LevelHandle* _Right)
     {
         var num = *(int*)_Left;
         var num2 = *(int*)_Right;
@@ -827,7 +827,7 @@ internal partial class Module1
                || (num == num2 && (uint)*(int*)((byte*)_Left + 8) < (uint)*(int*)((byte*)_Right + 8));
     }
 
-    internal static unsafe std.crr* wiz(std.crr* self, std.cnc* _First, std.cnc* _Last, std.cnc* _End)
+    internal static unsafe std.crr* Construct(std.crr* self, std.cnc* _First, std.cnc* _Last, std.cnc* _End)
     {
         *(int*)self = (int)_First;
         *(int*)((byte*)self + 4) = (int)_Last;
@@ -835,7 +835,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void wzq(std.coc* self, std.cmz* _It)
+    internal static unsafe void Seek(std.coc* self, std.cmz* _It)
     {
         *(int*)self = (int)_It;
     }
@@ -844,7 +844,7 @@ internal partial class Module1
     /// Reads each field of the source and zeroes it before filling self. The source is left empty
     /// and valid, and self takes over the buffer.
     /// </summary>
-    internal static unsafe std.cod* vdo(std.cod* self, std.cod* _Right)
+    internal static unsafe std.cod* Construct(std.cod* self, std.cod* _Right)
     {
         var end = *(int*)((byte*)_Right + 8);
         *(int*)((byte*)_Right + 8) = 0;
@@ -858,7 +858,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cpe* wzr(std.cpe* self)
+    internal static unsafe std.cpe* Construct(std.cpe* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -870,12 +870,12 @@ internal partial class Module1
         return (std.cdm*)self;
     }
 
-    internal static unsafe std.cqa* wzu(std.cqa* self)
+    internal static unsafe std.cqa* Construct(std.cqa* self)
     {
         return self;
     }
 
-    internal static unsafe std.cpg* wzv(std.cpg* self)
+    internal static unsafe std.cpg* Construct(std.cpg* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -883,75 +883,75 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wzw(std.cqc* self, AAComBSTR* _Left, AAComBSTR* _Right)
+    internal static unsafe bool Less(std.cqc* self, AAComBSTR* _Left, AAComBSTR* _Right)
     {
         // The text keys are equal only when VarBstrCmp returns VARCMP_EQ, which is 1. A zero
         // result means less-than, so this test is true when _Left sorts before _Right.
         return VarBstrCmp((char*)*(int*)_Left, (char*)*(int*)_Right, 1024u, 0u) == 0;
     }
 
-    internal static unsafe std.cqc* wzx(std.cok* self)
+    internal static unsafe std.cqc* GetComparator(std.cok* self)
     {
         return (std.cqc*)self;
     }
 
-    internal static unsafe std.cqb* wzz(std.cqb* self)
+    internal static unsafe std.cqb* Construct(std.cqb* self)
     {
         return self;
     }
 
-    internal static unsafe void xaa(std.clc* self, ow_linkable_asset** _It)
+    internal static unsafe void Seek(std.clc* self, ow_linkable_asset** _It)
     {
         *(int*)self = (int)_It;
     }
 
-    internal static unsafe void xab(std.clg* self, ow_linked_asset** _It)
+    internal static unsafe void Seek(std.clg* self, ow_linked_asset** _It)
     {
         *(int*)self = (int)_It;
     }
 
-    internal static unsafe void xac(std.cky* self, ow_setting_asset** _It)
+    internal static unsafe void Seek(std.cky* self, ow_setting_asset** _It)
     {
         *(int*)self = (int)_It;
     }
 
-    internal static unsafe std.xs* xad(std.xs* self)
+    internal static unsafe std.xs* Construct(std.xs* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe std.aam* xae(std.aam* self)
+    internal static unsafe std.aam* Construct(std.aam* self)
     {
         return self;
     }
 
-    internal static unsafe std.xu* xaf(std.xu* self)
-    {
-        *(int*)self = 0;
-        *(int*)((byte*)self + 4) = 0;
-        return self;
-    }
-
-    internal static unsafe std.aap* xag(std.aap* self)
-    {
-        return self;
-    }
-
-    internal static unsafe std.xw* xah(std.xw* self)
+    internal static unsafe std.xu* Construct(std.xu* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe std.aar* xai(std.aar* self)
+    internal static unsafe std.aap* Construct(std.aap* self)
     {
         return self;
     }
 
-    internal static unsafe std.aas* xaj(std.aas* self)
+    internal static unsafe std.xw* Construct(std.xw* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static unsafe std.aar* Construct(std.aar* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.aas* Construct(std.aas* self)
     {
         return self;
     }
@@ -961,7 +961,7 @@ internal partial class Module1
         return (std.aay*)self;
     }
 
-    internal static unsafe void xam(std.qi* self)
+    internal static unsafe void ThrowIfFull(std.qi* self)
     {
         // The limit for this tree is 268435455. An insert at that count is refused through ThrowLengthError.
         if (268435455 == *(int*)((byte*)self + 4))
@@ -975,33 +975,33 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.yj* xao(std.yj* self)
+    internal static unsafe std.yj* Construct(std.yj* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe std.abf* xaq(std.abf* self)
+    internal static unsafe std.abf* Construct(std.abf* self)
     {
         return self;
     }
 
-    internal static unsafe void xas(std.cuf* self)
+    internal static unsafe void Destroy(std.cuf* self)
     {
-        xau((std.ctw*)self);
+        Destroy((std.ctw*)self);
     }
 
-    internal static unsafe void xat(std.cug* self)
+    internal static unsafe void Destroy(std.cug* self)
     {
-        xav((std.ctz*)self);
+        Destroy((std.ctz*)self);
     }
 
     /// <summary>
     /// Frees the 64-byte node only when one is held, so an empty holder frees nothing. The pointer
     /// is not cleared afterwards.
     /// </summary>
-    internal static unsafe void xau(std.ctw* self)
+    internal static unsafe void Destroy(std.ctw* self)
     {
         var num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
@@ -1015,7 +1015,7 @@ internal partial class Module1
     /// <summary>
     /// The same as above for a 16-byte node.
     /// </summary>
-    internal static unsafe void xav(std.ctz* self)
+    internal static unsafe void Destroy(std.ctz* self)
     {
         var num = (uint)(*(int*)((byte*)self + 4));
         if (num != 0)
@@ -1026,20 +1026,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void xaw(std.cso* self)
+    internal static unsafe void Allocate(std.cso* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 4) = (int)Allocate((std.aba*)*(int*)self, 1u);
     }
 
-    internal static unsafe std.cso* xax(std.cso* self, std.aba* _Al_)
+    internal static unsafe std.cso* Construct(std.cso* self, std.aba* _Al_)
     {
         *(int*)self = (int)_Al_;
         *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe uint xba(std.cnm* self)
+    internal static unsafe uint MaxSize(std.cnm* self)
     {
         return 67108863;
     }
@@ -1049,7 +1049,7 @@ internal partial class Module1
         return (std.cdm*)self;
     }
 
-    internal static unsafe std.cqc* xbc(std.cse* self)
+    internal static unsafe std.cqc* GetComparator(std.cse* self)
     {
         return (std.cqc*)self;
     }
@@ -1059,47 +1059,47 @@ internal partial class Module1
         return (std.aay*)self;
     }
 
-    internal static unsafe uint xbg(std.qi* self)
+    internal static unsafe uint MaxSize(std.qi* self)
     {
         return 268435455;
     }
 
-    internal static unsafe std.cps* yrf(std.cnm* self)
+    internal static unsafe std.cps* GetAllocator(std.cnm* self)
     {
         return (std.cps*)self;
     }
 
-    internal static unsafe uint xbh(std.cps* allocator)
+    internal static unsafe uint MaxSize(std.cps* allocator)
     {
         return 67108863;
     }
 
-    internal static unsafe std.aax* ymd(std.qi* self)
+    internal static unsafe std.aax* GetAllocator(std.qi* self)
     {
         return (std.aax*)self;
     }
 
-    internal static unsafe uint xbj(std.aax* allocator)
+    internal static unsafe uint MaxSize(std.aax* allocator)
     {
         return 268435455;
     }
 
-    internal static unsafe std.cps* yro(std.cqp* self)
+    internal static unsafe std.cps* GetAllocator(std.cqp* self)
     {
         return (std.cps*)self;
     }
 
-    internal static unsafe std.aax* yoz(std.ada* self)
+    internal static unsafe std.aax* GetAllocator(std.ada* self)
     {
         return (std.aax*)self;
     }
 
-    internal static unsafe void xbl(std.cla* self, std.crf* _It)
+    internal static unsafe void Seek(std.cla* self, std.crf* _It)
     {
         *(int*)self = *(int*)_It;
     }
 
-    internal static unsafe void xbm(std.cmb* self, std.crv* _It)
+    internal static unsafe void Seek(std.cmb* self, std.crv* _It)
     {
         *(int*)self = *(int*)_It;
     }
@@ -1112,7 +1112,7 @@ internal partial class Module1
     /// <summary>
     /// Takes both words of the source and zeroes them. Only self owns the pair afterwards.
     /// </summary>
-    internal static unsafe void xbo(std.coq* self, std.cqh* _Right)
+    internal static unsafe void TakeContents(std.coq* self, std.cqh* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)self + 1;
@@ -1124,7 +1124,7 @@ internal partial class Module1
         *ptr4 = 0;
     }
 
-    internal static unsafe void xbp(std.coq* self, std.cqg* _Right)
+    internal static unsafe void TakeContents(std.coq* self, std.cqg* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)self + 1;
@@ -1136,7 +1136,7 @@ internal partial class Module1
         *ptr4 = 0;
     }
 
-    internal static unsafe void xbq(std.coq* self, std.cqf* _Right)
+    internal static unsafe void TakeContents(std.coq* self, std.cqf* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)self + 1;
@@ -1148,7 +1148,7 @@ internal partial class Module1
         *ptr4 = 0;
     }
 
-    internal static unsafe void xbr(std.coq* self, std.cqe* _Right)
+    internal static unsafe void TakeContents(std.coq* self, std.cqe* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)self + 1;
@@ -1160,7 +1160,7 @@ internal partial class Module1
         *ptr4 = 0;
     }
 
-    internal static unsafe void xbs(std.coq* self, std.cqd* _Right)
+    internal static unsafe void TakeContents(std.coq* self, std.cqd* _Right)
     {
         int* ptr = (int*)self;
         int* ptr2 = (int*)self + 1;
@@ -1172,7 +1172,7 @@ internal partial class Module1
         *ptr4 = 0;
     }
 
-    internal static unsafe std.fs* xbz(std.fs* _First, std.fs* _Last, std.fs* _Val, std.jq tag)
+    internal static unsafe std.fs* Find(std.fs* _First, std.fs* _Last, std.fs* _Val, std.jq tag)
     {
         // A linear search over 24-byte elements. It returns _Last when EqualStrings finds no match, and
         // also when the range is empty.
@@ -1183,32 +1183,32 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe std.fs** xca(std.fs** _Arg)
+    internal static unsafe std.fs** Forward(std.fs** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe ow_setting_asset*** xcb(ow_setting_asset*** _Arg)
+    internal static unsafe ow_setting_asset*** Forward(ow_setting_asset*** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.crf* xcc(std.crf* _Arg)
+    internal static unsafe std.crf* Forward(std.crf* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe ow_linkable_asset*** xcd(ow_linkable_asset*** _Arg)
+    internal static unsafe ow_linkable_asset*** Forward(ow_linkable_asset*** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe ow_linked_asset*** xce(ow_linked_asset*** _Arg)
+    internal static unsafe ow_linked_asset*** Forward(ow_linked_asset*** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.fs* xcf(std.fs* _First, std.fs* _Last, char** _Val, std.jq tag)
+    internal static unsafe std.fs* Find(std.fs* _First, std.fs* _Last, char** _Val, std.jq tag)
     {
         while (_First != _Last && !EqualStrings(_First, (char*)*(int*)_Val))
         {
@@ -1217,38 +1217,38 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe void xcg(wizard_choice_group_record* _Obj, wizard_data_buffer** buffer)
+    internal static unsafe void ConstructInPlace(wizard_choice_group_record* _Obj, wizard_data_buffer** buffer)
     {
         // Passes the buffer pointer itself, not the pointer to it. The caller keeps the slot.
         Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
-    internal static unsafe void xch(wizard_choice_record* _Obj, wizard_data_buffer** buffer)
+    internal static unsafe void ConstructInPlace(wizard_choice_record* _Obj, wizard_data_buffer** buffer)
     {
         Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
-    internal static unsafe void xci(wizard_option_record* _Obj, wizard_data_buffer** buffer)
+    internal static unsafe void ConstructInPlace(wizard_option_record* _Obj, wizard_data_buffer** buffer)
     {
         Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
-    internal static unsafe void xcj(wizard_link_record* _Obj, wizard_data_buffer** buffer)
+    internal static unsafe void ConstructInPlace(wizard_link_record* _Obj, wizard_data_buffer** buffer)
     {
         Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
-    internal static unsafe void xck(wizard_setting_record* _Obj, wizard_data_buffer** buffer)
+    internal static unsafe void ConstructInPlace(wizard_setting_record* _Obj, wizard_data_buffer** buffer)
     {
         Construct(_Obj, (wizard_data_buffer*)*(int*)buffer);
     }
 
-    internal static unsafe void xcl(char** _It, char** _UIt)
+    internal static unsafe void Seek(char** _It, char** _UIt)
     {
         *(int*)_It = *(int*)_UIt;
     }
 
-    internal static unsafe std.cmz** xcq(std.cmz** _Arg)
+    internal static unsafe std.cmz** Forward(std.cmz** _Arg)
     {
         return _Arg;
     }
@@ -1267,7 +1267,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cno* xcy(std.cno* _Arg)
+    internal static unsafe std.cno* Forward(std.cno* _Arg)
     {
         return _Arg;
     }

@@ -32,8 +32,8 @@ public unsafe class ContainerTests
         (I32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmu*)n, (GOBJECTID*)k)),
         (FsKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmw*)n, (std.fs*)k)),
         (I16, 14, (n, k) => IsLowerBoundDuplicate(null, (std.bni*)n, (short*)k)),
-        (BstrKey, 16, (n, k) => wui(null, (std.xz*)n, (ATL.ol*)k)),
-        (I16, 14, (n, k) => wuo(null, (std.aii*)n, (short*)k)),
+        (BstrKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.xz*)n, (ATL.ol*)k)),
+        (I16, 14, (n, k) => IsLowerBoundDuplicate(null, (std.aii*)n, (short*)k)),
     };
 
     private static void Fs(byte* p, string s)
@@ -84,16 +84,16 @@ public unsafe class ContainerTests
         *(int*)(h + 24) = -1;
         *(uint*)(h + 32) = 1;
         LevelHandle* a = (LevelHandle*)h, b = (LevelHandle*)(h + 12), t = (LevelHandle*)(h + 24);
-        Assert.True(wzp(null, a, b));
-        Assert.False(wzp(null, b, a));
-        Assert.True(wzp(null, t, a));
-        Assert.False(wzp(null, a, t));
+        Assert.True(Less(null, a, b));
+        Assert.False(Less(null, b, a));
+        Assert.True(Less(null, t, a));
+        Assert.False(Less(null, a, t));
 
         int* s = (int*)Block(8);
         s[0] = (int)Bstr("apple");
         s[1] = (int)Bstr("Banana");
-        Assert.True(wzw(null, (AAComBSTR*)s, (AAComBSTR*)(s + 1)));
-        Assert.False(wzw(null, (AAComBSTR*)(s + 1), (AAComBSTR*)s));
+        Assert.True(Less((std.cqc*)null, (AAComBSTR*)s, (AAComBSTR*)(s + 1)));
+        Assert.False(Less((std.cqc*)null, (AAComBSTR*)(s + 1), (AAComBSTR*)s));
 
         int* x = (int*)Block(24);
         x[0] = x[2] = 5;
@@ -134,12 +134,12 @@ public unsafe class ContainerTests
         int* h = (int*)Block(24);
         h[0] = h[3] = 3;
         h[2] = h[5] = 7;
-        NeitherLess((l, r) => wzp(null, (LevelHandle*)l, (LevelHandle*)r), h, h + 3);
+        NeitherLess((l, r) => Less(null, (LevelHandle*)l, (LevelHandle*)r), h, h + 3);
 
         int* s = (int*)Block(8);
         s[0] = (int)Bstr("k");
         s[1] = (int)Bstr("k");
-        NeitherLess((l, r) => wzw(null, (AAComBSTR*)l, (AAComBSTR*)r), s, s + 1);
+        NeitherLess((l, r) => Less((std.cqc*)null, (AAComBSTR*)l, (AAComBSTR*)r), s, s + 1);
 
         int* sub = (int*)Block(12);
         sub[0] = sub[1] = sub[2] = (int)Block(4);
@@ -186,16 +186,16 @@ public unsafe class ContainerTests
         Assert.True(m == Find(f, l, (std.fs*)val));
         Assert.True(l == Find(f, l, (std.fs*)none));
         Assert.True(f == Find(f, f, (std.fs*)val));
-        Assert.True(m == xbz(f, l, (std.fs*)val, default));
-        Assert.True(l == xbz(f, l, (std.fs*)none, default));
-        Assert.True(f == xbz(f, f, (std.fs*)val, default));
+        Assert.True(m == Find(f, l, (std.fs*)val, default));
+        Assert.True(l == Find(f, l, (std.fs*)none, default));
+        Assert.True(f == Find(f, f, (std.fs*)val, default));
 
         int* cs = (int*)Block(16);
         cs[0] = (int)Bstr("tenletters");
         cs[2] = (int)Bstr("b");
-        Assert.True(m == xcf(f, l, (char**)cs, default));
-        Assert.True(l == xcf(f, l, (char**)(cs + 2), default));
-        Assert.True(f == xcf(f, f, (char**)cs, default));
+        Assert.True(m == Find(f, l, (char**)cs, default));
+        Assert.True(l == Find(f, l, (char**)(cs + 2), default));
+        Assert.True(f == Find(f, f, (char**)cs, default));
 
         int* slots = (int*)Block(20);
         slots[0] = (int)Bstr("a");
@@ -225,8 +225,8 @@ public unsafe class ContainerTests
         (p => ThrowIfFull((std.rk*)p), p => MaxSize((std.rk*)p), 24),
         (p => ThrowIfFull((std.ro*)p), p => MaxSize((std.ro*)p), 24),
         (p => ThrowIfFull((std.sd*)p), p => MaxSize((std.sd*)p), 24),
-        (p => wzm((std.cnm*)p), p => xba((std.cnm*)p), 64),
-        (p => xam((std.qi*)p), p => xbg((std.qi*)p), 16),
+        (p => ThrowIfFull((std.cnm*)p), p => MaxSize((std.cnm*)p), 64),
+        (p => ThrowIfFull((std.qi*)p), p => MaxSize((std.qi*)p), 16),
     };
 
     [Fact]
@@ -248,10 +248,10 @@ public unsafe class ContainerTests
     [Fact]
     public void Job20_ByteCounts_LargestCountConvertsOneMoreThrows()
     {
-        Assert.Equal(67108863u * 64, wwh(67108863));
-        Assert.Throws<OverflowException>(() => wwh(67108864));
-        Assert.Equal(82595524u * 52, wws(82595524));
-        Assert.Throws<OverflowException>(() => wws(82595525));
+        Assert.Equal(67108863u * 64, SizeOf64ByteElements(67108863));
+        Assert.Throws<OverflowException>(() => SizeOf64ByteElements(67108864));
+        Assert.Equal(82595524u * 52, SizeOf52ByteElements(82595524));
+        Assert.Throws<OverflowException>(() => SizeOf52ByteElements(82595525));
     }
 
     [Fact]
@@ -260,27 +260,27 @@ public unsafe class ContainerTests
         Action<IntPtr>[] allocate =
         {
             p => Allocate((std.ccp*)p), p => Allocate((std.ccs*)p), p => Allocate((std.ccv*)p), p => Allocate((std.ccy*)p),
-            p => wyv((std.ctf*)p), p => wyx((std.ctg*)p), p => wzf((std.cth*)p), p => xaw((std.cso*)p),
+            p => Allocate((std.ctf*)p), p => Allocate((std.ctg*)p), p => Allocate((std.cth*)p), p => Allocate((std.cso*)p),
         };
         Func<IntPtr, IntPtr>[] handOver =
         {
             p => (IntPtr)Release((std.cfo*)p), p => (IntPtr)Release((std.cfr*)p), p => (IntPtr)Release((std.cfu*)p),
             p => (IntPtr)Release((std.cfx*)p), p => (IntPtr)Release((std.cga*)p), p => (IntPtr)Release((std.cgc*)p),
             p => (IntPtr)Release((std.cgf*)p), p => (IntPtr)Release((std.cgi*)p), p => (IntPtr)Release((std.amh*)p),
-            p => (IntPtr)Release((std.amk*)p), p => (IntPtr)wyq((std.ctw*)p), p => (IntPtr)wyt((std.ctz*)p),
+            p => (IntPtr)Release((std.amk*)p), p => (IntPtr)Release((std.ctw*)p), p => (IntPtr)Release((std.ctz*)p),
         };
         Action<IntPtr>[] release =
         {
             p => Destroy((std.cff*)p), p => Destroy((std.cfi*)p), p => Destroy((std.cfl*)p), p => Destroy((std.cfo*)p),
             p => Destroy((std.cfr*)p), p => Destroy((std.cfu*)p), p => Destroy((std.cfx*)p), p => Destroy((std.cga*)p),
             p => Destroy((std.cgc*)p), p => Destroy((std.cgf*)p), p => Destroy((std.cgi*)p), p => Destroy((std.amh*)p),
-            p => Destroy((std.amk*)p), p => xau((std.ctw*)p), p => xav((std.ctz*)p),
+            p => Destroy((std.amk*)p), p => Destroy((std.ctw*)p), p => Destroy((std.ctz*)p),
             p => Destroy((std.cfq*)p), p => Destroy((std.cft*)p), p => Destroy((std.cfz*)p), p => Destroy((std.cgb*)p),
             p => Destroy((std.cge*)p), p => Destroy((std.cgh*)p), p => Destroy((std.amg*)p), p => Destroy((std.amj*)p),
             p => Destroy((std.cgl*)p), p => Destroy((std.cgm*)p), p => Destroy((std.cgn*)p), p => Destroy((std.cgo*)p),
             p => Destroy((std.cgp*)p), p => Destroy((std.cgq*)p), p => Destroy((std.cgr*)p), p => Destroy((std.cgs*)p),
             p => Destroy((std.cgt*)p), p => Destroy((std.cgu*)p), p => Destroy((std.cgv*)p), p => Destroy((std.amp*)p),
-            p => Destroy((std.amq*)p), p => wys((std.cty*)p), p => xas((std.cuf*)p), p => xat((std.cug*)p),
+            p => Destroy((std.amq*)p), p => Destroy((std.cty*)p), p => Destroy((std.cuf*)p), p => Destroy((std.cug*)p),
         };
         byte* holder = Block(8);
         IntPtr h = (IntPtr)holder;
@@ -351,8 +351,8 @@ public unsafe class ContainerTests
         {
             ("pte", (l, r) => Swap((std.acy**)l, (std.acy**)r)),
             ("sde", (l, r) => Swap((std.bpn**)l, (std.bpn**)r)),
-            ("wxm", (l, r) => wxm((wizard_record**)l, (wizard_record**)r)),
-            ("wxn", (l, r) => wxn((std._Ref_count_base**)l, (std._Ref_count_base**)r)),
+            ("wxm", (l, r) => Swap((wizard_record**)l, (wizard_record**)r)),
+            ("wxn", (l, r) => Swap((std._Ref_count_base**)l, (std._Ref_count_base**)r)),
         };
         foreach (var (name, swap) in swaps)
         {
@@ -366,9 +366,9 @@ public unsafe class ContainerTests
             ("qae", (v, n) => (IntPtr)Exchange((std.bmy**)v, (std.bmy**)n)),
             ("qax", (v, n) => (IntPtr)Exchange((std.bni**)v, (std.bni**)n)),
             ("qbf", (v, n) => (IntPtr)Exchange((std.bno**)v, (std.bno**)n)),
-            ("wuz", (v, n) => (IntPtr)wuz((std.yi**)v, (std.yi**)n)),
-            ("wvz", (v, n) => (IntPtr)wvz((std.aij**)v, (void**)n)),
-            ("wwn", (v, n) => (IntPtr)wwn((std.cnc**)v, (void**)n)),
+            ("wuz", (v, n) => (IntPtr)Exchange((std.yi**)v, (std.yi**)n)),
+            ("wvz", (v, n) => (IntPtr)Exchange((std.aij**)v, (void**)n)),
+            ("wwn", (v, n) => (IntPtr)Exchange((std.cnc**)v, (void**)n)),
         };
         foreach (var (name, exchange) in exchanges)
         {
@@ -383,12 +383,12 @@ public unsafe class ContainerTests
     {
         var moves = new (Action<IntPtr, IntPtr> move, int words)[]
         {
-            ((d, s) => wwu((std.cqd*)d, (std.cqd*)s), 2), ((d, s) => wwv((std.cqe*)d, (std.cqe*)s), 2),
-            ((d, s) => www((std.cqf*)d, (std.cqf*)s), 2), ((d, s) => wwx((std.cqg*)d, (std.cqg*)s), 2),
-            ((d, s) => wwy((std.cqh*)d, (std.cqh*)s), 2), ((d, s) => xbo((std.coq*)d, (std.cqh*)s), 2),
-            ((d, s) => xbp((std.coq*)d, (std.cqg*)s), 2), ((d, s) => xbq((std.coq*)d, (std.cqf*)s), 2),
-            ((d, s) => xbr((std.coq*)d, (std.cqe*)s), 2), ((d, s) => xbs((std.coq*)d, (std.cqd*)s), 2),
-            ((d, s) => vdo((std.cod*)d, (std.cod*)s), 3),
+            ((d, s) => TakeContents((std.cqd*)d, (std.cqd*)s), 2), ((d, s) => TakeContents((std.cqe*)d, (std.cqe*)s), 2),
+            ((d, s) => TakeContents((std.cqf*)d, (std.cqf*)s), 2), ((d, s) => TakeContents((std.cqg*)d, (std.cqg*)s), 2),
+            ((d, s) => TakeContents((std.cqh*)d, (std.cqh*)s), 2), ((d, s) => TakeContents((std.coq*)d, (std.cqh*)s), 2),
+            ((d, s) => TakeContents((std.coq*)d, (std.cqg*)s), 2), ((d, s) => TakeContents((std.coq*)d, (std.cqf*)s), 2),
+            ((d, s) => TakeContents((std.coq*)d, (std.cqe*)s), 2), ((d, s) => TakeContents((std.coq*)d, (std.cqd*)s), 2),
+            ((d, s) => Construct((std.cod*)d, (std.cod*)s), 3),
         };
         int[] words = { 0x1000, 0x1010, 0x1020 };
         foreach (var (move, n) in moves)
@@ -406,10 +406,10 @@ public unsafe class ContainerTests
     {
         Func<IntPtr, IntPtr, IntPtr, IntPtr>[] copies =
         {
-            (f, l, d) => (IntPtr)wwz((ow_choice_group_asset**)f, (ow_choice_group_asset**)l, (ow_choice_group_asset**)d, null),
-            (f, l, d) => (IntPtr)wxb((ow_linkable_asset**)f, (ow_linkable_asset**)l, (ow_linkable_asset**)d, null),
-            (f, l, d) => (IntPtr)wxd((ow_linked_asset**)f, (ow_linked_asset**)l, (ow_linked_asset**)d, null),
-            (f, l, d) => (IntPtr)wxf((ow_setting_asset**)f, (ow_setting_asset**)l, (ow_setting_asset**)d, null),
+            (f, l, d) => (IntPtr)CopyRange((ow_choice_group_asset**)f, (ow_choice_group_asset**)l, (ow_choice_group_asset**)d, null),
+            (f, l, d) => (IntPtr)CopyRange((ow_linkable_asset**)f, (ow_linkable_asset**)l, (ow_linkable_asset**)d, null),
+            (f, l, d) => (IntPtr)CopyRange((ow_linked_asset**)f, (ow_linked_asset**)l, (ow_linked_asset**)d, null),
+            (f, l, d) => (IntPtr)CopyRange((ow_setting_asset**)f, (ow_setting_asset**)l, (ow_setting_asset**)d, null),
         };
         foreach (var copy in copies)
         {
@@ -426,21 +426,21 @@ public unsafe class ContainerTests
     public void Job22_ConstructionGuards_DestroyThePartialRangeUnlessCommitted()
     {
         byte* guard = Block(12), dest = Block(24), al = Block(4);
-        wxt((std.ctn*)guard, (LockedReferenceData*)dest, (std.adi*)al);
+        Construct((std.ctn*)guard, (LockedReferenceData*)dest, (std.adi*)al);
         Assert.Equal($"wxt:{(int)dest},{(int)dest},{(int)al}", Words("wxt", (int*)guard, 3));
         *(int*)(guard + 4) += 24;
         int logged = HandedToRecords.Count;
-        wxs((std.ctn*)guard);
+        Destroy((std.ctn*)guard);
         Assert.Equal(new[] { ("Destroy", (int)dest, 0), ("Destroy", (int)dest + 12, 0) }, HandedToRecords.Skip(logged));
-        Assert.True((LockedReferenceData*)(dest + 24) == wxr((std.ctn*)guard));
-        wxs((std.ctn*)guard);
+        Assert.True((LockedReferenceData*)(dest + 24) == Release((std.ctn*)guard));
+        Destroy((std.ctn*)guard);
         Assert.Equal(logged + 2, HandedToRecords.Count);
 
         byte* cmzGuard = Block(12), entries = Block(72);
-        wyi((std.cts*)cmzGuard, (std.cmz*)entries, null);
+        Construct((std.cts*)cmzGuard, (std.cmz*)entries, null);
         *(int*)(cmzGuard + 4) += 72;
         int blocks = HeapBlocksInUse;
-        wyh((std.cts*)cmzGuard);
+        Destroy((std.cts*)cmzGuard);
         Assert.Equal(blocks, HeapBlocksInUse);
     }
 
@@ -452,11 +452,11 @@ public unsafe class ContainerTests
         *buffer = (int)Block(16);
         var slot = (wizard_data_buffer**)buffer;
         int logged = HandedToRecords.Count;
-        xcg((wizard_choice_group_record*)record, slot);
-        xch((wizard_choice_record*)record, slot);
-        xci((wizard_option_record*)record, slot);
-        xcj((wizard_link_record*)record, slot);
-        xck((wizard_setting_record*)record, slot);
+        ConstructInPlace((wizard_choice_group_record*)record, slot);
+        ConstructInPlace((wizard_choice_record*)record, slot);
+        ConstructInPlace((wizard_option_record*)record, slot);
+        ConstructInPlace((wizard_link_record*)record, slot);
+        ConstructInPlace((wizard_setting_record*)record, slot);
         Assert.Equal(Enumerable.Repeat(("Construct", (int)record, *buffer), 5), HandedToRecords.Skip(logged));
     }
 
@@ -465,14 +465,14 @@ public unsafe class ContainerTests
     {
         byte* node = Block(76);
         int logged = HandedToRecords.Count, blocks = HeapBlocksInUse;
-        wvj(null, (std.cph*)node);
+        FreeNode(null, (std.cph*)node);
         Assert.Equal(blocks - 1, HeapBlocksInUse);
 
         var data = (OwnedVisualElementData*)Block(68);
-        wwb(null, data);
-        Assert.True(data == wxq(data, 0));
+        DestroyInPlace(null, data);
+        Assert.True(data == DeletingDestroy(data, 0));
         Assert.Equal(blocks, HeapBlocksInUse);
-        wxq(data, 1);
+        DeletingDestroy(data, 1);
         Assert.Equal(blocks - 1, HeapBlocksInUse);
         Assert.Equal(new[] { ((int)node + 8), (int)data, (int)data, (int)data }.Select(r => ("Destroy", r, 0)), HandedToRecords.Skip(logged));
     }

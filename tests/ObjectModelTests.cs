@@ -46,9 +46,9 @@ public unsafe class ObjectModelTests
         string key = new('a', 25);
         Assert.Equal(Hash(key), Hash("ab" + key[2..]));
         Assert.NotEqual(Hash(key), Hash("aaab" + key[4..]));
-        Assert.True(Module1.Less(null, Slot("apple"), Slot("Banana")));
-        Assert.False(Module1.Less(null, Slot("Banana"), Slot("apple")));
-        Assert.False(Module1.Less(null, Slot("APPLE"), Slot("apple")));
+        Assert.True(Module1.Less((CI_HASH*)null, Slot("apple"), Slot("Banana")));
+        Assert.False(Module1.Less((CI_HASH*)null, Slot("Banana"), Slot("apple")));
+        Assert.False(Module1.Less((CI_HASH*)null, Slot("APPLE"), Slot("apple")));
     }
 
     [Fact]
