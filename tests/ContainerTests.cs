@@ -63,7 +63,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job17_OrderedLookups_BoundTestsAndOrderings()
+    public void OrderedLookups_BoundTestsAndOrderings()
     {
         foreach (var c in Bounds)
         {
@@ -115,7 +115,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job17_BoundTests_SentinelNeverMatches()
+    public void BoundTests_SentinelNeverMatches()
     {
         foreach (var c in Bounds)
         {
@@ -124,7 +124,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job17_Orderings_EqualKeysFalseBothWays()
+    public void Orderings_EqualKeysFalseBothWays()
     {
         byte* g = Block(32);
         Guid(g, 1);
@@ -147,7 +147,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job18_SubtreeErase_FreesEveryNode()
+    public void SubtreeErase_FreesEveryNode()
     {
         var erasers = new (int size, Action<IntPtr> fill, Action<IntPtr> erase)[]
         {
@@ -174,7 +174,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job19_LinearFind_ReturnsTheMatchOrLast()
+    public void LinearFind_ReturnsTheMatchOrLast()
     {
         byte* a = Block(72), val = Block(24), none = Block(24);
         Fs(a, "a");
@@ -230,7 +230,7 @@ public unsafe class ContainerTests
     };
 
     [Fact]
-    public void Job20_LimitChecks_ThrowAtTheReportedLimitAndNotOneBelow()
+    public void LimitChecks_ThrowAtTheReportedLimitAndNotOneBelow()
     {
         byte* tree = Block(8);
         IntPtr t = (IntPtr)tree;
@@ -246,7 +246,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job20_ByteCounts_LargestCountConvertsOneMoreThrows()
+    public void ByteCounts_LargestCountConvertsOneMoreThrows()
     {
         Assert.Equal(67108863u * 64, SizeOf64ByteElements(67108863));
         Assert.Throws<OverflowException>(() => SizeOf64ByteElements(67108864));
@@ -255,7 +255,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job21_NodeHolders_AllocateHandOverAndRelease()
+    public void NodeHolders_AllocateHandOverAndRelease()
     {
         Action<IntPtr>[] allocate =
         {
@@ -315,7 +315,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job22_PairBuilders_StorePointerAndFlagOrKeyAndRecord()
+    public void PairBuilders_StorePointerAndFlagOrKeyAndRecord()
     {
         int* v = (int*)Block(8);
         v[0] = (int)v;
@@ -335,7 +335,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job22_SwapsAndExchanges_TouchOnlyTheir32BitSlots()
+    public void SwapsAndExchanges_TouchOnlyTheir32BitSlots()
     {
         static int* Slots()
         {
@@ -349,10 +349,10 @@ public unsafe class ContainerTests
 
         var swaps = new (string, Action<IntPtr, IntPtr>)[]
         {
-            ("pte", (l, r) => Swap((std.acy**)l, (std.acy**)r)),
-            ("sde", (l, r) => Swap((std.bpn**)l, (std.bpn**)r)),
-            ("wxm", (l, r) => Swap((wizard_record**)l, (wizard_record**)r)),
-            ("wxn", (l, r) => Swap((std._Ref_count_base**)l, (std._Ref_count_base**)r)),
+            ("acy", (l, r) => Swap((std.acy**)l, (std.acy**)r)),
+            ("bpn", (l, r) => Swap((std.bpn**)l, (std.bpn**)r)),
+            ("wizard_record", (l, r) => Swap((wizard_record**)l, (wizard_record**)r)),
+            ("_Ref_count_base", (l, r) => Swap((std._Ref_count_base**)l, (std._Ref_count_base**)r)),
         };
         foreach (var (name, swap) in swaps)
         {
@@ -363,12 +363,12 @@ public unsafe class ContainerTests
 
         var exchanges = new (string, Func<IntPtr, IntPtr, IntPtr>)[]
         {
-            ("qae", (v, n) => (IntPtr)Exchange((std.bmy**)v, (std.bmy**)n)),
-            ("qax", (v, n) => (IntPtr)Exchange((std.bni**)v, (std.bni**)n)),
-            ("qbf", (v, n) => (IntPtr)Exchange((std.bno**)v, (std.bno**)n)),
-            ("wuz", (v, n) => (IntPtr)Exchange((std.yi**)v, (std.yi**)n)),
-            ("wvz", (v, n) => (IntPtr)Exchange((std.aij**)v, (void**)n)),
-            ("wwn", (v, n) => (IntPtr)Exchange((std.cnc**)v, (void**)n)),
+            ("bmy", (v, n) => (IntPtr)Exchange((std.bmy**)v, (std.bmy**)n)),
+            ("bni", (v, n) => (IntPtr)Exchange((std.bni**)v, (std.bni**)n)),
+            ("bno", (v, n) => (IntPtr)Exchange((std.bno**)v, (std.bno**)n)),
+            ("yi", (v, n) => (IntPtr)Exchange((std.yi**)v, (std.yi**)n)),
+            ("aij", (v, n) => (IntPtr)Exchange((std.aij**)v, (void**)n)),
+            ("cnc", (v, n) => (IntPtr)Exchange((std.cnc**)v, (void**)n)),
         };
         foreach (var (name, exchange) in exchanges)
         {
@@ -379,7 +379,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job22_Moves_EmptyTheirSource()
+    public void Moves_EmptyTheirSource()
     {
         var moves = new (Action<IntPtr, IntPtr> move, int words)[]
         {
@@ -402,7 +402,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job22_RangeCopies_OverlapAndReturnDestPlusCount()
+    public void RangeCopies_OverlapAndReturnDestPlusCount()
     {
         Func<IntPtr, IntPtr, IntPtr, IntPtr>[] copies =
         {
@@ -423,11 +423,11 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job22_ConstructionGuards_DestroyThePartialRangeUnlessCommitted()
+    public void ConstructionGuards_DestroyThePartialRangeUnlessCommitted()
     {
         byte* guard = Block(12), dest = Block(24), al = Block(4);
         Construct((std.ctn*)guard, (LockedReferenceData*)dest, (std.adi*)al);
-        Assert.Equal($"wxt:{(int)dest},{(int)dest},{(int)al}", Words("wxt", (int*)guard, 3));
+        Assert.Equal($"ctn:{(int)dest},{(int)dest},{(int)al}", Words("ctn", (int*)guard, 3));
         *(int*)(guard + 4) += 24;
         int logged = HandedToRecords.Count;
         Destroy((std.ctn*)guard);
@@ -445,7 +445,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job23_WizardRecords_HandTheRecordAndItsBufferOn()
+    public void WizardRecords_HandTheRecordAndItsBufferOn()
     {
         byte* record = Block(8);
         int* buffer = (int*)Block(8);
@@ -461,7 +461,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void Job24_VisualElementData_TornDownAndFreedOnlyWithBit0()
+    public void VisualElementData_TornDownAndFreedOnlyWithBit0()
     {
         byte* node = Block(76);
         int logged = HandedToRecords.Count, blocks = HeapBlocksInUse;

@@ -38,7 +38,7 @@ public unsafe class ObjectModelTests
     private static MxAttributeCategory[] Set(Func<MxAttributeCategory, bool> rule) => AllCategories.Where(rule).ToArray();
 
     [Fact]
-    public void Job01_Jsn_CaseInsensitiveHashAndOrder()
+    public void CaseInsensitiveKeys_HashAndOrder()
     {
         uint Hash(string s) => Module1.Hash(null, Slot(s));
         Assert.Equal(Hash("Alpha"), Hash("ALPHA"));
@@ -52,7 +52,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job02_AttributeCategorySets_DifferExactly()
+    public void AttributeCategorySets_DifferExactly()
     {
         var deployable = Set(Module1.IsAttributeDeployable);
         Assert.Equal(new[] { MxDerived, MxParameter, MxExtension, MxHistorized, MxProduction, MxRecauchutage, MxMessageProtection, MxDataPackage }, deployable);
@@ -69,7 +69,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job02_Kon_DerivedAndParameterOnlyForDerivationResultOrInvalid()
+    public void AttributeCategoryWithProperty_DerivedAndParameterOnlyForDerivationResultOrInvalid()
     {
         var plain = new[] { MxExtension, MxHistorized, MxProduction, MxRecauchutage, MxMessageProtection, MxDataPackage };
         MxAttributeCategory[] Kon(EATTRIBUTEPROPERTY p) => Set(c => Module1.kon(null, c, p));
@@ -79,7 +79,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job03_IdentityKeysAndMxIds_RoundTrip()
+    public void IdentityKeysAndMxIds_RoundTrip()
     {
         byte* key = Block(6);
         Assert.Equal((nint)key, (nint)Module1.Construct((prim_attr_key*)key, 1, 2, 3));
@@ -96,7 +96,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job04_Keo_SOkWhenFoundOrIdNonZero_SFalseWhenMissing()
+    public void GetPrimitiveId_SOkWhenFoundOrIdNonZero_SFalseWhenMissing()
     {
         byte* o = Block(5000);
         Module1.GObjects.PrimitiveIds[(int)(o + 260)] = new() { ["Pump"] = 7, ["Root"] = 0 };
@@ -108,7 +108,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job05_ScopedFlags_SetAndClear()
+    public void ScopedFlags_SetAndClear()
     {
         byte* o = Block(5000);
         var guard = (InhibitSetAttributeFlag*)Block(4);
@@ -123,7 +123,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job05_Jtk_OnlyCheckInEventsAllowWrite_NullObjectLeftAlone()
+    public void AllowWriteFlag_OnlyCheckInEventsAllowWrite_NullObjectLeftAlone()
     {
         foreach (var (e, allowed) in new[] { (PackageNotify.ePackageCheckedIn, 1), (PackageNotify.ePackageCheckingIn, 1), ((PackageNotify)2, 0) })
         {
@@ -138,7 +138,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job06_CaptureMutex_AcquiresAndReleases()
+    public void CaptureMutex_AcquiresAndReleases()
     {
         // Two handles opened under one name, as two captures would open them.
         void* handle, sameName;
@@ -168,7 +168,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job06_CaptureMutex_FailuresRaiseComException()
+    public void CaptureMutex_FailuresRaiseComException()
     {
         var guard = (CCaptureMutex*)Block(4);
         Module1.Construct(guard, Module1.CreateMutexW(null, false, null));
@@ -178,7 +178,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job07_DoesFolderExist_FolderTrueFileAndMissingFalse()
+    public void DoesFolderExist_FolderTrueFileAndMissingFalse()
     {
         string dir = Directory.CreateTempSubdirectory().FullName;
         string file = Path.Combine(dir, "file.txt");
@@ -196,7 +196,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job08_SymbolSettings_HandedToTheObject()
+    public void SymbolSettings_HandedToTheObject()
     {
         byte* o = Block(5000);
         var obj = (CFsObject*)o;
@@ -210,7 +210,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job08_Kjv_NullOrEmptyNameSFalse_OnlyFlagOneIsTrue()
+    public void SetSymbolAssociatedWithObjectWizard_NullOrEmptyNameSFalse_OnlyFlagOneIsTrue()
     {
         byte* o = Block(5000);
         Assert.Equal(1, Module1.SetSymbolAssociatedWithObjectWizard((CFsObject*)o, null, 1));
@@ -221,7 +221,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job09_Kgm_CopiesStringsByteAndInt_SelfAssignmentFreesNothing()
+    public void UdaInfoAssign_CopiesStringsByteAndInt_SelfAssignmentFreesNothing()
     {
         byte* src = Block(28), dst = Block(28);
         int[] slots = { 0, 4, 8, 12, 16 };
@@ -250,7 +250,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job10_PackageLock_FeatureNameOwnerTestAndClientId()
+    public void PackageLock_FeatureNameOwnerTestAndClientId()
     {
         byte* feature = Block(16);
         feature[4] = 1;
@@ -281,7 +281,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job10_Klf_ClampsMaxInitialAndIncrement()
+    public void SetDurations_ClampsMaxInitialAndIncrement()
     {
         byte* c = Block(20);
         int[] Clamp(bool exclusive, int max, int initial, int increment)
@@ -297,7 +297,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job11_DynamicAttributeTypeAndMessages()
+    public void DynamicAttributeTypeAndMessages()
     {
         byte* o = Block(5000);
         var obj = (CFsObject*)o;
@@ -316,7 +316,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job12_PrimitiveShape_IdsAndName()
+    public void PrimitiveShape_IdsAndName()
     {
         byte* s = Block(48);
         var shape = (CPrimitiveShape*)s;
@@ -336,7 +336,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job12_NotImplementedMembers_ReturnENotImpl()
+    public void NotImplementedMembers_ReturnENotImpl()
     {
         var s = (CPrimitiveShape*)Block(48);
         var o = (CFsObject*)Block(5000);
@@ -355,7 +355,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job13_ReferenceCounts_IncrementAndDecrement()
+    public void ReferenceCounts_IncrementAndDecrement()
     {
         byte* p = Block(16);
         for (int i = 0; i < 3; i++) Module1.IncrementRefCount((CFsObject.CPrimitiveShapeCol*)p);
@@ -368,7 +368,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job14_StringHolders_FreeOnce()
+    public void StringHolders_FreeOnce()
     {
         byte* slot = Block(4);
         *(int*)slot = -1;
@@ -398,7 +398,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job15_TreeDestructors_FreeEveryNodeAndTheHead()
+    public void TreeDestructors_FreeEveryNodeAndTheHead()
     {
         Action<IntPtr> bstrKey = n => *(int*)((byte*)n + 16) = (int)Bstr("key");
         int heapKeys = 0;
@@ -414,17 +414,17 @@ public unsafe class ObjectModelTests
         // 24: the node size of bns and of the trees behind bre..brn is not shown; delete frees by pointer.
         var destructors = new (string name, Action<IntPtr> destroy, int size, Action<IntPtr> fill)[]
         {
-            ("jwj", t => Module1.Destroy((std.ban*)t), 24, null), ("jwn", t => Module1.Destroy((std.baq*)t), 24, null),
-            ("jwo", t => Module1.Destroy((std.bar*)t), 24, null), ("jwp", t => Module1.Destroy((std.bas*)t), 24, null),
-            ("jwq", t => Module1.Destroy((std.bat*)t), 24, null), ("jwr", t => Module1.Destroy((std.bau*)t), 24, null),
-            ("jws", t => Module1.Destroy((std.bav*)t), 24, null), ("jwt", t => Module1.Destroy((std.baw*)t), 24, null),
-            ("jwv", t => Module1.Destroy((std.bay*)t), 28, null), ("jxg", t => Module1.Destroy((std.bbc*)t), 20, null),
-            ("jxz", t => Module1.Destroy((std.bbk*)t), 20, null), ("kfk", t => Module1.Destroy((std.bcp*)t), 44, null),
-            ("kfo", t => Module1.Destroy((std.bct*)t), 68, wideKey), ("kkk", t => Module1.Destroy((std.bds*)t), 20, null),
-            ("knd", t => Module1.Destroy((std.bdv*)t), 20, null), ("kne", t => Module1.Destroy((std.bea*)((byte*)t - 16)), 20, null),
-            ("knr", t => Module1.Destroy((std.bed*)t), 44, null), ("knu", t => Module1.Destroy((std.bee*)t), 36, null),
-            ("knx", t => Module1.Destroy((std.bef*)t), 32, null), ("koa", t => Module1.Destroy((std.beg*)t), 40, null),
-            ("kod", t => Module1.Destroy((std.beh*)t), 40, EmptySet), ("kqh", t => Module1.Destroy((std.bep*)t), 684, bstrKey),
+            ("ban", t => Module1.Destroy((std.ban*)t), 24, null), ("baq", t => Module1.Destroy((std.baq*)t), 24, null),
+            ("bar", t => Module1.Destroy((std.bar*)t), 24, null), ("bas", t => Module1.Destroy((std.bas*)t), 24, null),
+            ("bat", t => Module1.Destroy((std.bat*)t), 24, null), ("bau", t => Module1.Destroy((std.bau*)t), 24, null),
+            ("bav", t => Module1.Destroy((std.bav*)t), 24, null), ("baw", t => Module1.Destroy((std.baw*)t), 24, null),
+            ("bay", t => Module1.Destroy((std.bay*)t), 28, null), ("bbc", t => Module1.Destroy((std.bbc*)t), 20, null),
+            ("bbk", t => Module1.Destroy((std.bbk*)t), 20, null), ("bcp", t => Module1.Destroy((std.bcp*)t), 44, null),
+            ("bct", t => Module1.Destroy((std.bct*)t), 68, wideKey), ("bds", t => Module1.Destroy((std.bds*)t), 20, null),
+            ("bdv", t => Module1.Destroy((std.bdv*)t), 20, null), ("bea", t => Module1.Destroy((std.bea*)((byte*)t - 16)), 20, null),
+            ("bed", t => Module1.Destroy((std.bed*)t), 44, null), ("bee", t => Module1.Destroy((std.bee*)t), 36, null),
+            ("bef", t => Module1.Destroy((std.bef*)t), 32, null), ("beg", t => Module1.Destroy((std.beg*)t), 40, null),
+            ("beh", t => Module1.Destroy((std.beh*)t), 40, EmptySet), ("bep", t => Module1.Destroy((std.bep*)t), 684, bstrKey),
         };
         foreach (var (name, destroy, size, fill) in destructors)
         {
@@ -437,7 +437,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job15_Teardown_HandsMembersToTheirRecords()
+    public void Teardown_HandsMembersToTheirRecords()
     {
         byte* p = Block(128);
         int a = (int)p;
@@ -458,7 +458,7 @@ public unsafe class ObjectModelTests
     }
 
     [Fact]
-    public void Job16_Ket_EmptiesThePrimitiveMap_ShcShaShgBuildNodesAndValues()
+    public void PrimitiveMap_ClearEmptiesIt_NewNodeAndConstructBuildNodesAndValues()
     {
         byte* o = Block(5000);
         byte* map = o + 204;
