@@ -30,32 +30,32 @@ internal partial class Module1
     /// The wide string's units: inline at offset 0 while the capacity at 20 is below 8, else the
     /// heap buffer whose pointer is stored at offset 0.
     /// </summary>
-    private static unsafe char* FsData(std.fs* self)
+    private static unsafe char* StringData(std.wstring* self)
     {
         return *(uint*)((byte*)self + 20) >= 8 ? (char*)*(int*)self : (char*)self;
     }
 
-    internal static unsafe bool EqualStrings(std.fs* _Left, std.fs* _Right)
+    internal static unsafe bool EqualStrings(std.wstring* _Left, std.wstring* _Right)
     {
         uint len = *(uint*)((byte*)_Left + 16);
-        return len == *(uint*)((byte*)_Right + 16) && memcmp(FsData(_Left), FsData(_Right), len * 2) == 0;
+        return len == *(uint*)((byte*)_Right + 16) && memcmp(StringData(_Left), StringData(_Right), len * 2) == 0;
     }
 
-    internal static unsafe bool EqualStrings(std.fs* _Left, char* _Right)
+    internal static unsafe bool EqualStrings(std.wstring* _Left, char* _Right)
     {
         uint len = *(uint*)((byte*)_Left + 16);
-        return len == wcslen(_Right) && memcmp(FsData(_Left), _Right, len * 2) == 0;
+        return len == wcslen(_Right) && memcmp(StringData(_Left), _Right, len * 2) == 0;
     }
 
     /// <summary>
     /// Orders two wide strings unit by unit, then by length: negative when _Left sorts first.
     /// </summary>
-    internal static unsafe int Compare(std.fs* _Left, std.fs* _Right)
+    internal static unsafe int Compare(std.wstring* _Left, std.wstring* _Right)
     {
         uint len = *(uint*)((byte*)_Left + 16);
         uint len2 = *(uint*)((byte*)_Right + 16);
-        char* left = FsData(_Left);
-        char* right = FsData(_Right);
+        char* left = StringData(_Left);
+        char* right = StringData(_Right);
         for (uint i = 0; i < len && i < len2; i++)
         {
             if (left[i] != right[i])
@@ -70,7 +70,7 @@ internal partial class Module1
     /// Builds the string in ret from len units of src: inline up to 7 units, else in a heap buffer
     /// of capacity len | 7.
     /// </summary>
-    internal static unsafe std.fs* Construct(std.fs* ret, char* src, uint len)
+    internal static unsafe std.wstring* Construct(std.wstring* ret, char* src, uint len)
     {
         uint cap = 7;
         char* dest = (char*)ret;

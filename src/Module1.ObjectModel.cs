@@ -913,7 +913,7 @@ namespace AlbeRo
             }
             *(int*) ((byte*) self + 16) = punitiveIncrement;
         }
-        internal static unsafe std.fs* GetName(CPrimitivePackageWrapper.PackageClassIdMutexer.Feature_t* self, std.fs* ret)
+        internal static unsafe std.wstring* GetName(CPrimitivePackageWrapper.PackageClassIdMutexer.Feature_t* self, std.wstring* ret)
         {
             // The index selects one of the string pointers stored from offset 8, four bytes
             // apiece; it is not range-checked here.

@@ -1052,7 +1052,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsEqual(std.fs* _Left, std.fs* _Right)
+    internal static unsafe bool IsEqual(std.wstring* _Left, std.wstring* _Right)
     {
         return EqualStrings(_Left, _Right);
     }
@@ -1076,7 +1076,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.fs* Forward(std.fs* _Arg)
+    internal static unsafe std.wstring* Forward(std.wstring* _Arg)
     {
         return _Arg;
     }
@@ -1087,7 +1087,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cgw* Construct(std.cgw* self, std.fs* _Arg)
+    internal static unsafe std.cgw* Construct(std.cgw* self, std.wstring* _Arg)
     {
         *(int*)self = (int)_Arg;
         return self;
@@ -1278,7 +1278,7 @@ internal partial class Module1
         SysFreeString((char*)(*(int*)_Ptr));
     }
 
-    internal static unsafe std.cbf* Construct(std.cbf* self, std._Exact_args_t tag, std.fs* _This_arg)
+    internal static unsafe std.cbf* Construct(std.cbf* self, std._Exact_args_t tag, std.wstring* _This_arg)
     {
         *(int*)self = (int)_This_arg;
         return self;
@@ -1330,7 +1330,7 @@ internal partial class Module1
         return (void*)_It;
     }
 
-    internal static unsafe void* Voidify(ATL.ol* _It)
+    internal static unsafe void* Voidify(ATL.CComBSTR* _It)
     {
         return (void*)_It;
     }
@@ -1412,7 +1412,7 @@ internal partial class Module1
         int* num = (int*)(*(int*)_Val1);
         *(int*)self = *num;
         int* num2 = (int*)((byte*)self + 4);
-        ATL.ol* ptr = (ATL.ol*)num2;
+        ATL.CComBSTR* ptr = (ATL.CComBSTR*)num2;
         *(int*)ptr = 0;
         return self;
     }

@@ -368,7 +368,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe ATL.ol* puy(ATL.ol* _Arg)
+    internal static unsafe ATL.CComBSTR* puy(ATL.CComBSTR* _Arg)
     {
         return _Arg;
     }
@@ -471,13 +471,13 @@ internal partial class Module1
     /// elements starting at address 1000, the addresses tried are 1000, 1024 and 1048, and _Last is
     /// 1072.
     /// </summary>
-    internal static unsafe std.fs* Find(std.fs* _First,std.fs* _Last,std.fs* _Val)
+    internal static unsafe std.wstring* Find(std.wstring* _First,std.wstring* _Last,std.wstring* _Val)
     {
-        std.fs* _UFirst=_First;
+        std.wstring* _UFirst=_First;
         // An empty range skips the loop, so EqualStrings is never called with _Last.
         if (_First != _Last) {
             while (EqualStrings(_UFirst,_Val) == false) {
-                _UFirst=(std.fs*)((Int64)_UFirst + 24);
+                _UFirst=(std.wstring*)((Int64)_UFirst + 24);
                 // This check runs after each step, so the element at _Last is never passed to EqualStrings.
                 if (_UFirst == _Last)
                     break;
@@ -487,7 +487,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Seek(std.axg* _It,std.fs* *_UIt)
+    internal static unsafe void Seek(std.axg* _It,std.wstring* *_UIt)
     {
         *(Int32*)_It=*(Int32*)_UIt;
     }
@@ -518,7 +518,7 @@ internal partial class Module1
     /// Stores the _Val pointer itself at offset 0, not the value it points to, and stores _This_arg
     /// at offset 4.
     /// </summary>
-    internal static unsafe std.buq* Construct(std.buq* _This,std.fs* _This_arg,Int32* _Val)
+    internal static unsafe std.buq* Construct(std.buq* _This,std.wstring* _This_arg,Int32* _Val)
     {
         *(Int32*)_This=(Int32)_Val;
         *(Int32*)((Int64)_This + 4L)=(Int32)_This_arg;
@@ -700,7 +700,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe ATL.ol* pxv(ATL.ol* _Arg)
+    internal static unsafe ATL.CComBSTR* pxv(ATL.CComBSTR* _Arg)
     {
         return _Arg;
     }
@@ -768,7 +768,7 @@ internal partial class Module1
     /// (VARCMP_LT), that is, when the key is not ordered before the node's key at offset 16.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IsLowerBoundDuplicate(std.bfm* _This,std.bmi* _Bound,ATL.ol* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bfm* _This,std.bmi* _Bound,ATL.CComBSTR* _Keyval)
     {
         return (*(SByte*)((Int64)_Bound + 13L)==0 && (VarBstrCmp((char*)*(Int32*)_Keyval,(char*)*(Int32*)((Int64)_Bound + 16),1024,0) == 0) == false);
     }
@@ -1069,9 +1069,9 @@ internal partial class Module1
     /// Bound test that orders keys with Compare, where a negative result means less than.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IsLowerBoundDuplicate(std.bib* _This,std.bmw* _Bound,std.fs* _Keyval)
+    internal static unsafe Boolean IsLowerBoundDuplicate(std.bib* _This,std.bmw* _Bound,std.wstring* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (Compare(_Keyval,(std.fs*)((Int64)_Bound + 16))<0) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && (Compare(_Keyval,(std.wstring*)((Int64)_Bound + 16))<0) == false);
     }
 
 
@@ -1086,7 +1086,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cbf* Construct(std.cbf* _This,std.fs* _Ptr)
+    internal static unsafe std.cbf* Construct(std.cbf* _This,std.wstring* _Ptr)
     {
         *(Int32*)_This=(Int32)_Ptr;
         return _This;
@@ -1130,13 +1130,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void* Voidify(std.fs* _It) {
+    internal static unsafe void* Voidify(std.wstring* _It) {
         return (void*)_It;
     }
 
 
-    internal static unsafe std.fs* KeyOf(std.bhz* _Val) {
-        return (std.fs*)_Val;
+    internal static unsafe std.wstring* KeyOf(std.bhz* _Val) {
+        return (std.wstring*)_Val;
     }
 
 

@@ -25,7 +25,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsLowerBoundDuplicate(std.jp* self, std.xz* _Bound, ATL.ol* _Keyval)
+    internal static unsafe bool IsLowerBoundDuplicate(std.jp* self, std.xz* _Bound, ATL.CComBSTR* _Keyval)
     {
         // A node whose byte at offset 13 is nonzero fails at once, so the walk stops there.
         // Otherwise the node counts only when the key text and the node's text at offset 16
@@ -42,7 +42,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.akd* Construct(std.akd* self, ATL.ol* value)
+    internal static unsafe std.akd* Construct(std.akd* self, ATL.CComBSTR* value)
     {
         *(int*)self = (int)value;
         return self;
@@ -1172,18 +1172,18 @@ internal partial class Module1
         *ptr4 = 0;
     }
 
-    internal static unsafe std.fs* Find(std.fs* _First, std.fs* _Last, std.fs* _Val, std.jq tag)
+    internal static unsafe std.wstring* Find(std.wstring* _First, std.wstring* _Last, std.wstring* _Val, std.jq tag)
     {
         // A linear search over 24-byte elements. It returns _Last when EqualStrings finds no match, and
         // also when the range is empty.
         while (_First != _Last && !EqualStrings(_First, _Val))
         {
-            _First = (std.fs*)((byte*)_First + 24);
+            _First = (std.wstring*)((byte*)_First + 24);
         }
         return _First;
     }
 
-    internal static unsafe std.fs** Forward(std.fs** _Arg)
+    internal static unsafe std.wstring** Forward(std.wstring** _Arg)
     {
         return _Arg;
     }
@@ -1208,11 +1208,11 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.fs* Find(std.fs* _First, std.fs* _Last, char** _Val, std.jq tag)
+    internal static unsafe std.wstring* Find(std.wstring* _First, std.wstring* _Last, char** _Val, std.jq tag)
     {
         while (_First != _Last && !EqualStrings(_First, (char*)*(int*)_Val))
         {
-            _First = (std.fs*)((byte*)_First + 24);
+            _First = (std.wstring*)((byte*)_First + 24);
         }
         return _First;
     }

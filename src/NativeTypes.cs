@@ -155,7 +155,7 @@ namespace AlbeRo
     namespace ATL
     {
         internal struct ko { }
-        internal struct ol { }
+        internal struct CComBSTR { }
         internal struct oy { }
     }
 
@@ -532,7 +532,7 @@ namespace AlbeRo
         internal struct ctz { }
         internal struct cuf { }
         internal struct cug { }
-        internal struct fs { }
+        internal struct wstring { }
         internal struct hs { }
         internal struct jp { }
         internal struct jq { }

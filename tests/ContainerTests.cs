@@ -23,16 +23,16 @@ public unsafe class ContainerTests
 
     private static readonly (Key key, int at, Func<IntPtr, IntPtr, bool> test)[] Bounds =
     {
-        (BstrKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmi*)n, (ATL.ol*)k)),
+        (BstrKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmi*)n, (ATL.CComBSTR*)k)),
         (Guid, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmk*)n, (_GUID*)k)),
         (U32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmm*)n, (uint*)k)),
         (Guid, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmo*)n, (_GUID*)k)),
         (U32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmq*)n, (uint*)k)),
         (U32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bms*)n, (uint*)k)),
         (I32, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmu*)n, (GOBJECTID*)k)),
-        (FsKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmw*)n, (std.fs*)k)),
+        (FsKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.bmw*)n, (std.wstring*)k)),
         (I16, 14, (n, k) => IsLowerBoundDuplicate(null, (std.bni*)n, (short*)k)),
-        (BstrKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.xz*)n, (ATL.ol*)k)),
+        (BstrKey, 16, (n, k) => IsLowerBoundDuplicate(null, (std.xz*)n, (ATL.CComBSTR*)k)),
         (I16, 14, (n, k) => IsLowerBoundDuplicate(null, (std.aii*)n, (short*)k)),
     };
 
@@ -40,7 +40,7 @@ public unsafe class ContainerTests
     {
         fixed (char* c = s)
         {
-            Construct((std.fs*)p, c, (uint)s.Length);
+            Construct((std.wstring*)p, c, (uint)s.Length);
         }
     }
 
@@ -182,13 +182,13 @@ public unsafe class ContainerTests
         Fs(a + 48, "c");
         Fs(val, "tenletters");
         Fs(none, "b");
-        std.fs* f = (std.fs*)a, l = (std.fs*)(a + 72), m = (std.fs*)(a + 24);
-        Assert.True(m == Find(f, l, (std.fs*)val));
-        Assert.True(l == Find(f, l, (std.fs*)none));
-        Assert.True(f == Find(f, f, (std.fs*)val));
-        Assert.True(m == Find(f, l, (std.fs*)val, default));
-        Assert.True(l == Find(f, l, (std.fs*)none, default));
-        Assert.True(f == Find(f, f, (std.fs*)val, default));
+        std.wstring* f = (std.wstring*)a, l = (std.wstring*)(a + 72), m = (std.wstring*)(a + 24);
+        Assert.True(m == Find(f, l, (std.wstring*)val));
+        Assert.True(l == Find(f, l, (std.wstring*)none));
+        Assert.True(f == Find(f, f, (std.wstring*)val));
+        Assert.True(m == Find(f, l, (std.wstring*)val, default));
+        Assert.True(l == Find(f, l, (std.wstring*)none, default));
+        Assert.True(f == Find(f, f, (std.wstring*)val, default));
 
         int* cs = (int*)Block(16);
         cs[0] = (int)Bstr("tenletters");

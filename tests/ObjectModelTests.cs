@@ -257,7 +257,7 @@ public unsafe class ObjectModelTests
         *(int*)(feature + 8) = (int)Bstr("Other");
         *(int*)(feature + 12) = (int)Bstr("ExclusiveFeature");
         byte* name = Block(24);
-        Assert.Equal((nint)name, (nint)Module1.GetName((Mutexer.Feature_t*)feature, (std.fs*)name));
+        Assert.Equal((nint)name, (nint)Module1.GetName((Mutexer.Feature_t*)feature, (std.wstring*)name));
         Assert.True(*(uint*)(name + 20) >= 8);
         Assert.Equal("ExclusiveFeature", new string((char*)*(int*)name, 0, *(int*)(name + 16)));
 
