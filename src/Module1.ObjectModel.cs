@@ -30,18 +30,17 @@ namespace AlbeRo
             uint nStep = nStrLen / 10u + 1u;
             for (uint idx = 0u; idx < nStrLen; idx += nStep)
             {
-                char* temp = (char*) (*(uint*) key);
+                char* chars = (char*) (*(uint*) key);
                 // Characters are lowercased before mixing, so keys that differ only in case hash
                 // alike; this matches the case-insensitive ordering in the comparer below.
-                res = (uint) Module1.tolower((ushort) temp[idx]) ^ res * 16777619u;
+                res = (uint) Module1.tolower(chars[idx]) ^ res * 16777619u;
             }
             return res;
         }
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool Less(CI_HASH* self, AAComBSTR* str1, AAComBSTR* str2)
         {
-            char* s = (char*) (*(uint*) str2);
-            return Module1._wcsicmp((char*) (*(uint*) str1), s) < 0;
+            return Module1._wcsicmp((char*) (*(uint*) str1), (char*) (*(uint*) str2)) < 0;
         }
         /// <summary>
         /// Fills a 6-byte key of three shorts in the order primitive, attribute, property; the
@@ -467,12 +466,12 @@ namespace AlbeRo
         /// </summary>
         internal static unsafe void Destroy(CFsObject.Exceptioninfo* self)
         {
-            _bstr_t* ptr = (_bstr_t*) ((byte*) self + 4);
-            uint data = *(uint*) ptr;
+            _bstr_t* bstr = (_bstr_t*) ((byte*) self + 4);
+            uint data = *(uint*) bstr;
             if (data != 0u)
             {
                 Module1.Release(data);
-                *(uint*) ptr = 0u;
+                *(uint*) bstr = 0u;
             }
         }
         internal static unsafe std.bbq* Construct(std.bbq* self)
@@ -800,8 +799,7 @@ namespace AlbeRo
             {
                 return 1;
             }
-            byte typizedIsSymbolAssociatedWithObjctWizard = (byte) ((isSymbolAssociatedWithObjctWizard == 1) ? 1 : 0);
-            return Module1.SetSymbolAssociatedWithObjectWizard((GObject*) ((byte*) self + 260), primitiveName, typizedIsSymbolAssociatedWithObjctWizard != 0);
+            return Module1.SetSymbolAssociatedWithObjectWizard((GObject*) ((byte*) self + 260), primitiveName, isSymbolAssociatedWithObjctWizard == 1);
         }
         internal static unsafe int GetSymbolOverrides(CFsObject* self, tagSAFEARRAY** pSymbolOverridesArray, char* localOverridenSymbols, char* parentOverridenSymbols)
         {
@@ -821,16 +819,7 @@ namespace AlbeRo
             // INVALID_FILE_ATTRIBUTES, or a path without FILE_ATTRIBUTE_DIRECTORY (0x10), yields
             // false; an existing plain file is not a folder.
             uint fileAttributes = Module1.GetFileAttributesW(folderName);
-            bool result;
-            if (uint.MaxValue != fileAttributes && (fileAttributes & 16u) != 0u)
-            {
-                result = true;
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
+            return uint.MaxValue != fileAttributes && (fileAttributes & 16u) != 0u;
         }
         internal static unsafe void Destroy(std.bds* self)
         {
@@ -854,16 +843,7 @@ namespace AlbeRo
         [return: MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool Less(GUIDCmp* self, _GUID* l, _GUID* r)
         {
-            bool result;
-            if (Module1.memcmp((void*) l, (void*) r, 16u) < 0)
-            {
-                result = true;
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
+            return Module1.memcmp(l, r, 16u) < 0;
         }
         internal static unsafe CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* Construct(CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* self, uint* tid)
         {
@@ -929,9 +909,9 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bdx* self)
         {
-            std.bdx* ptr = (std.bdx*) ((byte*) self + 96);
-            Module1.lad(ptr);
-            Module1.Destroy((std.vo*) ptr);
+            std.bdx* member = (std.bdx*) ((byte*) self + 96);
+            Module1.lad(member);
+            Module1.Destroy((std.vo*) member);
         }
         internal static unsafe std.axy* Construct(std.axy* self)
         {
@@ -949,8 +929,8 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bdz* self)
         {
-            std.bdw* ptr = (std.bdw*) ((byte*) self + 4);
-            Module1.Destroy((std.bga*) ptr);
+            std.bdw* value = (std.bdw*) ((byte*) self + 4);
+            Module1.Destroy((std.bga*) value);
         }
         internal static unsafe void Destroy(std.bdv* self)
         {
@@ -958,8 +938,8 @@ namespace AlbeRo
         }
         internal static unsafe void Destroy(std.bea* self)
         {
-            std.bdv* ptr = (std.bdv*) ((byte*) self + 16);
-            Module1.DestroyTree((std.bpo*) ptr, (std.bpp*) ptr);
+            std.bdv* set = (std.bdv*) ((byte*) self + 16);
+            Module1.DestroyTree((std.bpo*) set, (std.bpp*) set);
         }
         internal static unsafe IPrimitivePackage* Construct(IPrimitivePackage* self)
         {
@@ -982,9 +962,9 @@ namespace AlbeRo
             Module1.Destroy(self);
             if ((flags & 1u) != 0u)
             {
-                Module1.delete((void*) self, 36u);
+                Module1.delete(self, 36u);
             }
-            return (void*) self;
+            return self;
         }
         internal static unsafe void Destroy(std.bed* self)
         {
@@ -1163,17 +1143,12 @@ namespace AlbeRo
         internal static unsafe bool GetDynamicAttributeType(CFsObject* self, short primitiveId, short attributeId, DynamicAttributeTypeEnum* type)
         {
             DynamicAttribute* dynAttr = Module1.FindDynamicAttribute((GObject*) ((byte*) self + 268), primitiveId, attributeId);
-            bool result;
             if (dynAttr != null)
             {
                 *(int*) type = *(int*) ((byte*) dynAttr + 708);
-                result = true;
+                return true;
             }
-            else
-            {
-                result = false;
-            }
-            return result;
+            return false;
         }
         internal static unsafe void Destroy(std.bep* self)
         {

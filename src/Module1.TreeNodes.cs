@@ -426,126 +426,126 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.cff* self)
     {
-        // The field at offset 4 holds a buffer pointer and is only reused as Count. Zero means
+        // The field at offset 4 holds a buffer pointer. Zero means
         // nothing is owned, so the delete is skipped. The size passed to delete must match the
         // size the buffer was allocated with.
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 36);
+            delete((void*)buffer, 36);
         }
     }
 
     internal static unsafe void Destroy(std.cfi* self)
     {
         // Same release rule as Destroy(std.cff*), with a buffer size of 44.
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 44);
+            delete((void*)buffer, 44);
         }
     }
 
     internal static unsafe void Destroy(std.cfl* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 40);
+            delete((void*)buffer, 40);
         }
     }
 
     internal static unsafe void Destroy(std.cfo* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 40);
+            delete((void*)buffer, 40);
         }
     }
 
     internal static unsafe void Destroy(std.cfr* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
         // Same release rule as Destroy(std.cff*), with a buffer size of 32.
-        if (Count != 0)
+        if (buffer != 0)
         {
-            delete((void*)Count, 32);
+            delete((void*)buffer, 32);
         }
     }
 
     internal static unsafe void Destroy(std.cfu* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
         // Same release rule as Destroy(std.cff*), with a buffer size of 28.
-        if (Count != 0)
+        if (buffer != 0)
         {
-            delete((void*)Count, 28);
+            delete((void*)buffer, 28);
         }
     }
 
     internal static unsafe void Destroy(std.cfx* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 44);
+            delete((void*)buffer, 44);
         }
     }
 
     internal static unsafe void Destroy(std.cga* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
         // Same release rule as Destroy(std.cff*), with a buffer size of 24. This Destroy and the five that follow
         // all free 24-byte buffers.
-        if (Count != 0)
+        if (buffer != 0)
         {
-            delete((void*)Count, 24);
+            delete((void*)buffer, 24);
         }
     }
 
     internal static unsafe void Destroy(std.cgc* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 24);
+            delete((void*)buffer, 24);
         }
     }
 
     internal static unsafe void Destroy(std.cgf* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 24);
+            delete((void*)buffer, 24);
         }
     }
 
     internal static unsafe void Destroy(std.cgi* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 24);
+            delete((void*)buffer, 24);
         }
     }
 
     internal static unsafe void Destroy(std.amh* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 24);
+            delete((void*)buffer, 24);
         }
     }
 
     internal static unsafe void Destroy(std.amk* self)
     {
-        uint Count = (uint)(*(int*)((byte*)self + 4));
-        if (Count != 0)
+        uint buffer = (uint)(*(int*)((byte*)self + 4));
+        if (buffer != 0)
         {
-            delete((void*)Count, 24);
+            delete((void*)buffer, 24);
         }
     }
 
@@ -895,9 +895,9 @@ internal partial class Module1
     {
         // Swaps the two stored pointers. A temporary holds the left value so it survives the first
         // write.
-        int ptr = *(int*)_Left;
+        int left = *(int*)_Left;
         *(int*)_Left = *(int*)_Right;
-        *(int*)_Right = ptr;
+        *(int*)_Right = left;
     }
 
     /// <summary>
@@ -1286,7 +1286,7 @@ internal partial class Module1
 
     internal static unsafe void* Voidify(std.bhw* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe std.bmw** Forward(std.bmw** _Arg)
@@ -1296,17 +1296,17 @@ internal partial class Module1
 
     internal static unsafe void* Voidify(DynamicAttribute** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe void* Voidify(RenamedPrimitiveInfo* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe void* Voidify(AddPrimitiveInfo* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe std.cbi* Construct(std.cbi* self, std._Exact_args_t tag, short* _This_arg)
@@ -1317,7 +1317,7 @@ internal partial class Module1
 
     internal static unsafe void* Voidify(std.bkp* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe std.bni** Forward(std.bni** _Arg)
@@ -1327,12 +1327,12 @@ internal partial class Module1
 
     internal static unsafe void* Voidify(UDAInfo* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe void* Voidify(ATL.CComBSTR* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe std.cer* AddressOf(std.cer* _Val)
@@ -1349,17 +1349,17 @@ internal partial class Module1
 
     internal static unsafe void* Voidify(std.bis* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe std.bis* Construct(std.bis* self, std.piecewise_construct_t tag, std.cbi* _Val1, std.ln* _Val2)
     {
-        short* ptr = (short*)(*(int*)_Val1);
-        *(short*)self = *ptr;
-        std.qo* qo = (std.qo*)((byte*)self + 4);
+        short* key = (short*)(*(int*)_Val1);
+        *(short*)self = *key;
+        std.qo* value = (std.qo*)((byte*)self + 4);
         // The short key is copied from the address held in _Val1, then the value part at offset 4
         // is set up by Construct; nothing is read from _Val2.
-        Construct(qo);
+        Construct(value);
         return self;
     }
 
@@ -1387,11 +1387,11 @@ internal partial class Module1
                 // follows the chain of offset-8 links, while the offset-0 links are walked by the
                 // loop.
                 EraseTree(self, _Al, (std.bns*)(*(int*)((byte*)_Rootnode + 8)));
-                std.bns* ptr = _Rootnode;
+                std.bns* target = _Rootnode;
                 // The next node is read before FreeNode frees the current one; swapping these two steps
                 // would read freed memory.
                 _Rootnode = (std.bns*)(*(int*)_Rootnode);
-                FreeNode(_Al, ptr);
+                FreeNode(_Al, target);
             } while (*(sbyte*)((byte*)_Rootnode + 13) == 0);
         }
     }
@@ -1404,16 +1404,15 @@ internal partial class Module1
 
     internal static unsafe void* Voidify(std.bfn* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe std.bfn* Construct(std.bfn* self, std.piecewise_construct_t tag, std.cbm* _Val1, std.ln* _Val2)
     {
-        int* num = (int*)(*(int*)_Val1);
-        *(int*)self = *num;
-        int* num2 = (int*)((byte*)self + 4);
-        ATL.CComBSTR* ptr = (ATL.CComBSTR*)num2;
-        *(int*)ptr = 0;
+        int* key = (int*)(*(int*)_Val1);
+        *(int*)self = *key;
+        // The CComBSTR value at offset 4 starts empty.
+        *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
@@ -1424,6 +1423,6 @@ internal partial class Module1
 
     internal static unsafe void* Voidify(std.blj* _It)
     {
-        return (void*)_It;
+        return _It;
     }
 }

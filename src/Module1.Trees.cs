@@ -476,7 +476,7 @@ internal partial class Module1
         std.wstring* _UFirst=_First;
         // An empty range skips the loop, so EqualStrings is never called with _Last.
         if (_First != _Last) {
-            while (EqualStrings(_UFirst,_Val) == false) {
+            while (!EqualStrings(_UFirst,_Val)) {
                 _UFirst=(std.wstring*)((Int64)_UFirst + 24);
                 // This check runs after each step, so the element at _Last is never passed to EqualStrings.
                 if (_UFirst == _Last)
@@ -633,7 +633,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLockedByOtherOwner(CPrimitivePackageWrapper.PackageClassIdMutexer.LockWithDifferentOwnerThan* _This,std.bgh* elem)
     {
-        return ((*(Int32*)((Int64)elem + 16L)==0 || (Int32)(*(Int32*)((Int64)elem + 16L))==*(Int32*)_This) == false);
+        return !(*(Int32*)((Int64)elem + 16L)==0 || *(Int32*)((Int64)elem + 16L)==*(Int32*)_This);
     }
 
 
@@ -677,7 +677,7 @@ internal partial class Module1
     {
         *(Int32*)_This=*(Int32*)_Val1;
         *(Int32*)((Int64)_This + 4L)=*_Val2;
-        *(Boolean*)((Int64)_This + 8L)=*(Boolean*)_This_arg;
+        *(Boolean*)((Int64)_This + 8L)=*_This_arg;
         return _This;
     }
 
@@ -746,7 +746,7 @@ internal partial class Module1
         AAComBSTR* _UFirst=_First;
         if (_First != _Last) {
             // Any result other than equal, whether less, greater or null, keeps the search going.
-            while ((VarBstrCmp((char*)*(Int32*)_UFirst,(char*)*(Int32*)_Val,1024,0) != 1) == true) {
+            while (VarBstrCmp((char*)*(Int32*)_UFirst,(char*)*(Int32*)_Val,1024,0) != 1) {
                 _UFirst=(AAComBSTR*)((Int64)_UFirst + 4);
                 if (_UFirst == _Last)
                     break;
@@ -770,7 +770,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bfm* _This,std.bmi* _Bound,ATL.CComBSTR* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (VarBstrCmp((char*)*(Int32*)_Keyval,(char*)*(Int32*)((Int64)_Bound + 16),1024,0) == 0) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && VarBstrCmp((char*)*(Int32*)_Keyval,(char*)*(Int32*)((Int64)_Bound + 16),1024,0) != 0);
     }
 
 
@@ -812,7 +812,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bfz* _This,std.bmk* _Bound,_GUID* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (memcmp(_Keyval,(_GUID*)((Int64)_Bound + 16),16) < 0) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(memcmp(_Keyval,(_GUID*)((Int64)_Bound + 16),16) < 0));
     }
 
 
@@ -880,7 +880,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bgg* _This,std.bmm* _Bound,UInt32* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)));
     }
 
 
@@ -897,8 +897,7 @@ internal partial class Module1
                 EraseTree(_This,_Al,(std.bmm*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmm* _Target=_Rootnode;
                 _Rootnode=(std.bmm*)*(Int32*)_Rootnode;
-                std.bmm* _Ptr=_Target;
-                delete(_Ptr,36);
+                delete(_Target,36);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
@@ -913,7 +912,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bgj* _This,std.bmo* _Bound,_GUID* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (memcmp(_Keyval,(_GUID*)((Int64)_Bound + 16),16) < 0) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(memcmp(_Keyval,(_GUID*)((Int64)_Bound + 16),16) < 0));
     }
 
 
@@ -929,8 +928,7 @@ internal partial class Module1
                 EraseTree(_This,_Al,(std.bmo*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmo* _Target=_Rootnode;
                 _Rootnode=(std.bmo*)*(Int32*)_Rootnode;
-                std.bmo* _Ptr=_Target;
-                delete(_Ptr,44);
+                delete(_Target,44);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
@@ -945,7 +943,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bgk* _This,std.bmq* _Bound,UInt32* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)));
     }
 
 
@@ -976,7 +974,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bgl* _This,std.bms* _Bound,UInt32* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(*(UInt32*)_Keyval < *(UInt32*)((Int64)_Bound + 16)));
     }
 
 
@@ -992,8 +990,7 @@ internal partial class Module1
                 EraseTree(_This,_Al,(std.bms*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bms* _Target=_Rootnode;
                 _Rootnode=(std.bms*)*(Int32*)_Rootnode;
-                std.bms* _Ptr=_Target;
-                delete(_Ptr,32);
+                delete(_Target,32);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
@@ -1026,7 +1023,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bgr* _This,std.bmu* _Bound,GOBJECTID* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (*(Int32*)_Keyval < *(Int32*)((Int64)_Bound + 16)) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(*(Int32*)_Keyval < *(Int32*)((Int64)_Bound + 16)));
     }
 
 
@@ -1042,8 +1039,7 @@ internal partial class Module1
                 EraseTree(_This,_Al,(std.bmu*)*(Int32*)((Int64)_Rootnode + 8));
                 std.bmu* _Target=_Rootnode;
                 _Rootnode=(std.bmu*)*(Int32*)_Rootnode;
-                std.bmu* _Ptr=_Target;
-                delete(_Ptr,20);
+                delete(_Target,20);
             }
             while (*(SByte*)((Int64)_Rootnode + 13L)==0);
         }
@@ -1056,12 +1052,12 @@ internal partial class Module1
 
 
     internal static unsafe void* Voidify(DynamicAttributeInfo2* _It) {
-        return (void*)_It;
+        return _It;
     }
 
 
     internal static unsafe void* Voidify(DynamicAttributeInfo* _It) {
-        return (void*)_It;
+        return _It;
     }
 
 
@@ -1071,7 +1067,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bib* _This,std.bmw* _Bound,std.wstring* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && (Compare(_Keyval,(std.wstring*)((Int64)_Bound + 16))<0) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(Compare(_Keyval,(std.wstring*)((Int64)_Bound + 16))<0));
     }
 
 
@@ -1081,7 +1077,7 @@ internal partial class Module1
     internal static unsafe std.bvp* pzv(std.bvp* _This,std.bmw* *_Val1,Boolean* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
-        *(Boolean*)((Int64)_This + 4L)=*(Boolean*)_Val2;
+        *(Boolean*)((Int64)_This + 4L)=*_Val2;
         return _This;
     }
 
@@ -1101,7 +1097,7 @@ internal partial class Module1
     internal static unsafe std.bvp* pzz(std.bvp* _This,std.bmw* *_Val1,Boolean* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
-        *(Boolean*)((Int64)_This + 4L)=*(Boolean*)_Val2;
+        *(Boolean*)((Int64)_This + 4L)=*_Val2;
         return _This;
     }
 
@@ -1131,7 +1127,7 @@ internal partial class Module1
 
 
     internal static unsafe void* Voidify(std.wstring* _It) {
-        return (void*)_It;
+        return _It;
     }
 
 
@@ -1158,7 +1154,7 @@ internal partial class Module1
 
 
     internal static unsafe void* Voidify(Int16* _It) {
-        return (void*)_It;
+        return _It;
     }
 
 
@@ -1174,7 +1170,7 @@ internal partial class Module1
 
 
     internal static unsafe void* Voidify(AttributeInfoEx* _It) {
-        return (void*)_It;
+        return _It;
     }
 
 
@@ -1191,7 +1187,7 @@ internal partial class Module1
 
 
     internal static unsafe void* Voidify(ax.__l3.AttributeInfoExWithIds* _It) {
-        return (void*)_It;
+        return _It;
     }
 
 
@@ -1202,14 +1198,14 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bkr* _This,std.bni* _Bound,Int16* _Keyval)
     {
-        return (*(SByte*)((Int64)_Bound + 13L)==0 && ((Int16)(*_Keyval) < *(Int16*)((Int64)_Bound + 14)) == false);
+        return (*(SByte*)((Int64)_Bound + 13L)==0 && !(*_Keyval < *(Int16*)((Int64)_Bound + 14)));
     }
 
 
     internal static unsafe std.bvy* qat(std.bvy* _This,std.bni* *_Val1,Boolean* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
-        *(Boolean*)((Int64)_This + 4L)=*(Boolean*)_Val2;
+        *(Boolean*)((Int64)_This + 4L)=*_Val2;
         return _This;
     }
 
@@ -1224,7 +1220,7 @@ internal partial class Module1
     internal static unsafe std.bvy* qaw(std.bvy* _This,std.bni* *_Val1,Boolean* _Val2)
     {
         *(Int32*)_This=*(Int32*)_Val1;
-        *(Boolean*)((Int64)_This + 4L)=*(Boolean*)_Val2;
+        *(Boolean*)((Int64)_This + 4L)=*_Val2;
         return _This;
     }
 

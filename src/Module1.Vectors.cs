@@ -114,16 +114,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void wva(std.abf* _Al, std.yi* _Ptr)
     {
-        void* p = (void*)_Ptr;
-        const uint _Size = 24;
-        delete(p, _Size);
+        delete(_Ptr, 24);
     }
 
     internal static unsafe void wvb(std.abf* _Al, std.yi* _Ptr)
     {
-        void* p = (void*)_Ptr;
-        const uint _Size = unchecked((uint)(24));
-        delete(p, _Size);
+        delete(_Ptr, 24);
     }
 
     internal static unsafe std.cpt* Forward(std.cpt* _Arg)
@@ -168,9 +164,7 @@ internal partial class Module1
     internal static unsafe void FreeNode(std.cqv* _Al, std.cph* _Ptr)
     {
         Destroy((OwnedVisualElementData*)((byte*)_Ptr + 8));
-        void* p = (void*)_Ptr;
-        const uint _Size = unchecked((uint)(76));
-        delete(p, _Size);
+        delete(_Ptr, 76);
     }
 
     internal static unsafe void DestroyInPlace(std.cph** _Obj)
@@ -270,12 +264,12 @@ internal partial class Module1
     /// </summary>
     internal static uint SizeOf64ByteElements(uint _Count)
     {
-        if (_Count > unchecked((uint)(67108863)))
+        if (_Count > 67108863)
         {
             ThrowBadArrayNewLength();
         }
 
-        return (uint)(_Count * 64);
+        return _Count * 64;
     }
 
     internal static unsafe LevelHandle* Unwrap(LevelHandle** _It)
@@ -330,12 +324,12 @@ internal partial class Module1
     /// </summary>
     internal static uint SizeOf52ByteElements(uint _Count)
     {
-        if (_Count > unchecked((uint)(82595524)))
+        if (_Count > 82595524)
         {
             ThrowBadArrayNewLength();
         }
 
-        return (uint)(_Count * 52);
+        return _Count * 52;
     }
 
     internal static unsafe std.cpg* AddressOf(std.cpg* _Val)
@@ -349,52 +343,52 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TakeContents(std.cqd* self, std.cqd* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)_Right;
-        *ptr = *ptr2;
-        ptr[1] = ptr2[1];
-        *ptr2 = 0;
-        ptr2[1] = 0;
+        int* dest = (int*)self;
+        int* source = (int*)_Right;
+        *dest = *source;
+        dest[1] = source[1];
+        *source = 0;
+        source[1] = 0;
     }
 
     internal static unsafe void TakeContents(std.cqe* self, std.cqe* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)_Right;
-        *ptr = *ptr2;
-        ptr[1] = ptr2[1];
-        *ptr2 = 0;
-        ptr2[1] = 0;
+        int* dest = (int*)self;
+        int* source = (int*)_Right;
+        *dest = *source;
+        dest[1] = source[1];
+        *source = 0;
+        source[1] = 0;
     }
 
     internal static unsafe void TakeContents(std.cqf* self, std.cqf* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)_Right;
-        *ptr = *ptr2;
-        ptr[1] = ptr2[1];
-        *ptr2 = 0;
-        ptr2[1] = 0;
+        int* dest = (int*)self;
+        int* source = (int*)_Right;
+        *dest = *source;
+        dest[1] = source[1];
+        *source = 0;
+        source[1] = 0;
     }
 
     internal static unsafe void TakeContents(std.cqg* self, std.cqg* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)_Right;
-        *ptr = *ptr2;
-        ptr[1] = ptr2[1];
-        *ptr2 = 0;
-        ptr2[1] = 0;
+        int* dest = (int*)self;
+        int* source = (int*)_Right;
+        *dest = *source;
+        dest[1] = source[1];
+        *source = 0;
+        source[1] = 0;
     }
 
     internal static unsafe void TakeContents(std.cqh* self, std.cqh* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)_Right;
-        *ptr = *ptr2;
-        ptr[1] = ptr2[1];
-        *ptr2 = 0;
-        ptr2[1] = 0;
+        int* dest = (int*)self;
+        int* source = (int*)_Right;
+        *dest = *source;
+        dest[1] = source[1];
+        *source = 0;
+        source[1] = 0;
     }
 
     internal static unsafe ow_choice_group_asset** CopyRange(ow_choice_group_asset** _First,
@@ -402,10 +396,10 @@ internal partial class Module1
     {
         // Bytes between the bounds are copied with memmove, so the source and destination ranges
         // may overlap. The result points just past the last copied slot. For example, 3 pointers
-        // give num 12, and the result is _Dest + 12.
-        var num = (int)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, unchecked((uint)num));
-        return (ow_choice_group_asset**)((byte*)_Dest + (num >> 2) * 4);
+        // are 12 bytes, and the result is _Dest + 12.
+        var bytes = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)bytes));
+        return (ow_choice_group_asset**)((byte*)_Dest + (bytes >> 2) * 4);
     }
 
     internal static unsafe ow_choice_group_asset** Unwrap(ow_choice_group_asset*** _It)
@@ -416,9 +410,9 @@ internal partial class Module1
     internal static unsafe ow_linkable_asset** CopyRange(ow_linkable_asset** _First,
         ow_linkable_asset** _Last, ow_linkable_asset** _Dest, std.cqx* _Al)
     {
-        var num = (int)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, unchecked((uint)num));
-        return (ow_linkable_asset**)((byte*)_Dest + (num >> 2) * 4);
+        var bytes = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)bytes));
+        return (ow_linkable_asset**)((byte*)_Dest + (bytes >> 2) * 4);
     }
 
     internal static unsafe ow_linkable_asset** Unwrap(ow_linkable_asset*** _It)
@@ -429,9 +423,9 @@ internal partial class Module1
     internal static unsafe ow_linked_asset** CopyRange(ow_linked_asset** _First,
         ow_linked_asset** _Last, ow_linked_asset** _Dest, std.cql* _Al)
     {
-        var num = (int)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, unchecked((uint)num));
-        return (ow_linked_asset**)((byte*)_Dest + (num >> 2) * 4);
+        var bytes = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)bytes));
+        return (ow_linked_asset**)((byte*)_Dest + (bytes >> 2) * 4);
     }
 
     internal static unsafe ow_linked_asset** Unwrap(ow_linked_asset*** _It)
@@ -442,9 +436,9 @@ internal partial class Module1
     internal static unsafe ow_setting_asset** CopyRange(ow_setting_asset** _First,
         ow_setting_asset** _Last, ow_setting_asset** _Dest, std.cqz* _Al)
     {
-        var num = (int)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, unchecked((uint)num));
-        return (ow_setting_asset**)((byte*)_Dest + (num >> 2) * 4);
+        var bytes = (int)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, unchecked((uint)bytes));
+        return (ow_setting_asset**)((byte*)_Dest + (bytes >> 2) * 4);
     }
 
     internal static unsafe ow_setting_asset** Unwrap(ow_setting_asset*** _It)
@@ -473,16 +467,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Swap(wizard_record** _Left, wizard_record** _Right)
     {
-        wizard_record* unmanaged = (wizard_record*)*(int*)_Left;
+        wizard_record* left = (wizard_record*)*(int*)_Left;
         *(int*)_Left = *(int*)_Right;
-        *(int*)_Right = (int)unmanaged;
+        *(int*)_Right = (int)left;
     }
 
     internal static unsafe void Swap(std._Ref_count_base** _Left, std._Ref_count_base** _Right)
     {
-        std._Ref_count_base* unmanaged = (std._Ref_count_base*)*(int*)_Left;
+        std._Ref_count_base* left = (std._Ref_count_base*)*(int*)_Left;
         *(int*)_Left = *(int*)_Right;
-        *(int*)_Right = (int)unmanaged;
+        *(int*)_Right = (int)left;
     }
 
     /// <summary>
@@ -494,9 +488,7 @@ internal partial class Module1
         Destroy(self);
         if ((flags & 1) != 0U)
         {
-            void* p = (void*)self;
-            const uint _Size = unchecked((uint)(68));
-            delete(p, _Size);
+            delete(self, 68);
         }
 
         return self;
@@ -519,15 +511,15 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destroy(std.ctn* self)
     {
-        var ptr = (LockedReferenceData*)*(int*)((byte*)self + 4);
-        var ptr2 = (LockedReferenceData*)*(int*)self;
-        if (ptr2 != ptr)
+        var end = (LockedReferenceData*)*(int*)((byte*)self + 4);
+        var current = (LockedReferenceData*)*(int*)self;
+        if (current != end)
         {
             do
             {
-                Destroy(ptr2);
-                ptr2 = (LockedReferenceData*)((byte*)ptr2 + 12);
-            } while (ptr2 != ptr);
+                Destroy(current);
+                current = (LockedReferenceData*)((byte*)current + 12);
+            } while (current != end);
         }
     }
 
@@ -631,15 +623,15 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destroy(std.cts* self)
     {
-        var ptr = (std.cmz*)*(int*)((byte*)self + 4);
-        var ptr2 = (std.cmz*)*(int*)self;
-        if (ptr2 != ptr)
+        var end = (std.cmz*)*(int*)((byte*)self + 4);
+        var current = (std.cmz*)*(int*)self;
+        if (current != end)
         {
             do
             {
-                DeletingDestroy(ptr2, 0u);
-                ptr2 = (std.cmz*)((byte*)ptr2 + 36);
-            } while (ptr2 != ptr);
+                DeletingDestroy(current, 0u);
+                current = (std.cmz*)((byte*)current + 36);
+            } while (current != end);
         }
     }
 
@@ -819,12 +811,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool Less(std.cly* self, LevelHandle* _Left, LevelHandle* _Right)
     {
-        var num = *(int*)_Left;
-        var num2 = *(int*)_Right;
+        var left = *(int*)_Left;
+        var right = *(int*)_Right;
         // Orders handles by the int at offset 0. Ties are broken by the value at offset 8,
         // compared as unsigned. This keeps the order strict, as sorted containers need.
-        return num < num2
-               || (num == num2 && (uint)*(int*)((byte*)_Left + 8) < (uint)*(int*)((byte*)_Right + 8));
+        return left < right
+               || (left == right && (uint)*(int*)((byte*)_Left + 8) < (uint)*(int*)((byte*)_Right + 8));
     }
 
     internal static unsafe std.crr* Construct(std.crr* self, std.cnc* _First, std.cnc* _Last, std.cnc* _End)
@@ -1003,12 +995,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destroy(std.ctw* self)
     {
-        var num = (uint)(*(int*)((byte*)self + 4));
-        if (num != 0)
+        var node = (uint)(*(int*)((byte*)self + 4));
+        if (node != 0)
         {
-            void* p = (void*)num;
-            const uint _Size = unchecked((uint)(64));
-            delete(p, _Size);
+            delete((void*)node, 64);
         }
     }
 
@@ -1017,12 +1007,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destroy(std.ctz* self)
     {
-        var num = (uint)(*(int*)((byte*)self + 4));
-        if (num != 0)
+        var node = (uint)(*(int*)((byte*)self + 4));
+        if (node != 0)
         {
-            void* p = (void*)num;
-            const uint _Size = unchecked((uint)(16));
-            delete(p, _Size);
+            delete((void*)node, 16);
         }
     }
 
@@ -1114,62 +1102,62 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TakeContents(std.coq* self, std.cqh* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)self + 1;
-        int* ptr3 = (int*)_Right;
-        int* ptr4 = (int*)_Right + 1;
-        *ptr = *ptr3;
-        *ptr2 = *ptr4;
-        *ptr3 = 0;
-        *ptr4 = 0;
+        int* first = (int*)self;
+        int* second = (int*)self + 1;
+        int* sourceFirst = (int*)_Right;
+        int* sourceSecond = (int*)_Right + 1;
+        *first = *sourceFirst;
+        *second = *sourceSecond;
+        *sourceFirst = 0;
+        *sourceSecond = 0;
     }
 
     internal static unsafe void TakeContents(std.coq* self, std.cqg* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)self + 1;
-        int* ptr3 = (int*)_Right;
-        int* ptr4 = (int*)_Right + 1;
-        *ptr = *ptr3;
-        *ptr2 = *ptr4;
-        *ptr3 = 0;
-        *ptr4 = 0;
+        int* first = (int*)self;
+        int* second = (int*)self + 1;
+        int* sourceFirst = (int*)_Right;
+        int* sourceSecond = (int*)_Right + 1;
+        *first = *sourceFirst;
+        *second = *sourceSecond;
+        *sourceFirst = 0;
+        *sourceSecond = 0;
     }
 
     internal static unsafe void TakeContents(std.coq* self, std.cqf* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)self + 1;
-        int* ptr3 = (int*)_Right;
-        int* ptr4 = (int*)_Right + 1;
-        *ptr = *ptr3;
-        *ptr2 = *ptr4;
-        *ptr3 = 0;
-        *ptr4 = 0;
+        int* first = (int*)self;
+        int* second = (int*)self + 1;
+        int* sourceFirst = (int*)_Right;
+        int* sourceSecond = (int*)_Right + 1;
+        *first = *sourceFirst;
+        *second = *sourceSecond;
+        *sourceFirst = 0;
+        *sourceSecond = 0;
     }
 
     internal static unsafe void TakeContents(std.coq* self, std.cqe* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)self + 1;
-        int* ptr3 = (int*)_Right;
-        int* ptr4 = (int*)_Right + 1;
-        *ptr = *ptr3;
-        *ptr2 = *ptr4;
-        *ptr3 = 0;
-        *ptr4 = 0;
+        int* first = (int*)self;
+        int* second = (int*)self + 1;
+        int* sourceFirst = (int*)_Right;
+        int* sourceSecond = (int*)_Right + 1;
+        *first = *sourceFirst;
+        *second = *sourceSecond;
+        *sourceFirst = 0;
+        *sourceSecond = 0;
     }
 
     internal static unsafe void TakeContents(std.coq* self, std.cqd* _Right)
     {
-        int* ptr = (int*)self;
-        int* ptr2 = (int*)self + 1;
-        int* ptr3 = (int*)_Right;
-        int* ptr4 = (int*)_Right + 1;
-        *ptr = *ptr3;
-        *ptr2 = *ptr4;
-        *ptr3 = 0;
-        *ptr4 = 0;
+        int* first = (int*)self;
+        int* second = (int*)self + 1;
+        int* sourceFirst = (int*)_Right;
+        int* sourceSecond = (int*)_Right + 1;
+        *first = *sourceFirst;
+        *second = *sourceSecond;
+        *sourceFirst = 0;
+        *sourceSecond = 0;
     }
 
     internal static unsafe std.wstring* Find(std.wstring* _First, std.wstring* _Last, std.wstring* _Val, std.jq tag)
