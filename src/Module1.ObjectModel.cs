@@ -8,7 +8,7 @@ namespace AlbeRo
         internal static unsafe uint Hash(CI_HASH* self, AAComBSTR* key)
         {
             uint nStrLen;
-            // FNV-1a style hash with the standard 32-bit offset basis; the loop multiplies by the
+            // FNV-1 style hash with the standard 32-bit offset basis; the loop multiplies by the
             // FNV prime before the xor, so the order of the two steps must stay as written for
             // equal keys to keep equal hashes.
             uint res = 2166136261u;

@@ -27,8 +27,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same hand-over as Release: returns the pointer at offset 4 and leaves zero behind, so the source
-    /// no longer releases it.
+    /// Same hand-over as Release(std.cfo*): returns the pointer at offset 4 and leaves zero behind, so
+    /// the source no longer releases it.
     /// </summary>
     internal static unsafe std.bms* Release(std.cfr* self)
     {
@@ -680,7 +680,7 @@ internal partial class Module1
 
     internal static unsafe int* Dereference(std.abx* self)
     {
-        // Same address arithmetic as Dereference: the pointer in the first field plus 8, with no
+        // Same address arithmetic as Dereference(std.aza*): the pointer in the first field plus 8, with no
         // dereference.
         return (int*)(*(int*)self + 8);
     }
@@ -1358,7 +1358,7 @@ internal partial class Module1
         *(short*)self = *key;
         std.qo* value = (std.qo*)((byte*)self + 4);
         // The short key is copied from the address held in _Val1, then the value part at offset 4
-        // is set up by Construct; nothing is read from _Val2.
+        // is set up by Construct(std.qo*); nothing is read from _Val2.
         Construct(value);
         return self;
     }

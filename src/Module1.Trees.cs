@@ -340,9 +340,9 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Empty range operation: there is nothing to destroy or visit between first and last.
+    /// Range check of the iterators a search is handed; it checks nothing in this build.
     /// </summary>
-    internal static unsafe void DestroyRange(std.awg* _First,std.awg* _Last)
+    internal static unsafe void VerifyRange(std.awg* _First,std.awg* _Last)
     {}
 
 
@@ -448,7 +448,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void DestroyRange(std.aco* _First,std.aco* _Last)
+    internal static unsafe void VerifyRange(std.aco* _First,std.aco* _Last)
     {}
 
 
@@ -461,7 +461,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void DestroyRange(std.axg* _First,std.axg* _Last)
+    internal static unsafe void VerifyRange(std.axg* _First,std.axg* _Last)
     {}
 
 
@@ -493,7 +493,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void DestroyRange(std.uq* _First,std.uq* _Last)
+    internal static unsafe void pvv(std.uq* _First,std.uq* _Last)
     {}
 
 
@@ -593,7 +593,8 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Writes the key at offset 0, then copies the source into the slot at offset 4 through Construct.
+    /// Writes the key at offset 0, then copies the source into the slot at offset 4 through
+    /// Construct(std.bga*, std.bga*).
     /// </summary>
     internal static unsafe std.bdz* Construct(std.bdz* _This,UInt32* _Val1,std.bdw* _Val2)
     {
@@ -605,8 +606,8 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Assignment delegates the whole copy to Construct and returns the destination so calls can be
-    /// chained.
+    /// Copy construction delegates the whole copy to Construct(std.bga*, std.bga*) and returns the
+    /// destination.
     /// </summary>
     internal static unsafe std.bdw* Construct(std.bdw* _This,std.bdw* _Right)
     {
@@ -621,7 +622,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void DestroyRange(std.aya* _First,std.aya* _Last)
+    internal static unsafe void pwy(std.aya* _First,std.aya* _Last)
     {}
 
 
@@ -807,7 +808,7 @@ internal partial class Module1
 
     /// <summary>
     /// Same bound test with a 16-byte GUID key, ordered by bytes as memcmp orders them. The result
-    /// is true for a real node whose key is not below the search key.
+    /// is true for a real node when the search key is not below the node's key.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IsLowerBoundDuplicate(std.bfz* _This,std.bmk* _Bound,_GUID* _Keyval)
@@ -864,7 +865,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void DestroyRange(std.ayp* _First,std.ayp* _Last)
+    internal static unsafe void pyt(std.ayp* _First,std.ayp* _Last)
     {}
 
 

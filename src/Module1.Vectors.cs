@@ -28,9 +28,8 @@ internal partial class Module1
     internal static unsafe bool IsLowerBoundDuplicate(std.jp* self, std.xz* _Bound, ATL.CComBSTR* _Keyval)
     {
         // A node whose byte at offset 13 is nonzero fails at once, so the walk stops there.
-        // Otherwise the node counts only when the key text and the node's text at offset 16
-        // compare unequal. Note that VarBstrCmp returns VARCMP_LT as 0, so a nonzero result means
-        // equal or greater.
+        // Otherwise the node counts only when the key text is not below the node's text at offset
+        // 16: VarBstrCmp returns VARCMP_LT as 0, so a nonzero result means equal or greater.
         return *((sbyte*)_Bound + 13) == 0
                && VarBstrCmp((char*)*(int*)_Keyval, (char*)*(int*)((byte*)_Bound + 16), 1024u, 0u) != 0;
     }
