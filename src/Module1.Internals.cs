@@ -137,8 +137,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Frees one node whose value is a GUID and a set: the set at offset 16 of the value is torn
-    /// down by Destroy first.
+    /// Frees one node whose value is a GUID and a set: the set at offset 16 of the value is
+    /// destroyed first.
     /// </summary>
     internal static unsafe void FreeNode(std.bpk* _Al, std.bmk* _Ptr)
     {
